@@ -1,0 +1,15 @@
+using System;
+using BranoMex.Common;
+
+namespace BranoMex.Autoupdate.Service
+{
+    public interface IUpdateSettings
+    {
+        string FeedName { get; set; }
+        string LicenseKey { get; set; }
+        ApplicationShortName ApplicationName { get; }
+        string Language { get; }
+        CheckUpdatePeriodType CheckPeriodDays { get; set; }
+        DateTime LastCheckTime { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BranoMex.Contracts.Server
+{
+    /// <summary>
+    /// Exposes the name of the active service.
+    /// </summary>
+    public interface IActiveServiceName
+    {
+        string ActiveServiceName { get; }
+    }
+}

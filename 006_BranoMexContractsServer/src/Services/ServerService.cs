@@ -1,0 +1,18 @@
+using BranoMex.Common.Extensions;
+using BranoMex.Common.Services;
+
+namespace BranoMex.Contracts.Server.Services
+{
+    /// <summary>
+    /// Every server service derived from this class declares a dependency on the data access
+    /// service.
+    /// </summary>
+    [DependencyAttribute(ServiceId.DalManager)]
+    public abstract class ServerService : BaseServerService
+    {
+        protected ServerService(ServerTools tools)
+            : base(tools)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+namespace BranoMex.Entities.Db.System
+{
+    /// <summary>
+    /// Values start at 1, so 0 is not a defined state.
+    /// </summary>
+    [DataContract(Name = "JobState")]
+    public enum JobState
+    {
+        [EnumMember]
+        Created = 1,
+        [EnumMember]
+        Running = 2,
+        [EnumMember]
+        Finished = 3
+    }
+}

@@ -1,0 +1,12 @@
+namespace BranoMex.Entities.NotificationReportSettings
+{
+    /// <summary>
+    /// Email is 0, the default for an unset value.
+    /// </summary>
+    public enum NotificationDeliveryType
+    {
+        Email,
+        EmailPdf,
+        Webhook
+    }
+}

@@ -1,0 +1,11 @@
+namespace BranoMex.Entities.NotificationReportSettings
+{
+    public enum NotificationReportTrigger
+    {
+        Daily,
+        Weekly,
+        Monthly,
+        Quarter,
+        Year
+    }
+}

@@ -1,0 +1,11 @@
+using System.ServiceModel;
+
+namespace BranoMex.Log
+{
+    [ServiceContract]
+    public interface ILogService
+    {
+        [OperationContract]
+        void Log(LogEntry logEntry);
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace BranoMex.Log
+{
+    public interface ILogger : IDisposable
+    {
+        string GetApplicationName();
+        LogOutputDispatcher LogOutputDispatcher { get; }
+    }
+}

@@ -1,0 +1,8 @@
+// ReSharper disable once CheckNamespace
+namespace BranoMex.Log.Outputs
+{
+    public interface ILogOutput
+    {
+        void Write(LogEntry logEntry);
+    }
+}

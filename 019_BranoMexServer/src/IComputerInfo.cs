@@ -1,0 +1,7 @@
+namespace BranoMex.Server
+{
+    public interface IComputerInfo
+    {
+        string ComputerName { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace BranoMex.Server.NotificationManagement
+{
+    /// <summary>
+    /// A notification command that is run at once through Execute.
+    /// </summary>
+    public interface IImmediateNotificationCommand
+    {
+        /// <summary>
+        /// Выполнение команды
+        /// </summary>
+        void Execute();
+    }
+}

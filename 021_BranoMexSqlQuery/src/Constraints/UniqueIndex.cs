@@ -1,0 +1,19 @@
+using BranoMex.SqlQuery.Statements;
+
+namespace BranoMex.SqlQuery.Constraints
+{
+    public sealed class UniqueIndex : TableConstraint
+    {
+        public UniqueIndex(string name, TableName tableName) : base(TableConstraintType.Unique, name, tableName)
+        {
+        }
+
+        /// <summary>
+        /// Short prefix that identifies a unique index constraint.
+        /// </summary>
+        public override string GetPrefix()
+        {
+            return "UIX";
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace BranoMex.SqlQuery.Statements
+{
+	public abstract class DropTableStatement : TableStatement
+	{
+		/// <summary>
+		/// Every subclass is fixed to TableStatementType.Drop; callers only choose the table.
+		/// </summary>
+		protected DropTableStatement(TableName tableName)
+			: base(tableName, TableStatementType.Drop)
+		{
+		}
+	}
+}

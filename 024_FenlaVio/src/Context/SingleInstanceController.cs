@@ -1,0 +1,55 @@
+using System;
+using System.Threading;
+using BranoMex.Common.WinAPI;
+
+namespace FenlaVio.Context
+{
+    public sealed class SingleInstanceController : IDisposable
+    {
+        private const int HwndBroadcast = 0xFFFF;
+
+        private readonly Mutex _mutex;
+        private volatile bool _owner;
+
+        public SingleInstanceController(string id)
+        {
+            // If this call creates the mutex, the thread already owns it, so WaitOne in GetAccess
+            // succeeds at once. In a second process it fails.
+            _mutex = new Mutex(true, id);
+            _owner = false;
+        }
+
+        /// <summary>
+        ///     Used for the first call.
+        /// </summary>
+        /// <returns></returns>
+        public bool GetAccess()
+        {
+            // With a zero timeout a second instance does not wait. It broadcasts WmShowme to all
+            // top-level windows and reports false.
+            if (!_mutex.WaitOne(TimeSpan.Zero, true))
+            {
+                //Sends message to all GUI.
+                User32.PostMessage((IntPtr) HwndBroadcast, Win32.WmShowme, IntPtr.Zero, IntPtr.Zero);
+
+                // Closes the second process.
+                return false;
+            }
+            _owner = true;
+            return true;
+        }
+
+        /// <summary>
+        ///     Should be called after all resources has been closed.
+        /// </summary>
+        public void Dispose()
+        {
+            // Releases only after a successful GetAccess, because ReleaseMutex throws on a thread
+            // that does not own the mutex.
+            if (_owner)
+            {
+                _mutex.ReleaseMutex();
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace FenlaVio.Controls
+{
+    public interface ILoadingControl
+    {
+        void ActivateOnce();
+
+        void Deactivate();
+
+        event EventHandler Finished;
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenlaVio.Dialogs
+{
+    public interface IForceClose
+    {
+        void ForceClose();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using BranoMex.Entities.Classes;
+
+namespace FenlaVio.Grid.Classes
+{
+    /// <summary>
+    /// Handlers receive the target computers as a list of integers.
+    /// </summary>
+    public delegate void ChangeLicenseStartEventHandler(List<int> changeLicenseComputersTargetList);
+}

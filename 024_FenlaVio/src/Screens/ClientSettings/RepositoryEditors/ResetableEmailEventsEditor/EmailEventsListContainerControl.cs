@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using BranoMex.Entities.Communication.ComputerSettings;
+using FenlaVio.Context;
+using FenlaVio.Controls;
+using FenlaVio.Localization;
+using FenlaVio.Screens.Common;
+using DevExpress.XtraEditors;
+
+namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableEmailEventsEditor
+{
+    /// <summary>
+    ///     List Container Control for Email Events repository editor.
+    /// </summary>
+    public class EmailEventsListContainerControl : PopupContainerControl
+    {
+        private readonly IGuiContext _context;
+        private readonly EmailEventsViewModel _eventsViewModel;
+        private PanelControl pButtons;
+        private PanelControl pMain;
+        private CustomButton bSave;
+        private CustomButton bCancel;
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        ///     Email events repository editor.
+        /// </summary>
+        public EmailEventsListContainerControl(IGuiContext context, EmailEventsViewModel eventsViewModel)
+        {
+            // The view is created once and returned by the same lambda on every call, and it
+            // shares the view model with the owning editor, so edits made here land in that model.
+            InitializeComponent();
+            _eventsViewModel = eventsViewModel;
+            _context = context;
+
+            var eventListUserControl = new EmailEventsView(context, eventsViewModel);
+            ScreenDispatcher.GetInstance().SetScreen(pMain, () => eventListUserControl, context.FormContext, true);
+            LoadLanguage();
+        }
+
+        private void LoadLanguage()
+        {
+            bCancel.Text = _context.Tools.GetString(FenlaVio.Localization.Common.Cancel);
+            bSave.Text = _context.Tools.GetString(FenlaVio.Localization.Common.Ok);
+        }
+
+        protected override void OnLoaded()
+        {
+            base.OnLoaded();
+            // Moves Cancel from (565, 26) to (497, 6) and OK from (484, 26) to (347, 6), which
+            // leaves OK at 347–477 and Cancel at 497–627 with a 20 px gap between them.
+            bCancel.Location = new System.Drawing.Point(bCancel.Location.X - 68, bCancel.Location.Y - 20);
+            bSave.Location = new System.Drawing.Point(bSave.Location.X - 137, bSave.Location.Y - 20);
+        }
+
+        public List<EmailEventType> GetEventEntries()
+        {
+            return _eventsViewModel.GetEvents();
+        }
+
+        public void SetHostEntries(List<EmailEventType> eventEntries)
+        {
+            _eventsViewModel.SetEvents(eventEntries);
+        }
+
+        /// <summary>
+        /// ClosePopup accepts the value, so the owner's CloseUp handler sees AcceptValue true and
+        /// copies the model's list into the edit value.
+        /// </summary>
+        private void bSave_Click(object sender, EventArgs e)
+        {
+            OwnerEdit.ClosePopup();
+        }
+
+        /// <summary>
+        /// CancelPopup discards the value, so CloseUp sees AcceptValue false and reloads the model.
+        /// </summary>
+        private void bCancel_Click(object sender, EventArgs e)
+        {
+            OwnerEdit.CancelPopup();
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.pButtons = new DevExpress.XtraEditors.PanelControl();
+            this.bCancel = new FenlaVio.Controls.CustomButton();
+            this.bSave = new FenlaVio.Controls.CustomButton();
+            this.pMain = new DevExpress.XtraEditors.PanelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.pButtons)).BeginInit();
+            this.pButtons.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pButtons
+            // 
+            this.pButtons.Appearance.BackColor = System.Drawing.Color.White;
+            this.pButtons.Appearance.Options.UseBackColor = true;
+            this.pButtons.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pButtons.Controls.Add(this.bCancel);
+            this.pButtons.Controls.Add(this.bSave);
+            this.pButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pButtons.Location = new System.Drawing.Point(0, 440);
+            this.pButtons.Name = "pButtons";
+            this.pButtons.Size = new System.Drawing.Size(650, 60);
+            this.pButtons.TabIndex = 0;
+            // 
+            // bCancel
+            // 
+            this.bCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.bCancel.Appearance.Font = new System.Drawing.Font("Segoe UI", 10.5F);
+            this.bCancel.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(133)))), ((int)(((byte)(198)))));
+            this.bCancel.Appearance.Options.UseFont = true;
+            this.bCancel.Appearance.Options.UseForeColor = true;
+            this.bCancel.AppearanceDisabled.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(232)))), ((int)(((byte)(249)))));
+            this.bCancel.AppearanceDisabled.Options.UseForeColor = true;
+            this.bCancel.AppearanceHovered.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(4)))), ((int)(((byte)(169)))), ((int)(((byte)(251)))));
+            this.bCancel.AppearanceHovered.Options.UseForeColor = true;
+            this.bCancel.AppearancePressed.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(101)))), ((int)(((byte)(151)))));
+            this.bCancel.AppearancePressed.Options.UseForeColor = true;
+            this.bCancel.CustomStyle = FenlaVio.Controls.CustomStyle.Invert;
+            this.bCancel.Location = new System.Drawing.Point(565, 26);
+            this.bCancel.LookAndFeel.SkinName = "TorteTec";
+            this.bCancel.MaximumSize = new System.Drawing.Size(0, 34);
+            this.bCancel.MinimumSize = new System.Drawing.Size(130, 34);
+            this.bCancel.Name = "bCancel";
+            this.bCancel.Size = new System.Drawing.Size(130, 34);
+            this.bCancel.TabIndex = 1;
+            this.bCancel.Text = "Cancel";
+            this.bCancel.Click += new System.EventHandler(this.bCancel_Click);
+            // 
+            // bSave
+            // 
+            this.bSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.bSave.Appearance.Font = new System.Drawing.Font("Segoe UI", 10.5F);
+            this.bSave.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(3)))), ((int)(((byte)(133)))), ((int)(((byte)(198)))));
+            this.bSave.Appearance.Options.UseFont = true;
+            this.bSave.Appearance.Options.UseForeColor = true;
+            this.bSave.AppearanceDisabled.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(232)))), ((int)(((byte)(249)))));
+            this.bSave.AppearanceDisabled.Options.UseForeColor = true;
+            this.bSave.AppearanceHovered.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(4)))), ((int)(((byte)(169)))), ((int)(((byte)(251)))));
+            this.bSave.AppearanceHovered.Options.UseForeColor = true;
+            this.bSave.AppearancePressed.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(101)))), ((int)(((byte)(151)))));
+            this.bSave.AppearancePressed.Options.UseForeColor = true;
+            this.bSave.CustomStyle = FenlaVio.Controls.CustomStyle.Invert;
+            this.bSave.Location = new System.Drawing.Point(484, 26);
+            this.bSave.LookAndFeel.SkinName = "TorteTec";
+            this.bSave.MaximumSize = new System.Drawing.Size(0, 34);
+            this.bSave.MinimumSize = new System.Drawing.Size(130, 34);
+            this.bSave.Name = "bSave";
+            this.bSave.Size = new System.Drawing.Size(130, 34);
+            this.bSave.TabIndex = 0;
+            this.bSave.Text = "OK";
+            this.bSave.Click += new System.EventHandler(this.bSave_Click);
+            // 
+            // pMain
+            // 
+            this.pMain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+            this.pMain.Appearance.BackColor = System.Drawing.Color.White;
+            this.pMain.Appearance.Options.UseBackColor = true;
+            this.pMain.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pMain.Location = new System.Drawing.Point(3, 3);
+            this.pMain.Name = "pMain";
+            this.pMain.Size = new System.Drawing.Size(644, 440);
+            this.pMain.TabIndex = 1;
+            // 
+            // EmailEventsListContainerControl
+            // 
+            this.Appearance.BackColor = System.Drawing.Color.White;
+            this.Appearance.Options.UseBackColor = true;
+            this.Controls.Add(this.pMain);
+            this.Controls.Add(this.pButtons);
+            this.Size = new System.Drawing.Size(650, 500);
+            ((System.ComponentModel.ISupportInitialize)(this.pButtons)).EndInit();
+            this.pButtons.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+    }
+}
