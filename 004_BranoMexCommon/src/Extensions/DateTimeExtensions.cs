@@ -188,7 +188,7 @@ namespace BranoMex.Common.Extensions
 		/// 7 a date range, up to 31 the month name and year, up to 93 a range, and 300 or more
 		/// "Annual(yyyy)".
 		/// </summary>
-		public static string GetPeriodOfTimeString(DateTime startDateTime, DateTime endDateTime)
+		public static string GetPeriodOfTimeString(this DateTime startDateTime, DateTime endDateTime)
 		{
 			string dateText = startDateTime.Date.ToShortDateString();
 
@@ -256,7 +256,7 @@ namespace BranoMex.Common.Extensions
 		/// Truncates to the start of the group bucket; type 5 returns the value unchanged, time
 		/// included.
 		/// </summary>
-		public static DateTime GetDateTime(DateTime dateTime, int reportDateGroupType)
+		public static DateTime GetDateTime(this DateTime dateTime, int reportDateGroupType)
 		{
 			switch (reportDateGroupType)
 			{
