@@ -30,6 +30,26 @@ namespace BranoMex.Localization
             return !args.IsNullOrEmpty() ? string.Format(value.Replace("\\r\\n", "\r\n"), args) : value;
         }
 
+        public virtual string GetString(string section, string key, string cultureName)
+        {
+            return _fileManager.GetFile(cultureName)?.GetString(section, key);
+        }
+
+        public virtual bool? GetBoolean(string section, string key, string cultureName)
+        {
+            return _fileManager.GetFile(cultureName)?.GetBoolean(section, key);
+        }
+
+        public virtual long? GetLong(string section, string key, string cultureName)
+        {
+            return _fileManager.GetFile(cultureName)?.GetLong(section, key);
+        }
+
+        public virtual int? GetInteger(string section, string key, string cultureName)
+        {
+            return _fileManager.GetFile(cultureName)?.GetInteger(section, key);
+        }
+
         public List<CultureInfo> GetLanguages()
         {
             List<CultureInfo> list = new List<CultureInfo>();

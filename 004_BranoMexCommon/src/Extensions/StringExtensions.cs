@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 
 namespace BranoMex.Common.Extensions
 {
@@ -12,6 +13,21 @@ namespace BranoMex.Common.Extensions
         public static bool IsNullOrWhiteSpace(this string value)
         {
             return string.IsNullOrWhiteSpace(value);
+        }
+
+        public static string RemoveLast(this string value, int count)
+        {
+            return value.Substring(0, Math.Max(0, value.Length - count));
+        }
+
+        public static string FirstCharToUpper(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? value : char.ToUpper(value[0]) + value.Substring(1);
+        }
+
+        public static StringBuilder AppendFormattedLine(this StringBuilder builder, string format, params object[] args)
+        {
+            return builder.AppendFormat(format, args).AppendLine();
         }
     }
 }
