@@ -158,11 +158,11 @@ namespace BranoMex.Entities
               // turned on.
               IsEnabled = false,
               ScanType = (int)ScanType.Quick,
-              TimeSettingsType = (int)ScanTimeSettingsType.Once,
+              TimeSettingsType = (int)TimeType.OnceDay,
               TimeSettings = new OnceDayTimeSettings
               {
                 RecurSettings = new WeeklyRecurSettings(),
-                RecurType = (int)RecurType.Weekly,
+                RecurType = (int)RecurTimeType.Weekly,
                 RunAtTime = new DateTime().AddHours(12)
               },
               AdvancedSettings = new AdvancedScanSettings
@@ -173,7 +173,7 @@ namespace BranoMex.Entities
                 CompletionSettings =
                   new ScanComletionSettings
                   {
-                    InfectionAction = (int)(LowAction.Nothing),
+                    InfectionAction = (int)(ScanInfectionActionType.ReportOnly),
                     ShutdownComputer = false
                   }
               },

@@ -6,6 +6,7 @@ namespace BranoMex.Entities
     public enum ComputerType
     {
         Domain = 0,
-        Host = 1
+        Host = 1,
+        Windows = 2
     }
 }

@@ -13,7 +13,9 @@ namespace BranoMex.Entities
         [EnumMember]
         Logs = 1,
         [EnumMember]
-        System = 2
+        System = 2,
+        [EnumMember]
+        Undefined = -1
     }
 
     /// <summary>

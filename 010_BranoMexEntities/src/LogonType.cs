@@ -22,6 +22,15 @@ namespace BranoMex.Entities
         [EnumMember]
         LogonNetworkCleartext = 8,
         [EnumMember]
-        LogonNewCredentials = 9 
+        LogonNewCredentials = 9, 
+        /// <summary>
+        /// Not Windows logon numbers: the ways the console and the command line ask for credentials.
+        /// </summary>
+        [EnumMember]
+        LogonMessageSend = 10,
+        [EnumMember]
+        AdministratorWithNetworkPermissions = 11,
+        [EnumMember]
+        CustomNetworkPermissions = 12
     }
 }

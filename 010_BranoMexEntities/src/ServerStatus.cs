@@ -10,6 +10,7 @@ namespace BranoMex.Entities
     {
         [EnumMember] Created = 0,
         [EnumMember] Started = 1,
-        [EnumMember] Stopped = 2
+        [EnumMember] Stopped = 2,
+        [EnumMember] Reloading = 3
     }
 }

@@ -5,6 +5,13 @@ using BranoMex.Entities.Communication.ComputerSettings;
 using BranoMex.Entities.Communication.ComputerSettings.BBSettings;
 using BranoMex.Entities.Localization;
 using RuleTemplateSettings = BranoMex.Entities.Communication.ComputerSettings.RuleTemplateSettings;
+using GeneralSettings = BranoMex.Entities.Communication.ComputerSettings.GeneralSettings;
+using PrivacySettings = BranoMex.Entities.Communication.ComputerSettings.PrivacySettings;
+using SurfProtectionSettings = BranoMex.Entities.Communication.ComputerSettings.SurfProtectionSettings;
+using Notifications = BranoMex.Entities.Communication.ComputerSettings.Notifications;
+using PasswordSettings = BranoMex.Entities.Communication.ComputerSettings.PasswordSettings;
+using ScannerSettings = BranoMex.Entities.Communication.ComputerSettings.ScannerSettings;
+using BehaviorBlockerSettings = BranoMex.Entities.Communication.ComputerSettings.BBSettings.BehaviorBlockerSettings;
 
 namespace BranoMex.Entities
 {

@@ -39,7 +39,9 @@ namespace BranoMex.Interop {
         ///<summary>Signed.</summary>
         [EnumMember, XmlEnum("21")] Signed = 21,
         ///<summary>Not categorized.</summary>
-        [EnumMember, XmlEnum("22")] NotCategorized = 22
+        [EnumMember, XmlEnum("22")] NotCategorized = 22,
+        ///<summary>Identified virus.</summary>
+        [EnumMember, XmlEnum("23")] IdentifiedVirus = 23
     }
 
     /// <summary>List of available BehaviorBlocker types.</summary>

@@ -22,7 +22,9 @@ namespace BranoMex.Log
         [EnumMember]
         Infection,
         [EnumMember]
-        Debug
+        Debug,
+        [EnumMember]
+        SuccessAudit
     }
 
     [DataContract]

@@ -15,6 +15,16 @@ namespace BranoMex.Common.Extensions
             return string.IsNullOrWhiteSpace(value);
         }
 
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        public static bool EqualsInvariantCultureIgnoreCase(this string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.InvariantCultureIgnoreCase);
+        }
+
         public static string RemoveLast(this string value, int count)
         {
             return value.Substring(0, Math.Max(0, value.Length - count));

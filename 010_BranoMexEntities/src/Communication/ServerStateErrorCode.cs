@@ -35,6 +35,8 @@ namespace BranoMex.Entities.Communication
         EndpointNotFound = 272,
         [EnumMember(Value = "C_HostUnreachable")]
         HostUnreachable = 273,
+        [EnumMember(Value = "C_ActiveDirectoryReachedTimeout")]
+        ActiveDirectoryReachedTimeout = 18
     }
 
     /// <summary>
@@ -49,5 +51,9 @@ namespace BranoMex.Entities.Communication
         Error = 1,
         [EnumMember(Value = "F_FirstRun")]
         FirstRun = 16,
+        [EnumMember(Value = "F_Busy")]
+        Busy = 2,
+        [EnumMember(Value = "F_NotWorking")]
+        NotWorking = 4
     }
 }

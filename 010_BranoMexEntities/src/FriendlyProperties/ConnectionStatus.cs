@@ -15,6 +15,12 @@ namespace BranoMex.Entities.FriendlyProperties
         [EnumMember]
         Online,
         [EnumMember]
-        Connected
+        Connected,
+        [EnumMember]
+        NeverConnected,
+        [EnumMember]
+        HostNotFound,
+        [EnumMember]
+        IpConnectionFailure
     }
 }

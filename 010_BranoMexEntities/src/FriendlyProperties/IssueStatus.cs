@@ -11,6 +11,7 @@ namespace BranoMex.Entities.FriendlyProperties
         EnableProtection,
         ScanRequired,
         NeverUpdated,
-        InvalidLicense
+        InvalidLicense,
+        New
     }
 }

@@ -56,7 +56,7 @@ namespace BranoMex.Entities.Tasks
 		#region Properties
 
 		[DataMember]
-		public Interop.Identification NetworkIdentification { get; set; }
+		public Identification NetworkIdentification { get; set; }
 
 		#endregion Properties
 

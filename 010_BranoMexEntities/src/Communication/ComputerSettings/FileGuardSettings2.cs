@@ -111,7 +111,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings
 	{
 		public WhiteEntryType EntryType { get; set; }
 		public string EntryValue { get; set; }
-		public int Permissions { get; set; }
+		public WhiteEntryPermissionType Permissions { get; set; }
 
 		public bool IsManaged { get; set; }
 	}

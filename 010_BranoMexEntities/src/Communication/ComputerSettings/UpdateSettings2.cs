@@ -5,7 +5,6 @@ using BranoMex.Entities.Localization;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BranoMex.Entities.Localization.Types;
 using System.Xml.Serialization;
 
 namespace BranoMex.Entities.Communication.ComputerSettings
@@ -55,8 +54,8 @@ namespace BranoMex.Entities.Communication.ComputerSettings
         /// <summary>
         /// Frequency is named here by string, so renaming that property needs this updated too.
         /// </summary>
-        [DisplayNameLocalized(typeof(AutomaticUpdatesSettings), "EnableAutomaticUpdates")]
-        [DescriptionLocalized(typeof(AutomaticUpdatesSettings), "EnableAutomaticUpdatesDescription")]        
+        [DisplayNameLocalized(typeof(Localization.AutomaticUpdatesSettings), "EnableAutomaticUpdates")]
+        [DescriptionLocalized(typeof(Localization.AutomaticUpdatesSettings), "EnableAutomaticUpdatesDescription")]        
         [SlaveProperties("Frequency")]
         public bool? EnableAutomaticUpdates
         {
@@ -72,8 +71,8 @@ namespace BranoMex.Entities.Communication.ComputerSettings
         /// Readable text built from and parsed back into the hidden schedule fields below.
         /// XmlIgnore keeps it out of XML, so only those fields are stored.
         /// </summary>
-        [DisplayNameLocalized(typeof(AutomaticUpdatesSettings), "Frequency")]
-        [DescriptionLocalized(typeof(AutomaticUpdatesSettings), "FrequencyDescription")]
+        [DisplayNameLocalized(typeof(Localization.AutomaticUpdatesSettings), "Frequency")]
+        [DescriptionLocalized(typeof(Localization.AutomaticUpdatesSettings), "FrequencyDescription")]
         [EditorControl(EditorType.TextBox)]
         [XmlIgnore]
         public string Frequency

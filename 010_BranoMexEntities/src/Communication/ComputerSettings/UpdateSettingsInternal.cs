@@ -92,8 +92,8 @@ namespace BranoMex.Entities.Communication.ComputerSettings
             }
         }
 
-        [DisplayNameLocalized(typeof(AutomaticUpdatesSettings), "EnableAutomaticUpdates")]
-        [DescriptionLocalized(typeof(AutomaticUpdatesSettings), "EnableAutomaticUpdatesDescription")]
+        [DisplayNameLocalized(typeof(Localization.AutomaticUpdatesSettings), "EnableAutomaticUpdates")]
+        [DescriptionLocalized(typeof(Localization.AutomaticUpdatesSettings), "EnableAutomaticUpdatesDescription")]
         [SlaveProperties("Frequency")]
         public bool? EnableAutomaticUpdates
         {

@@ -15,6 +15,8 @@ namespace BranoMex.Entities.Communication.ComputerSettings
         Scanner = 1 << 0,
         FileGuard = 1 << 1,
         BehaviorBlocker = 1 << 2,
+        AutoCopyFiles = 1 << 3,
+        TrustedParent = 1 << 4,
     }
     /// <summary>
     /// Kind of whitelisted item, one value only.

@@ -393,7 +393,7 @@ namespace BranoMex.Entities.Db.Config
             {
                 EntryTypeId = MASK | 27,
                 Name = "System.EamInstallerType",
-                EntryValue = EamSpecificSettings.EAMInstallerType.NoSignature.ToString()
+                EntryValue = Communication.ComputerSettings.EamSpecificSettings.EAMInstallerType.NoSignature.ToString()
             };
         }
 

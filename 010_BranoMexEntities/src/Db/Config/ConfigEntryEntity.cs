@@ -4,7 +4,6 @@ using System;
 using BranoMex.Entities.Db.Log;
 using BranoMex.Entities.Db.Log.Enums;
 using BranoMex.Entities.Localization;
-using BranoMex.Localization.Strings;
 using BLToolkit.Mapping;
 using System.Runtime.Serialization;
 using BLToolkit.DataAccess;

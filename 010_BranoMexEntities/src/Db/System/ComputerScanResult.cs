@@ -11,6 +11,8 @@ namespace BranoMex.Entities.Db.System
         [EnumMember]
         Completed = 1,
         [EnumMember]
-        Canceled = 2
+        Canceled = 2,
+        [EnumMember]
+        Unknown = 0
     }
 }

@@ -15,6 +15,8 @@ namespace BranoMex.Entities.Db.System
         [EnumMember]
         Failed = 2,
         [EnumMember]
-        Aborted = 3
+        Aborted = 3,
+        [EnumMember]
+        Warning = 4
     }
 }

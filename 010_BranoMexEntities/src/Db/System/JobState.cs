@@ -13,6 +13,12 @@ namespace BranoMex.Entities.Db.System
         [EnumMember]
         Running = 2,
         [EnumMember]
-        Finished = 3
+        Finished = 3,
+        [EnumMember]
+        Undefined = 0,
+        [EnumMember]
+        Closed = 4,
+        [EnumMember]
+        WaitingForUsers = 5
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using BranoMex.Common.Extensions.StringExtensions;
+using static BranoMex.Common.Extensions.StringExtensions;
 using BranoMex.Entities.Localization;
 using BLToolkit.DataAccess;
 

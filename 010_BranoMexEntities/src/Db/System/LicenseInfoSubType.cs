@@ -49,6 +49,72 @@ namespace BranoMex.Entities.Db.System
         MissedParam = 31,
         [EnumMember, Description("Unknown license error")]
         [XmlEnum(Name = "255")]
-        UnknownError = 255
+        UnknownError = 255,
+        /// <summary>
+        /// License states the license screens and the license parsers name; codes from 100 up.
+        /// </summary>
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "100")]
+        AVMLicense = 100,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "101")]
+        ClientRequestedLicenseUpdate = 101,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "102")]
+        LicenseBlocked = 102,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "103")]
+        LicenseInvalid = 103,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "104")]
+        LicenseLimitExceeded = 104,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "105")]
+        LicenseWrongProduct = 105,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "106")]
+        Limited = 106,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "107")]
+        Trial = 107,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "108")]
+        WrongLevelNg = 108,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "109")]
+        WrongPlatformNg = 109,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "110")]
+        Cancel = 110,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "111")]
+        Disabled = 111,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "112")]
+        DisabledExpired = 112,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "113")]
+        Download_Trial_STEP2 = 113,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "114")]
+        EnterpriseTrial = 114,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "115")]
+        LicenseKeyFailure = 115,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "116")]
+        LicenseValidationFailure = 116,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "117")]
+        NoDevices = 117,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "118")]
+        PotentiallyExceeded = 118,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "119")]
+        SeatsCollectionFailure = 119,
+        [EnumMember, Description("")]
+        [XmlEnum(Name = "120")]
+        UpdateRequired = 120
     }
 }

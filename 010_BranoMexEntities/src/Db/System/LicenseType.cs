@@ -27,6 +27,9 @@ namespace BranoMex.Entities.Db.System
         EES,
         [EnumMember]
         [XmlEnum("5")]
-        EMS
+        EMS,
+        [EnumMember]
+        [XmlEnum("-1")]
+        Undefined = -1
     }
 }

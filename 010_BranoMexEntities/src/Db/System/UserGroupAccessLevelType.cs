@@ -21,6 +21,8 @@ namespace BranoMex.Entities.Db.System
         [XmlEnum(Name = "3")]
         Basic = 3,
         [XmlEnum(Name = "4")]
-        Full = 4
+        Full = 4,
+        [XmlEnum(Name = "5")]
+        OwnGroup = 5
     }
 }

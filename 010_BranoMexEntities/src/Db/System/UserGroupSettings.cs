@@ -5,7 +5,6 @@ using BranoMex.Common.Attributes;
 using BranoMex.Entities.Localization;
 using BLToolkit.DataAccess;
 using BLToolkit.EditableObjects;
-using BranoMex.Entities.DataFileTypes;
 
 
 namespace BranoMex.Entities.Db.System

@@ -4,8 +4,6 @@ using BranoMex.Common.Utility;
 using BranoMex.Entities.Communication.ComputerSettings.BBSettings;
 using BranoMex.Entities.Communication.ComputerSettings.EamSpecificSettings;
 using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
-using BranoMex.Entities.Communication.ComputerSettings.SpSettings;
-using BranoMex.Entities.Communication.ComputerSettings.UpdateSettings;
 using BranoMex.Entities.Localization;
 
 using System.Xml.Serialization;

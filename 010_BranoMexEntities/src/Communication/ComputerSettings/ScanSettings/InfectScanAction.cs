@@ -10,6 +10,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings.ScanSettings
     public enum InfectScanAction
     {
         ReportOnly,
-        Quarantine
+        Quarantine,
+        Delete
     }
 }

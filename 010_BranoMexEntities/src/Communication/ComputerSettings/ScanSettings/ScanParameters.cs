@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -19,6 +20,29 @@ namespace BranoMex.Entities.Communication.ComputerSettings.ScanSettings
     {
         protected ScanParameters()
         {
+        }
+
+        /// <summary>
+        /// Reads any of the XmlInclude subtypes from the text ToXmlString writes.
+        /// </summary>
+        public static ScanParameters FromXml(string xml)
+        {
+            using (var reader = new StringReader(xml))
+            {
+                return (ScanParameters)new XmlSerializer(typeof(ScanParameters)).Deserialize(reader);
+            }
+        }
+
+        /// <summary>
+        /// Writes the parameters through the base type, so the subtype travels as xsi:type.
+        /// </summary>
+        public string ToXmlString()
+        {
+            using (var writer = new StringWriter())
+            {
+                new XmlSerializer(typeof(ScanParameters)).Serialize(writer, this);
+                return writer.ToString();
+            }
         }
     }
 }

@@ -11,6 +11,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings.ScanSettings
     {
         Quick,
         Malware,
-        Custom
+        Custom,
+        UsbScan
     }
 }
