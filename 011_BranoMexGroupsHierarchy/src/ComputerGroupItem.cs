@@ -14,7 +14,7 @@ namespace BranoMex.GroupsHierarchy
     /// </summary>
     public class ComputerGroupItem
     {
-        public ComputerGroupItem(long groupId, long parentGroupId, SettingsDataEntry2 originalDataEntry, SettingsDataEntry2 dataEntry)
+        public ComputerGroupItem(long groupId, long parentGroupId, SettingsDataEntryInternal originalDataEntry, SettingsDataEntryInternal dataEntry)
         {
             OriginalDataEntry = originalDataEntry;
             DataEntry = dataEntry;
@@ -29,21 +29,21 @@ namespace BranoMex.GroupsHierarchy
         /// <summary>
         /// Containes null settings
         /// </summary>
-        public SettingsDataEntry2 OriginalDataEntry { get; set; }
+        public SettingsDataEntryInternal OriginalDataEntry { get; set; }
 
         /// <summary>
         /// Containes parent inherited settings
         /// </summary>
-        public SettingsDataEntry2 DataEntry { get; set; }
+        public SettingsDataEntryInternal DataEntry { get; set; }
 
         /// <summary>
         /// Fills empty values in dataEntry
         /// with corresponding values from parentDataEntry
         /// </summary>
-        public static void FillParentSettings(SettingsDataEntry2 dataEntry, SettingsDataEntry2 parentDataEntry)
+        public static void FillParentSettings(SettingsDataEntryInternal dataEntry, SettingsDataEntryInternal parentDataEntry)
         {
             // Iterate through data entry properties
-            foreach (var propertyInfo in typeof(SettingsDataEntry2).GetProperties())
+            foreach (var propertyInfo in typeof(SettingsDataEntryInternal).GetProperties())
             {
                 // Properties count as settings when they carry a Description attribute or are
                 // marked Browsable(true); all others are skipped.

@@ -12,7 +12,7 @@ namespace BranoMex.Messages.Structures.InfoMessage
     {
         public GeneralStatusInfo(GeneralInfoSubType subType)
         {
-            Category = (int)InfoType.General;
+            Category = (int)CategoryType.General;
             StatusType = (int)subType;
         }
 
@@ -22,7 +22,7 @@ namespace BranoMex.Messages.Structures.InfoMessage
     {
         public LicenseStatusInfo(LicenseInfoSubType subType)
         {
-            Category = (int)InfoType.License;
+            Category = (int)CategoryType.License;
             StatusType = (int)subType;
 
         }

@@ -2,8 +2,6 @@
 
 
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.Db.Tables;
-using BranoMex.Entities.Db.Tables.Enums;
 
 #endregion
 
@@ -23,13 +21,13 @@ namespace BranoMex.Messages.Structures.InfoMessage
             // not a copy.
             StatusInfo statusInfoConvert = statusInfo;
 
-            if ( statusInfo.Category == StatusCategory.General )
+            if ( statusInfo.Category == (int)CategoryType.General )
             {
                 // Only the subtype survives the conversion; the cast assumes StatusType holds a
                 // valid GeneralInfoSubType value, and no other field is carried over.
                 statusInfoConvert = new GeneralStatusInfo( ( GeneralInfoSubType ) statusInfo.StatusType );
             }
-            else if ( statusInfo.Category == StatusCategory.License )
+            else if ( statusInfo.Category == (int)CategoryType.License )
             {
                 // The cast to LicenseInfoSubType likewise keeps only the subtype.
                 statusInfoConvert = new LicenseStatusInfo( ( BranoMex.Entities.Db.System.LicenseInfoSubType ) statusInfo.StatusType );

@@ -66,15 +66,69 @@ namespace BranoMex.Messages
         }
 
         /// <summary>
-        /// Internal, so outside code builds messages through GetSerializedMessage. A null Parameter
-        /// is left out of the XML.
+        /// A null Parameter is left out of the XML.
         /// </summary>
-        internal CommunicationMessage(MessageTypes messageType, ContentTypes dataType, Object messageBody, string parameter = null) 
+        public CommunicationMessage(MessageTypes messageType, ContentTypes dataType, Object messageBody = null, string parameter = null) 
         {
             MessageType = messageType;
             DataType = dataType;
             MessageBody = messageBody;
             Parameter = parameter;
+        }
+
+        /// <summary>
+        /// The names the server's message handlers use for the members above; not written to the XML.
+        /// </summary>
+        [XmlIgnore]
+        public MessageTypes UniqueId { get { return MessageType; } set { MessageType = value; } }
+
+        [XmlIgnore]
+        public ContentTypes ContentId { get { return DataType; } set { DataType = value; } }
+
+        [XmlIgnore]
+        public ContentTypes ContentType { get { return DataType; } set { DataType = value; } }
+
+        [XmlIgnore]
+        public string UserParameter { get { return Parameter; } set { Parameter = value; } }
+
+        [XmlIgnore]
+        public Object BodyContent { get { return MessageBody; } set { MessageBody = value; } }
+
+        public Object GetContent()
+        {
+            return MessageBody;
+        }
+
+        /// <summary>
+        /// The XML this message was read from; null for a message built in code.
+        /// </summary>
+        [XmlIgnore]
+        public string Content { get; private set; }
+
+        public string GetXml()
+        {
+            return this.Serialize();
+        }
+
+        public static string GetXml(CommunicationMessage message)
+        {
+            return message.GetXml();
+        }
+
+        /// <summary>
+        /// Throws DeserializationException on malformed XML; returns null when the root is not a Message.
+        /// </summary>
+        public static CommunicationMessage Deserialize(string xml)
+        {
+            var message = Serializer.Deserialize<CommunicationMessage>(xml);
+            if (message != null)
+                message.Content = xml;
+            return message;
+        }
+
+        public static CommunicationMessage GetMessage(string xml)
+        {
+            return Deserialize(xml);
         }
     }
 

@@ -24,6 +24,14 @@ namespace BranoMex.Messages
         BlockedHostInfo,
         [EnumMember]
         BehaviorBlockerInfo,
+        [EnumMember]
+        AntitheftStartEvent,
+        [EnumMember]
+        AntitheftEndEvent,
+        [EnumMember]
+        ThreatDetected,
+        [EnumMember]
+        BackupPerform,
     }
 
     /// <summary>
@@ -99,5 +107,9 @@ namespace BranoMex.Messages
         RescanQuarantineInfoResult,
         [EnumMember]
         ModifiedEAMSettingsResult,
+        [EnumMember]
+        MoveQuarantineFilesResult,
+        [EnumMember]
+        DownloadQuarantineFilesResult,
     }
 }
