@@ -28,7 +28,7 @@ namespace BranoMex.Client
             {
                 if (!PingComputer(ProxyParameters.ServerName, pingInterval))
                 {
-                    result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.ServerUnreachable);
+                    result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.HostUnreachable);
                 }
                 else
                 {
@@ -44,8 +44,8 @@ namespace BranoMex.Client
             {
                 switch (faultException.Detail.Status)
                 {
-                    case ServerStatus.Down:
-                        result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.ServerDown);
+                    case ServerStatus.Stopped:
+                        result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.Closed);
                         break;
                     case ServerStatus.Reloading:
                         result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.ServerReloading);
@@ -60,14 +60,14 @@ namespace BranoMex.Client
             {
                 if (++_timeoutCount > MAX_TIMEOUT_COUNT)
                 {
-                    result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.CommunicationError);
+                    result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.UnknownCommunicationError);
                 }
             }
             catch (ConnectionException)
             {
                 if (++_timeoutCount > MAX_TIMEOUT_COUNT)
                 {
-                    result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.CommunicationError);
+                    result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.UnknownCommunicationError);
                 }
             }
             catch

@@ -25,7 +25,7 @@ namespace BranoMex.Client
             _checkServerStatusTime = TimeSpan.FromMilliseconds(500);
 
             _stopEvent = new ManualResetEvent(false);
-            _previousState = new ServerState(ServerStateFlag.NotWorking, ServerStateErrorCode.ServerDown);
+            _previousState = new ServerState(ServerStateFlag.NotWorking, ServerStateErrorCode.Closed);
 
             tools.QueueThread(_ => CheckLoop(), null);
         }
@@ -68,9 +68,9 @@ namespace BranoMex.Client
             {
                 switch (faultException.Detail.Status)
                 {
-                    case ServerStatus.Down:
+                    case ServerStatus.Stopped:
                         faultReason = faultException.Reason;
-                        result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.ServerDown);
+                        result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.Closed);
                         break;
                     case ServerStatus.Reloading:
                         result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.ServerReloading);
@@ -83,11 +83,11 @@ namespace BranoMex.Client
             }
             catch (TimeoutException)
             {
-                result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.CommunicationError);
+                result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.UnknownCommunicationError);
             }
             catch (ConnectionException)
             {
-                result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.CommunicationError);
+                result = new ServerState(ServerStateFlag.Busy, ServerStateErrorCode.UnknownCommunicationError);
             }
             catch
             {
@@ -114,7 +114,7 @@ namespace BranoMex.Client
                 OnStateChanged(new ServerStateChangedEventArgs(result, faultReason));
             }
             else if (result.Flag == ServerStateFlag.Busy
-                     && result.ErrorCode == ServerStateErrorCode.ServerDown)
+                     && result.ErrorCode == ServerStateErrorCode.Closed)
             {
                 OnStateChanged(new ServerStateChangedEventArgs(result, faultReason));
             }

@@ -97,8 +97,7 @@ namespace BranoMex.Contracts
 		public void Log(Entity entity, LogEntryType entryType, LocalString message, params object[] args) => GetEntityLogAction(entryType)(entity, message, args);
 
 		/// <summary>
-		/// SuccessAudit and any unknown entry type both log as Info. Verbose maps to trace and
-		/// Critical to fatal.
+		/// SuccessAudit and any unknown entry type both log as Info.
 		/// </summary>
 		public Action<Entity, LocalString, object[]> GetEntityLogAction(LogEntryType entryType)
 		{
@@ -107,7 +106,7 @@ namespace BranoMex.Contracts
 				case LogEntryType.Error:
 					return LogError;
 
-				case LogEntryType.Warning:
+				case LogEntryType.Warn:
 					return LogWarning;
 
 				case LogEntryType.Info:
@@ -116,10 +115,10 @@ namespace BranoMex.Contracts
 				case LogEntryType.SuccessAudit:
 					return LogInfo;
 
-				case LogEntryType.Verbose:
+				case LogEntryType.Trace:
 					return LogTrace;
 
-				case LogEntryType.Critical:
+				case LogEntryType.Fatal:
 					return LogFatal;
 
 				case LogEntryType.Infection:

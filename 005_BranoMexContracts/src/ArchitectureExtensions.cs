@@ -47,13 +47,13 @@ namespace BranoMex.Contracts
 			switch (urlActions)
 			{
 				case UrlActions.download_antimalware_msi_32:
-					return EAMInstallerType.X86;
+					return EAMInstallerType.SignatureX32;
 				case UrlActions.download_antimalware_msi_64:
-					return EAMInstallerType.X64;
+					return EAMInstallerType.SignatureX64;
 				case UrlActions.download_antimalware_small_msi_32:
-					return EAMInstallerType.X86Small;
+					return EAMInstallerType.NoSignatureX32;
 				case UrlActions.download_antimalware_small_msi_64:
-					return EAMInstallerType.X64Small;
+					return EAMInstallerType.NoSignatureX64;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(urlActions), urlActions, null);
 			}
@@ -73,7 +73,7 @@ namespace BranoMex.Contracts
 		{
 			// HasFlag is true when every bit of the given value is set. A value that holds those
 			// bits together with others also counts as small.
-			if (eamInstallerType.HasFlag(EAMInstallerType.X86Small) || eamInstallerType.HasFlag(EAMInstallerType.X64Small))
+			if (eamInstallerType.HasFlag(EAMInstallerType.NoSignatureX32) || eamInstallerType.HasFlag(EAMInstallerType.NoSignatureX64))
 			{
 				return NO_SIGNATURE;
 			}
@@ -82,15 +82,15 @@ namespace BranoMex.Contracts
 		}
 
 		/// <summary>
-		/// Any value other than Win32, including unknown values, maps to "64".
+		/// Any value other than x86, including unknown values, maps to "64".
 		/// </summary>
 		public static string OSArchitectureToString(this OSArchitectureEnum osArchitectureEnum)
 		{
 			switch (osArchitectureEnum)
 			{
-				case OSArchitectureEnum.Win32:
+				case OSArchitectureEnum.x86:
 					return X32;
-				case OSArchitectureEnum.Win64:
+				case OSArchitectureEnum.x64:
 					return X64;
 				default:
 					return X64;

@@ -1,11 +1,12 @@
 namespace BranoMex.Contracts
 {
     /// <summary>
-    /// Identifies the Cmd, Gui and Server applications.
+    /// Identifies the applications and products: the names of their data folders and of the
+    /// products their updates are looked up for.
     /// </summary>
     public enum ApplicationShortName
     {
-        Cmd, Gui, Server
+        Cmd, Gui, Server, Client, EAMS, PELVEVO, ServerService, A2Server
     }
 
     /// <summary>
@@ -19,6 +20,11 @@ namespace BranoMex.Contracts
         Help,
         Home,
         Download_AntiMalware,
-        Download_Enterprise
+        Download_Enterprise,
+        Support,
+        download_antimalware_msi_32,
+        download_antimalware_msi_64,
+        download_antimalware_small_msi_32,
+        download_antimalware_small_msi_64
     }
 }

@@ -29,7 +29,7 @@ namespace BranoMex.Contracts
 					return false;
 				}
 
-				var englishLocalizationFileName = Paths.Combine(Paths.LocalizationFolder, "en-us.lng");
+				var englishLocalizationFileName = Common.Paths.Combine(Common.Paths.LocalizationFolder, "en-us.lng");
 
 				var proceededAssemblies = new List<Assembly>();
 				var currentAssembly = Assembly.GetEntryAssembly();
@@ -42,7 +42,7 @@ namespace BranoMex.Contracts
 			}
 			catch (Exception ex)
 			{
-				DefaultWindowsEventLogOutput.Log(LogEntry.Exception(() => applicationName, ex, LogEntryType.Warning));
+				DefaultWindowsEventLogOutput.Log(LogEntry.Exception(() => applicationName, ex, LogEntryType.Warn));
 			}
 
 			return true;
@@ -99,7 +99,7 @@ namespace BranoMex.Contracts
 						}
 						catch (Exception ex)
 						{
-							DefaultWindowsEventLogOutput.Log(LogEntry.Exception(() => applicationName, ex, LogEntryType.Warning));
+							DefaultWindowsEventLogOutput.Log(LogEntry.Exception(() => applicationName, ex, LogEntryType.Warn));
 						}
 					}
 				}
@@ -121,7 +121,7 @@ namespace BranoMex.Contracts
 				}
 				catch (Exception ex)
 				{
-					DefaultWindowsEventLogOutput.Log(LogEntry.Exception(() => applicationName, ex, LogEntryType.Warning));
+					DefaultWindowsEventLogOutput.Log(LogEntry.Exception(() => applicationName, ex, LogEntryType.Warn));
 				}
 			}
 		}

@@ -6,15 +6,16 @@ using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
 using BranoMex.Entities.Db.System;
 using BranoMex.Messages.Structures;
 using BranoMex.Interop.Scan;
+using LicenseMessage = BranoMex.Messages.Structures.LicenseMessage;
 
 namespace BranoMex.Contracts
 {
     /// <summary>
     /// WCF contract for pushing settings, scans, licence changes and requests to managed computers.
-    /// It also includes the quick command and quarantine operations.
+    /// It also includes the agent quick command and quarantine operations.
     /// </summary>
     [ServiceContract]
-    public interface ISSLDaemonService : IQuickCommandService, IQuarantineService
+    public interface ISSLDaemonService : QuickCommands.IQuickCommandService, IQuarantineService
     {
         [OperationContract]
         void SendGroupSettingsOnline(ComputerGroup computerGroup);

@@ -28,7 +28,7 @@ namespace BranoMex.Contracts
 
 		public IniSkin()
 		{
-			_iniFile = new IniFile(Paths.SkinIniFullPath);
+			_iniFile = new IniFile(Common.Paths.SkinIniFullPath);
 
 			Refer = GetString("refer", defaultValue: "");
 			LORDEMEXName = GetString("eecname", "Ralnetro Enterprise Console");
@@ -46,22 +46,22 @@ namespace BranoMex.Contracts
 		{
 			var antimalware = GetString("eamname", "Ralnetro Anti-Malware");
 
-			// When refer is "fensalio" (compared case-insensitively), only the two EAM_ license
+			// When refer is "fensalio" (compared case-insensitively), only the two legacy (A2PE, A2SERVER) license
 			// types are listed, both named after the configured eamname.
 			return Refer.EqualsOrdinalIgnoreCase("fensalio")
 				? new Dictionary<LicenseType, string>
 				{
-					{ LicenseType.EAM_Workstation, antimalware },
-					{ LicenseType.EAM_Server, $"{antimalware} for Server" }
+					{ LicenseType.A2PE, antimalware },
+					{ LicenseType.A2SERVER, $"{antimalware} for Server" }
 				}
 				: new Dictionary<LicenseType, string>
 				{
-					{ LicenseType.EAMHome, "Ralnetro Anti-Malware Home" },
-					{ LicenseType.EAMBusiness, "Ralnetro Business Security" },
-					{ LicenseType.EAMEnterprise, "Ralnetro Enterprise Security" },
-					{ LicenseType.EAMMobile, "Ralnetro Mobile Security" },
-					{ LicenseType.EAM_Workstation,"Ralnetro Anti-Malware (legacy)" },
-					{ LicenseType.EAM_Server, $"{antimalware} for Server (legacy)" },
+					{ LicenseType.EAM, "Ralnetro Anti-Malware Home" },
+					{ LicenseType.EBS, "Ralnetro Business Security" },
+					{ LicenseType.EES, "Ralnetro Enterprise Security" },
+					{ LicenseType.EMS, "Ralnetro Mobile Security" },
+					{ LicenseType.A2PE,"Ralnetro Anti-Malware (legacy)" },
+					{ LicenseType.A2SERVER, $"{antimalware} for Server (legacy)" },
 				};
 		}
 

@@ -1,4 +1,5 @@
 using BranoMex.Common.Extensions;
+using PathExtensions = BranoMex.Common.Paths;
 
 namespace BranoMex.Contracts
 {

@@ -6,7 +6,6 @@ using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Errors;
-using BranoMex.Entities.Extensions;
 using Service=BranoMex.Contracts.Server.Localization.Services;
 
 namespace BranoMex.Contracts.Server

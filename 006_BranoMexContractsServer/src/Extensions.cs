@@ -4,13 +4,12 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using BranoMex.Common.Extensions;
-using BranoMex.Common.Extensions.TypeExtensions;
 using BranoMex.Common.Security;
 using BranoMex.Contracts.Dal;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 
 namespace BranoMex.Contracts.Server
 {
@@ -96,7 +95,7 @@ namespace BranoMex.Contracts.Server
         /// Entries flagged as encrypted are encrypted in place, written, then decrypted again, so
         /// the caller's list ends holding plain values.
         /// </summary>
-        public static StringBuilder SaveConfiguration<TEntity>(IDbManager dbManager, List<TEntity> modifiedItems, Func<TEntity, Expression<Func<TEntity, bool>>> condition, Func<TEntity, Expression<Func<TEntity, TEntity>>> setter)
+        public static StringBuilder SaveConfiguration<TEntity>(this IDbManager dbManager, List<TEntity> modifiedItems, Func<TEntity, Expression<Func<TEntity, bool>>> condition, Func<TEntity, Expression<Func<TEntity, TEntity>>> setter)
             where TEntity : ConfigEntryEntity, new()
         {
             // encrypting password

@@ -1,6 +1,7 @@
 using System.Threading;
 using BranoMex.Entities;
 using BranoMex.Localization;
+using BranoMex.Contracts.Server.Services;
 
 namespace BranoMex.Contracts.Server
 {
@@ -38,7 +39,7 @@ namespace BranoMex.Contracts.Server
         {
             SkinProvider = new IniSkin();
             // Set through the field so that the initial state is not logged.
-            _status = ServerStatus.Init;
+            _status = ServerStatus.Created;
         }
 
         public void SetActiveServiceName(string serviceName)

@@ -47,7 +47,7 @@ namespace BranoMex.WMI
             {
                 connectionOptions.Username = String.Format("{0}\\{1}", computer.HostName, identification.UserName);
                 connectionOptions.Password = identification.Password ?? String.Empty;
-                if (identification.IdentificationType == ComputerType.ActiveDirectory)
+                if (identification.IdentificationType == ComputerType.Domain)
                 {
                     // For Active Directory the domain goes into the authority, so the username
                     // must not carry a host prefix.

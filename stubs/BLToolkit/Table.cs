@@ -50,6 +50,12 @@ namespace BLToolkit.Data.Linq
             return LinqExtensions.InsertWithIdentity(table.Inner, setter);
         }
 
+        /// <summary>Inserts the entity with its mapped columns and returns the identity the database gave it.</summary>
+        public static object InsertWithIdentity<T>(this Table<T> table, T item) where T : class
+        {
+            return table.Inner.DataContext.InsertWithIdentity(item);
+        }
+
         /// <summary>Sets the rows matching predicate as setter says; returns the rows changed.</summary>
         public static int Update<T>(this Table<T> table, Expression<Func<T, bool>> predicate, Expression<Func<T, T>> setter) where T : class
         {

@@ -1,5 +1,6 @@
 using System;
 using BranoMex.Common;
+using BranoMex.Contracts;
 
 namespace BranoMex.Autoupdate.Service
 {

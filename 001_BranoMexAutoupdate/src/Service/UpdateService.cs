@@ -11,6 +11,7 @@ using BranoMex.Common.Extensions;
 using BranoMex.Contracts;
 using BranoMex.Localization;
 using LocUpdateService = BranoMex.Autoupdate.Localization.UpdateService;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Autoupdate.Service
 {

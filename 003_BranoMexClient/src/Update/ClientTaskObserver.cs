@@ -5,8 +5,7 @@ using BranoMex.Contracts.Tasks;
 
 namespace BranoMex.Client.Update {
 	/// <summary>
-	/// Logs each task lifecycle event after the base observer handles it, so base behavior always
-	/// runs before logging.
+	/// Logs each task lifecycle event.
 	/// </summary>
 	public sealed class ClientTaskObserver : TaskObserver {
 		private readonly IApplicationTools _tools;
@@ -16,40 +15,28 @@ namespace BranoMex.Client.Update {
 		}
 
 		public override void OnTaskAborted(Task task) {
-			base.OnTaskAborted(task);
-
 			_tools.LogWarning(Tasks.TaskAborted, task);
 		}
 
 		public override void OnTaskCompleted(Task task) {
-			base.OnTaskCompleted(task);
-
 			_tools.LogInfo(Tasks.TaskCompleted, task);
 		}
 
 		public override void OnTaskFailed(Task task, Exception exception) {
-			base.OnTaskFailed(task, exception);
-
 			// Failures log the exception itself; aborts and start problems only warn, and starting
 			// is logged at debug level.
 			_tools.LogException(exception, Tasks.TaskFailed, task);
 		}
 
 		public override void OnTaskStartWrongCondition(Task task) {
-			base.OnTaskStartWrongCondition(task);
-
 			_tools.LogWarning(Tasks.TaskStartWrongCondition, task);
 		}
 
 		public override void OnTaskStartError(Task task) {
-			base.OnTaskStartError(task);
-
 			_tools.LogWarning(Tasks.TaskStartError, task);
 		}
 
 		public override void OnTaskStarting(Task task) {
-			base.OnTaskStarting(task);
-
 			_tools.LogDebug(Tasks.StartingTask, task);
 		}
 	}

@@ -13,6 +13,11 @@ namespace BranoMex.Common.Extensions
 			return array == null || array.Length == 0;
 		}
 
+		public static bool IsNullOrEmpty<T>(this ICollection<T> collection)
+		{
+			return collection == null || collection.Count == 0;
+		}
+
 		/// <summary>
 		/// Stops at the first element for which the predicate is true; a null or empty array
 		/// returns false without calling it.

@@ -15,6 +15,22 @@ namespace BranoMex.Common.Extensions
             return provider.GetCustomAttributes(typeof(T), inherit).OfType<T>().FirstOrDefault();
         }
 
+        /// <summary>
+        /// Reads a public static property or field of the type by name, e.g. a LocalString of a
+        /// localization class. Throws MissingMemberException when the type has neither.
+        /// </summary>
+        public static T GetTypeStaticProperty<T>(this Type type, string name)
+        {
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.Static;
+            var property = type.GetProperty(name, flags);
+            if (property != null)
+            {
+                return (T)property.GetValue(null, null);
+            }
+            var field = type.GetField(name, flags) ?? throw new MissingMemberException(type.FullName, name);
+            return (T)field.GetValue(null);
+        }
+
         public static object GetValueByPropertyName(this object source, string propertyName)
         {
             return GetPropertyInfo(source, propertyName).GetValue(source, null);

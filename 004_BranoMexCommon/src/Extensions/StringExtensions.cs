@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 
 namespace BranoMex.Common.Extensions
@@ -38,6 +39,22 @@ namespace BranoMex.Common.Extensions
         public static StringBuilder AppendFormattedLine(this StringBuilder builder, string format, params object[] args)
         {
             return builder.AppendFormat(format, args).AppendLine();
+        }
+
+        /// <summary>
+        /// Addresses separated by ';' or ',', trimmed, empty entries dropped.
+        /// </summary>
+        public static string[] SplitEmailAddresses(this string value)
+        {
+            return value.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                        .Select(address => address.Trim())
+                        .Where(address => address.Length > 0)
+                        .ToArray();
+        }
+
+        public static string GenerateGuid()
+        {
+            return Guid.NewGuid().ToString();
         }
     }
 }

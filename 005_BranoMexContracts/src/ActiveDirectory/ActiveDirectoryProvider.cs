@@ -191,7 +191,7 @@ namespace BranoMex.Contracts.ActiveDirectory
                         {
                             Name = e.Properties["SAMAccountName"].Value?.ToString() ?? e.Name.Substring(3),
                             Domain = CurrentDomain(),
-                            PolicyDefinition = Entities.Db.System.PolicyDefinition.Default,
+                            PolicyDefinition = Entities.Db.System.PolicyDefinition.Inherited,
                             HostName = null
                         },
                     new List<string>

@@ -5,6 +5,7 @@ using BranoMex.Contracts.Localization;
 using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Localization;
 using BranoMex.Common.Extensions;
+using BranoMex.Contracts.Server.JsonReporting;
 
 #endregion
 
@@ -13,7 +14,7 @@ namespace BranoMex.Contracts.Localization
     /// <summary>
     /// GeneralLocalizer
     /// </summary>
-    public class GeneralLocalizer : IGridLocalizer, IJsonLocalizer, IReportLocalizer
+    public class GeneralLocalizer : IGridLocalizer, IReportJsonLocalizer, IReportLocalizer
     {
         private readonly IApplicationTools _tools;
         private string Succeeded { get; }
@@ -375,23 +376,23 @@ namespace BranoMex.Contracts.Localization
             // an empty string.
             switch (issueType)
             {
-                case IssueType.AgentNotManaged:
+                case IssueType.NotManaged:
                     return _tools.GetString(Reporting.NotManaged);
-                case IssueType.Expired:
+                case IssueType.ExpiredLicense:
                     return _tools.GetString(Reporting.ExpiredLicense);
-                case IssueType.Trial:
+                case IssueType.TrialLicense:
                     return _tools.GetString(Reporting.TrialLicense);
-                case IssueType.Invalid:
-                    return _tools.GetString(Reporting.InvalidLicense);
-                case IssueType.OutdatedWithoutCloud:
-                    return _tools.GetString(Reporting.ScanRequired);
-                case IssueType.NeverUpdated:
-                    return _tools.GetString(Reporting.NeverUpdated);
                 case IssueType.InvalidLicense:
+                    return _tools.GetString(Reporting.InvalidLicense);
+                case IssueType.InitialScanRequired:
+                    return _tools.GetString(Reporting.ScanRequired);
+                case IssueType.InitialUpdateRequired:
+                    return _tools.GetString(Reporting.NeverUpdated);
+                case IssueType.MapReachedLicense:
                     return _tools.GetString(Reporting.MapReachedLicense);
-                case IssueType.IncorrectProtectionPolicyConfig:
+                case IssueType.PolicyDisabled:
                     return _tools.GetString(Reporting.EnableProtectionPolicyDisabled);
-                case IssueType.IncorrectProtectionConfig:
+                case IssueType.UserDisabledPolicy:
                     return _tools.GetString(Reporting.EnableProtection);
                 default:
                     return string.Empty;
@@ -439,11 +440,11 @@ namespace BranoMex.Contracts.Localization
 
             switch (protectionStatus)
             {
-                case ProtectionStatus.On:
+                case ProtectionStatus.Protected:
                     return _tools.GetString(Reporting.Protected);
-                case ProtectionStatus.PartiallyOn:
+                case ProtectionStatus.PartiallyProtected:
                     return _tools.GetString(Reporting.PartiallyProtected);
-                case ProtectionStatus.Off:
+                case ProtectionStatus.NotProtected:
                     return _tools.GetString(Reporting.NotProtected);
                 default:
                     return string.Empty;

@@ -335,21 +335,19 @@ namespace BranoMex.Contracts.Localization
                     return _tools.GetString( Reporting.NotManaged );
                 case IssueType.ExpiredLicense:
                     return _tools.GetString( Reporting.ExpiredLicense );
-                case IssueType.Trial:
+                case IssueType.TrialLicense:
                     return _tools.GetString( Reporting.TrialLicense );
                 case IssueType.InvalidLicense:
                     return _tools.GetString( Reporting.InvalidLicense );
-                case IssueType.ScanRequired:
+                case IssueType.InitialScanRequired:
                     return _tools.GetString( Reporting.ScanRequired );
-                case IssueType.NeverUpdated:
+                case IssueType.InitialUpdateRequired:
                     return _tools.GetString( Reporting.NeverUpdated );
-                case IssueType.MaxLicense:
+                case IssueType.MapReachedLicense:
                     return _tools.GetString( Reporting.MapReachedLicense );
-                case IssueType.EnableProtection:
+                case IssueType.PolicyDisabled:
                     return _tools.GetString( Reporting.EnableProtectionPolicyDisabled );
-                case IssueType.InvalidPolicy:
-                    // InvalidPolicy and EnableProtection map to different resource keys than their
-                    // names suggest; changing either pairing changes the text shown.
+                case IssueType.UserDisabledPolicy:
                     return _tools.GetString( Reporting.EnableProtection );
                 default:
                     // Issue types without a case yield an empty string.

@@ -297,7 +297,7 @@ namespace BranoMex.Contracts.Reporting
         /// </summary>
         private static Dictionary<Risk, int> GetRiskGroups(IEnumerable<Infection> grouping)
         {
-            return grouping.GroupBy(e => e.Risk).ToDictionary(e => e.Key, e => e.Count());
+            return grouping.GroupBy(e => (Risk)e.Risk).ToDictionary(e => e.Key, e => e.Count());
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
 using BranoMex.MAPI;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.IO;
 using System;
 using System.IO;
 

@@ -1,5 +1,5 @@
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
 using System;
 using System.Drawing;
 using System.IO;
@@ -22,7 +22,7 @@ namespace BranoMex.Contracts.Reporting
             XGraphics gfx = XGraphics.FromPdfPage(MessageBuilder.AddPdfReportPage(configuration, document));
             if (gfx != null)
             {
-                XImage pic = XImage.FromGdiPlusImage(BuildImage(chartBuilder, GetImageSize(gfx)));
+                XImage pic = XImage.FromStream(() => BuildImageStream(chartBuilder, GetImageSize(gfx)));
                 XSize size = pic.Size;
                 // Centred horizontally and placed 50 points below the top edge.
                 gfx.DrawImage(pic, (gfx.PageSize.Width - size.Width) / 2, 50);

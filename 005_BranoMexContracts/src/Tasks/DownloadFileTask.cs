@@ -125,7 +125,7 @@ namespace BranoMex.Contracts.Tasks
 					return;
 				}
 
-				var filePathInNewDestinationPath = Paths.Combine(_destinationFolder, Paths.GetFileName(FileFullPath));
+				var filePathInNewDestinationPath = Common.Paths.Combine(_destinationFolder, Common.Paths.GetFileName(FileFullPath));
 				context.Tools.LogDebug(Localization.DownloadFileTask.DownloadFileVersion, filePathInNewDestinationPath,
 					System.Diagnostics.FileVersionInfo.GetVersionInfo(filePathInNewDestinationPath).FileVersion);
 			}

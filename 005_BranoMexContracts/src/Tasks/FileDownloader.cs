@@ -1,4 +1,3 @@
-using BranoMex.Autoupdate.Service;
 using System;
 
 namespace BranoMex.Contracts.Tasks
@@ -17,8 +16,9 @@ namespace BranoMex.Contracts.Tasks
                               DownloadFileTaskLocalizationProvider localizationProvider,
                               TaskObserver observer, Func<bool> downloadCondition)
         {
+            // DownloadFileTask reports with its own Localization.DownloadFileTask texts.
             _task = new DownloadFileTask(sourceUri, proxySettings,
-                destinationFullPath, localizationProvider);
+                destinationFullPath);
 
             // The download condition is passed through, so the controller can decide whether the
             // download happens at all.

@@ -104,16 +104,16 @@ namespace BranoMex.Contracts.Tasks
         public TaskState GetTaskState(DateTime lastCheckTime)
         {
             // Reports the first download found running; otherwise the first entry's last progress,
-            // marked as not activated.
+            // marked as idle.
             var taskController = this.taskRouterServices.FirstOrDefault(trs => trs.Value.InitiateTaskRouter.TaskController.IsTaskRunning()).Value?.InitiateTaskRouter.TaskController;
             if (taskController != null)
             {
-                return new TaskState(SyncJobState.InWork, taskController.TaskObserver.Progress, lastCheckTime);
+                return new TaskState(SyncJobState.Processing, taskController.TaskObserver.Progress, lastCheckTime);
             }
 
             // First() throws when no router has been added or after Clear.
             taskController = this.taskRouterServices.First().Value.InitiateTaskRouter.TaskController;
-            return new TaskState(SyncJobState.NotActivated,taskController.TaskObserver.Progress, lastCheckTime);
+            return new TaskState(SyncJobState.Idle,taskController.TaskObserver.Progress, lastCheckTime);
         }
 
         /// <summary>

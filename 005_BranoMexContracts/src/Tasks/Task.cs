@@ -1,5 +1,3 @@
-using BranoMex.Entities.Data.Interfaces;
-using BranoMex.Entities.Data.Interfaces.DataManager;
 using BranoMex.Log;
 
 namespace BranoMex.Contracts.Tasks

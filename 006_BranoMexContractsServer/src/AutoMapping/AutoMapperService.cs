@@ -33,9 +33,9 @@ namespace BranoMex.Contracts.Server.AutoMapping
                     // Only these three members go through custom resolvers; AutoMapper copies the
                     // remaining members by matching names.
                     cfg.CreateMap<SettingsDataEntryInternal, SettingsDataEntryUI>()
-                        .ForMember(dest => dest.SurfProtection, opt => opt.ResolveUsing<SurfProtectionSettingsUIResolver>())
-                        .ForMember(dest => dest.General, opt => opt.ResolveUsing<AdvancedSettingsResolver>())
-                        .ForMember(dest => dest.UpdateSet, opt => opt.ResolveUsing<UpdateSettingsUIResolver>());
+                        .ForMember(dest => dest.SurfProtection, opt => opt.MapFrom<SurfProtectionSettingsUIResolver>())
+                        .ForMember(dest => dest.General, opt => opt.MapFrom<AdvancedSettingsResolver>())
+                        .ForMember(dest => dest.UpdateSet, opt => opt.MapFrom<UpdateSettingsUIResolver>());
 
                     #endregion
 
@@ -44,10 +44,10 @@ namespace BranoMex.Contracts.Server.AutoMapping
                     // The reverse direction uses separate resolver types, and it also resolves
                     // Privacy, which the forward map leaves to name matching.
                     cfg.CreateMap<SettingsDataEntryUI, SettingsDataEntryInternal>()
-                        .ForMember(dest => dest.SurfProtection, opt => opt.ResolveUsing<SurfProtectionSettingsResolver>())
-                        .ForMember(dest => dest.General, opt => opt.ResolveUsing<GeneralSettingsResolver>())
-                        .ForMember(dest => dest.Privacy, opt => opt.ResolveUsing<PrivacySettingsResolver>())
-                        .ForMember(dest => dest.UpdateSet, opt => opt.ResolveUsing<UpdateSettingsInternalResolver>());
+                        .ForMember(dest => dest.SurfProtection, opt => opt.MapFrom<SurfProtectionSettingsResolver>())
+                        .ForMember(dest => dest.General, opt => opt.MapFrom<GeneralSettingsResolver>())
+                        .ForMember(dest => dest.Privacy, opt => opt.MapFrom<PrivacySettingsResolver>())
+                        .ForMember(dest => dest.UpdateSet, opt => opt.MapFrom<UpdateSettingsInternalResolver>());
 
                     #endregion
 
@@ -61,15 +61,15 @@ namespace BranoMex.Contracts.Server.AutoMapping
                     // delimited text list.
                     cfg.CreateMap<SettingsDataEntryInternal, EAMSettingsInfo>()
                         .ForMember(dest => dest.FileGuard,
-                            opt => opt.ResolveUsing<FileGuardSettingsResolver>())
+                            opt => opt.MapFrom<FileGuardSettingsResolver>())
                         .ForMember(dest => dest.AutomaticUpdates,
-                            opt => opt.ResolveUsing<AutomaticUpdatesSettingsResolver>())
+                            opt => opt.MapFrom<AutomaticUpdatesSettingsResolver>())
                         .ForMember(dest => dest.UpdateSet,
-                            opt => opt.ResolveUsing<UpdateSettingsResolver>())
+                            opt => opt.MapFrom<UpdateSettingsResolver>())
                         .ForMember(dest => dest.Enotification,
-                            opt => opt.ResolveUsing<EmailNotificationExternalResolver>())
+                            opt => opt.MapFrom<EmailNotificationExternalResolver>())
                         .ForMember(dest => dest.ResellerSettings,
-                            opt => opt.ResolveUsing<ResellerSettingsExternalResolver>());
+                            opt => opt.MapFrom<ResellerSettingsExternalResolver>());
 
                     #endregion
 
@@ -79,15 +79,15 @@ namespace BranoMex.Contracts.Server.AutoMapping
                     // outgoing map above.
                     cfg.CreateMap<EAMSettingsInfo, SettingsDataEntryInternal>()
                         .ForMember(dest => dest.ExclusionSettings,
-                            opt => opt.ResolveUsing<ExclusionSettingsResolver>())
+                            opt => opt.MapFrom<ExclusionSettingsResolver>())
                         .ForMember(dest => dest.FileGuard,
-                            opt => opt.ResolveUsing<FileGuardSettings2Resolver>())
+                            opt => opt.MapFrom<FileGuardSettings2Resolver>())
                         .ForMember(dest => dest.UpdateSet,
-                            opt => opt.ResolveUsing<UpdateSettings2Resolver>())
+                            opt => opt.MapFrom<UpdateSettings2Resolver>())
                         .ForMember(dest => dest.Enotification,
-                            opt => opt.ResolveUsing<EmailNotificationInternalResolver>())
+                            opt => opt.MapFrom<EmailNotificationInternalResolver>())
                         .ForMember(dest => dest.ResellerSettings,
-                            opt => opt.ResolveUsing<ResellerSettingsInternalResolver>());
+                            opt => opt.MapFrom<ResellerSettingsInternalResolver>());
 
                     #endregion
 

@@ -41,66 +41,66 @@ namespace BranoMex.Contracts.Server.AutoMapping
             var en2dict = new EnumToDictionaryConverter<EmailEventType>();   // used to get the right deliminater from the enum
             // If any of these five events is chosen, the entry for their combined flag value is
             // written first, ahead of the individual entries.
-            if(emailevents.Contains(EmailEventType.EventsFound) || emailevents.Contains(EmailEventType.OptionalAnalyticsFound) || emailevents.Contains(EmailEventType.AnonymousAnalyticsFound) ||
-                emailevents.Contains(EmailEventType.LicenceExceededKnown) || emailevents.Contains(EmailEventType.NetworkViolationKnown))
+            if(emailevents.Contains(EmailEventType.SurfProtectionMalwareHosts) || emailevents.Contains(EmailEventType.SurfProtectionPhishingHosts) || emailevents.Contains(EmailEventType.SurfProtectionPupHosts) ||
+                emailevents.Contains(EmailEventType.SurfProtectionPrivacyRisks) || emailevents.Contains(EmailEventType.SurfProtectionUserOwnRisks))
             {
                 // The five values are combined with bitwise OR, so the lookup uses their joint
                 // flag value, not any one of them.
-                sb.Append($"{en2dict.First(EmailEventType.EventsFound | EmailEventType.OptionalAnalyticsFound | EmailEventType.AnonymousAnalyticsFound | EmailEventType.LicenceExceededKnown | EmailEventType.NetworkViolationKnown)};");
+                sb.Append($"{en2dict.First(EmailEventType.SurfProtectionMalwareHosts | EmailEventType.SurfProtectionPhishingHosts | EmailEventType.SurfProtectionPupHosts | EmailEventType.SurfProtectionPrivacyRisks | EmailEventType.SurfProtectionUserOwnRisks)};");
             }
-            if(emailevents.Contains(EmailEventType.EventsFound))
+            if(emailevents.Contains(EmailEventType.SurfProtectionMalwareHosts))
             {
                 // Each chosen event adds its own entry followed by ';', so a list with two events
                 // gives "a;b;".
-                sb.Append($"{en2dict.First(EmailEventType.EventsFound)};");
+                sb.Append($"{en2dict.First(EmailEventType.SurfProtectionMalwareHosts)};");
             }
-            if(emailevents.Contains(EmailEventType.OptionalAnalyticsFound))
+            if(emailevents.Contains(EmailEventType.SurfProtectionPhishingHosts))
             {
-                sb.Append($"{en2dict.First(EmailEventType.OptionalAnalyticsFound)};");
+                sb.Append($"{en2dict.First(EmailEventType.SurfProtectionPhishingHosts)};");
             }
-            if(emailevents.Contains(EmailEventType.AnonymousAnalyticsFound))
+            if(emailevents.Contains(EmailEventType.SurfProtectionPupHosts))
             {
-                sb.Append($"{en2dict.First(EmailEventType.AnonymousAnalyticsFound)};");
+                sb.Append($"{en2dict.First(EmailEventType.SurfProtectionPupHosts)};");
             }
-            if(emailevents.Contains(EmailEventType.LicenceExceededKnown))
+            if(emailevents.Contains(EmailEventType.SurfProtectionPrivacyRisks))
             {
-                sb.Append($"{en2dict.First(EmailEventType.LicenceExceededKnown)};");
+                sb.Append($"{en2dict.First(EmailEventType.SurfProtectionPrivacyRisks)};");
             }
-            if(emailevents.Contains(EmailEventType.NetworkViolationKnown))
+            if(emailevents.Contains(EmailEventType.SurfProtectionUserOwnRisks))
             {
-                sb.Append($"{en2dict.First(EmailEventType.NetworkViolationKnown)};");
+                sb.Append($"{en2dict.First(EmailEventType.SurfProtectionUserOwnRisks)};");
             }
             // Same pattern for the second group: the combined entry comes before the individual
             // LicenceExceeded and NetworkViolation entries.
-            if(emailevents.Contains(EmailEventType.LicenceExceeded) || emailevents.Contains(EmailEventType.NetworkViolation))
+            if(emailevents.Contains(EmailEventType.FileGuardMalwareDetections) || emailevents.Contains(EmailEventType.FileGuardPupDetections))
             {
-                sb.Append($"{en2dict.First(EmailEventType.LicenceExceeded | EmailEventType.NetworkViolation)};");
+                sb.Append($"{en2dict.First(EmailEventType.FileGuardMalwareDetections | EmailEventType.FileGuardPupDetections)};");
             }
-            if(emailevents.Contains(EmailEventType.LicenceExceeded))
+            if(emailevents.Contains(EmailEventType.FileGuardMalwareDetections))
             {
-                sb.Append($"{en2dict.First(EmailEventType.LicenceExceeded)};");
+                sb.Append($"{en2dict.First(EmailEventType.FileGuardMalwareDetections)};");
             }
-            if(emailevents.Contains(EmailEventType.NetworkViolation))
+            if(emailevents.Contains(EmailEventType.FileGuardPupDetections))
             {
-                sb.Append($"{en2dict.First(EmailEventType.NetworkViolation)};");
+                sb.Append($"{en2dict.First(EmailEventType.FileGuardPupDetections)};");
             }
             // The remaining events have no group entry and are written singly, in this fixed
             // order.
-            if(emailevents.Contains(EmailEventType.AvDeactivated))
+            if(emailevents.Contains(EmailEventType.BehaviorBlocker))
             {
-                sb.Append($"{en2dict.First(EmailEventType.AvDeactivated)};");
+                sb.Append($"{en2dict.First(EmailEventType.BehaviorBlocker)};");
             }
-            if(emailevents.Contains(EmailEventType.ActionRequired))
+            if(emailevents.Contains(EmailEventType.AntiRansomware))
             {
-                sb.Append($"{en2dict.First(EmailEventType.ActionRequired)};");
+                sb.Append($"{en2dict.First(EmailEventType.AntiRansomware)};");
             }
-            if(emailevents.Contains(EmailEventType.AcceptPEAction))
+            if(emailevents.Contains(EmailEventType.FinishedScan))
             {
-                sb.Append($"{en2dict.First(EmailEventType.AcceptPEAction)};");
+                sb.Append($"{en2dict.First(EmailEventType.FinishedScan)};");
             }
-            if(emailevents.Contains(EmailEventType.NetworkViolationAuto))
+            if(emailevents.Contains(EmailEventType.ComputerRestartRequired))
             {
-                sb.Append($"{en2dict.First(EmailEventType.NetworkViolationAuto)};");
+                sb.Append($"{en2dict.First(EmailEventType.ComputerRestartRequired)};");
             }
             // Events not tested above are dropped from the text list even when they are in the
             // stored list.

@@ -48,24 +48,23 @@ namespace BranoMex.Contracts.Server.AutoMapping
             {
                 // One source entry may land in both lists; each copy gets a fresh permission value
                 // so the two lists never share flags.
-                if (whiteEntry.Permissions.HasFlag(WhiteEntryPermissionType.ExcludeScanning))
+                if (whiteEntry.Permissions.HasFlag(WhiteEntryPermissionType.Scanner))
                 {
                     var newEntry = CreateWhiteEntry(whiteEntry);                    
-                    newEntry.Permissions = WhiteEntryPermissionType.ExcludeScanning;
+                    newEntry.Permissions = WhiteEntryPermissionType.Scanner;
                     exclusionSettings.ExcludeScanningList.Add(newEntry);
                 }
-                if (whiteEntry.Permissions.HasFlag(WhiteEntryPermissionType.ExcludeMonitoring)
-                    || whiteEntry.Permissions.HasFlag(WhiteEntryPermissionType.ExcludeMonitoringDeletion))
+                if (whiteEntry.Permissions.HasFlag(WhiteEntryPermissionType.FileGuard)
+                    || whiteEntry.Permissions.HasFlag(WhiteEntryPermissionType.BehaviorBlocker))
                 {
                     var newEntry = CreateWhiteEntry(whiteEntry);                    
                     // Either monitoring flag on the source sets both monitoring flags on the copy,
                     // so monitoring exclusions are all-or-nothing here.
-                    newEntry.Permissions = WhiteEntryPermissionType.ExcludeMonitoring | WhiteEntryPermissionType.ExcludeMonitoringDeletion;
-                    // Monitoring exclusions store File entries as FilePath; the reverse mapping
-                    // does not turn them back.
+                    newEntry.Permissions = WhiteEntryPermissionType.FileGuard | WhiteEntryPermissionType.BehaviorBlocker;
+                    // Monitoring exclusions store File entries as file paths (WhiteEntryType.File).
                     if (whiteEntry.EntryType == WhiteEntryType.File)
                     {
-                        newEntry.EntryType = WhiteEntryType.FilePath;
+                        newEntry.EntryType = WhiteEntryType.File;
                     }
                     exclusionSettings.ExcludeMonitoringList.Add(newEntry);
                 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 using BranoMex.Entities;
+using BranoMex.Entities.Db.Log;
 using BranoMex.Entities.Db.System;
 using BranoMex.Log;
 using BranoMex.SqlQuery;
@@ -10,7 +11,7 @@ using BranoMex.SqlQuery.Statements;
 using BLToolkit.Data;
 using Task = BranoMex.Entities.Db.System.Task;
 
-namespace BranoMex.Contracts.Server.Dal
+namespace BranoMex.Contracts.Dal
 {
     /// <summary>
     /// Data access for the system, configuration and log databases; each executor property below is
@@ -47,6 +48,7 @@ namespace BranoMex.Contracts.Server.Dal
         /// whether the ends are inclusive.
         /// </summary>
         int GetInfectionCount(Computer computer, InfectionListOptions listOptions, DateTime startDate, DateTime endDate);
+        List<Infection> GetInfectionsLastMonth(Computer computer);
 
         List<BehaviorBlocker> GetBehaviorBlockers(Computer computer);
         List<BlockedHost> GetBlockedHosts(Computer computer);
@@ -62,7 +64,7 @@ namespace BranoMex.Contracts.Server.Dal
         IDbManagerExecutor SystemDbExecutor { get; }
         IDbManagerExecutor ConfigDbExecutor { get; }
         IDbManagerExecutor LogDbExecutor { get; }
-        ForensicsLog AddForensicsLog(ForensicsLog forensicsLog, ReportComputer reportComputer);
+        void AddForensicsLog(ForensicsLog forensicsLog, ReportComputer reportComputer);
 
         /// <summary>
         /// Lets callers check for running work before doing something disruptive to the databases,
@@ -88,6 +90,12 @@ namespace BranoMex.Contracts.Server.Dal
         long AddItemWithIdentity<T>(Expression<Func<T>> item) where T : BranoMex.Entities.Db.Entity;
         T GetItem<T>(Expression<Func<T, bool>> condition) where T : BranoMex.Entities.Db.Entity;
         T FirstOrDefault<T>() where T : BranoMex.Entities.Db.Entity;
+        T FirstOrDefault<T>(Expression<Func<T, bool>> condition) where T : BranoMex.Entities.Db.Entity;
+        List<long> GetListOfId<T>(Expression<Func<T, bool>> condition, Expression<Func<T, long>> setter) where T : BranoMex.Entities.Db.Entity;
+        /// <summary>
+        /// Inserts the entity and returns the identity the database gave it.
+        /// </summary>
+        long Create<T>(T item) where T : BranoMex.Entities.Db.Entity;
 
         /// <summary>
         /// Applies setter to every row that matches condition and returns the number of rows
@@ -95,30 +103,29 @@ namespace BranoMex.Contracts.Server.Dal
         /// </summary>
         int UpdateItem<T>(Expression<Func<T, bool>> condition, Expression<Func<T, T>> setter) where T : BranoMex.Entities.Db.Entity;
 
-        System.Linq.IQueryable<T> GetItemList<T>() where T : BranoMex.Entities.Db.Entity;
+        List<T> GetItemList<T>() where T : BranoMex.Entities.Db.Entity;
         /// <summary>
-        /// count limits how many rows the query returns; the query is not run until it is
-        /// enumerated.
+        /// count limits how many rows the query returns; a negative count returns them all.
         /// </summary>
-        System.Linq.IQueryable<T> GetItemList<T>(int count) where T : BranoMex.Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter) where T : BranoMex.Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter, int count) where T : BranoMex.Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter, bool descending) where T : BranoMex.Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter, bool descending, int count) where T : BranoMex.Entities.Db.Entity;
+        List<T> GetItemList<T>(int count) where T : BranoMex.Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter) where T : BranoMex.Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter, int count) where T : BranoMex.Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter, bool descending) where T : BranoMex.Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> sorter, bool descending, int count) where T : BranoMex.Entities.Db.Entity;
 
-        System.Linq.IQueryable<T> GetItemList<T>(Expression<Func<T, bool>> condition) where T : Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetItemList<T>(Expression<Func<T, bool>> condition, int count) where T : Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter) where T : Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter, bool descending) where T : Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter, int count) where T : Entities.Db.Entity;
-        System.Linq.IQueryable<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter, bool descending, int count) where T : Entities.Db.Entity;
+        List<T> GetItemList<T>(Expression<Func<T, bool>> condition) where T : Entities.Db.Entity;
+        List<T> GetItemList<T>(Expression<Func<T, bool>> condition, int count) where T : Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter) where T : Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter, bool descending) where T : Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter, int count) where T : Entities.Db.Entity;
+        List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> sorter, bool descending, int count) where T : Entities.Db.Entity;
 
-        System.Linq.IQueryable<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
-        System.Linq.IQueryable<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, int count) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
-        System.Linq.IQueryable<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
-        System.Linq.IQueryable<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter, bool descending) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
-        System.Linq.IQueryable<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter, int count) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
-        System.Linq.IQueryable<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter, bool descending, int count) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
+        List<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
+        List<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, int count) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
+        List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
+        List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter, bool descending) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
+        List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter, int count) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
+        List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> sorter, bool descending, int count) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
 
         /// <summary>
         /// keySelector runs in memory, not in SQL, so two rows with the same key cannot both go
@@ -128,10 +135,12 @@ namespace BranoMex.Contracts.Server.Dal
         Dictionary<TKey, TItem> GetMap<TSource, TItem, TKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Func<TItem, TKey> keySelector) where TSource : Entities.Db.Entity where TItem : Entities.Db.Entity;
 
         int GetCount<TSource>(Expression<Func<TSource, bool>> condition) where TSource : Entities.Db.Entity;
+        int GetCount<TSource>() where TSource : Entities.Db.Entity;
 
         /// <summary>
         /// Returns the underlying BLToolkit DbManager so that further calls can be chained on it.
         /// </summary>
+        IDbTransaction BeginTransaction();
         DbManager CommitTransaction();
         DbManager RollbackTransaction();
         /// <summary>

@@ -1,10 +1,11 @@
 using BranoMex.Contracts.Localization;
 using BranoMex.Contracts.Server.Localization;
-using AntimalwareCommon;
 using System;
 
 namespace BranoMex.Contracts.Server.JsonReporting
 {
+    using Reporting = BranoMex.Contracts.Server.Localization.Reporting;
+
     /// <summary>
     /// Converts between report enum values and the localized labels the application tools return
     /// for the current language. Label-to-value lookups compare against freshly fetched strings, so

@@ -1,7 +1,6 @@
 using System;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.Entities.Settings;
 
 namespace BranoMex.Contracts.Server.Reporting
 {

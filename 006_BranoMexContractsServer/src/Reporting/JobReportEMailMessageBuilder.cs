@@ -10,8 +10,8 @@ using BranoMex.Entities.Db.Log;
 using BranoMex.Entities.Db.System;
 using BranoMex.Log;
 using BranoMex.MAPI;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using ReportHelper = BranoMex.Contracts.Reporting.MessageBuilder;
 
 namespace BranoMex.Contracts.Server.Reporting
@@ -73,7 +73,7 @@ namespace BranoMex.Contracts.Server.Reporting
                 case JobResult.Failed:
                     return System.Drawing.Color.DarkRed;
 
-                case JobResult.Infections:
+                case JobResult.Warning:
                     return System.Drawing.Color.Orange;
 
                 default:
@@ -89,7 +89,7 @@ namespace BranoMex.Contracts.Server.Reporting
                 case LogEntryType.Fatal:
                     return System.Drawing.Color.DarkRed;
 
-                case LogEntryType.Warning:
+                case LogEntryType.Warn:
                     return System.Drawing.Color.Orange;
 
                 case LogEntryType.Debug:

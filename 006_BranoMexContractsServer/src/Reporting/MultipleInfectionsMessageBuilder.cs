@@ -50,7 +50,7 @@ namespace BranoMex.Contracts.Server.Reporting
 
         protected override void OnBuildDetails(StreamWriter writer)
         {
-            if (_notification.Trigger == NotificationAlertTrigger.Daily)
+            if (_notification.Trigger == NotificationAlertTrigger.Dayly)
             {
                 writer.WriteLine(Tools.GetString(Localization.Reporting.DailyInfectionEmailTopic, Dns.GetHostName(),
                     _start.ToShortDateString()));
@@ -150,7 +150,7 @@ namespace BranoMex.Contracts.Server.Reporting
             BranoMex.Localization.LocalString trigger = Entities.Localization.Reporting.ReportDaily;
             switch (_notification.Trigger)
             {
-                case NotificationAlertTrigger.Daily:
+                case NotificationAlertTrigger.Dayly:
                     trigger = Entities.Localization.Reporting.ReportDaily;
                     break;
 
@@ -171,11 +171,12 @@ namespace BranoMex.Contracts.Server.Reporting
     #region Detail infection object
 
     /// <summary>
-    /// Pairs a digest object with the time it is sorted by.
+    /// Pairs a digest object (or, for the mail builders, its writer) with the time it is sorted by.
     /// </summary>
     internal class InfectionItem
     {
         public object InfectionObject { get; set; }
+        public Mails.StreamWriters.BaseWriter BaseWriter { get; set; }
         public DateTime FoundTime { get; set; }
     }
 

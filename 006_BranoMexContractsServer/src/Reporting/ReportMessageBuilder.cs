@@ -35,26 +35,26 @@ namespace BranoMex.Contracts.Server.Reporting
 			BranoMex.Localization.LocalString triggerString = BranoMex.Entities.Localization.Reporting.ReportDaily;
 			switch (_notification.Trigger)
 			{
-			case NotificationReportTrigger.DAILY:
+			case NotificationReportTrigger.Daily:
 				triggerString = BranoMex.Entities.Localization.Reporting.ReportDaily;
 				break;
-			case NotificationReportTrigger.WEEKLY:
+			case NotificationReportTrigger.Weekly:
 				triggerString = BranoMex.Entities.Localization.Reporting.ReportWeekly;
 				break;
-			case NotificationReportTrigger.MONTHLY:
+			case NotificationReportTrigger.Monthly:
 				triggerString = BranoMex.Entities.Localization.Reporting.ReportMonthly;
 				break;
-			case NotificationReportTrigger.QUATER:
+			case NotificationReportTrigger.Quarter:
 				triggerString = BranoMex.Entities.Localization.Reporting.ReportQuater;
 				break;
-			case NotificationReportTrigger.YEAR:
+			case NotificationReportTrigger.Year:
 				triggerString = BranoMex.Entities.Localization.Reporting.ReportYear;
 				break;
 			}
-			string arg = _environment.ApplicationTools.GetString(triggerString);
-			string arg2 = _environment.ApplicationTools.GetString(_notification.GetReportName());
+			string arg = _environment.Tools.GetString(triggerString);
+			string arg2 = _environment.Tools.GetString(_notification.GetReportName());
 			// The subject includes the name of this server's host, found with Dns.GetHostName.
-			string text = _environment.ApplicationTools.GetString(BranoMex.Entities.Localization.Reporting.AdminManageReportSuject, arg, arg2, Dns.GetHostName());
+			string text = _environment.Tools.GetString(BranoMex.Entities.Localization.Reporting.AdminManageReportSuject, arg, arg2, Dns.GetHostName());
 			// The localized text is used as the format string. Any literal { or } in it would make
 			// AppendFormat throw a FormatException.
 			buffer.AppendFormat(text);
@@ -69,8 +69,8 @@ namespace BranoMex.Contracts.Server.Reporting
 
 		public string BuildMessageText()
 		{
-			string arg = _environment.ApplicationTools.GetString(BranoMex.Entities.Localization.Reporting.ManagementReport);
-			return _environment.ApplicationTools.GetString(BranoMex.Entities.Localization.Reporting.AdminManageReportBody, arg);
+			string arg = _environment.Tools.GetString(BranoMex.Entities.Localization.Reporting.ManagementReport);
+			return _environment.Tools.GetString(BranoMex.Entities.Localization.Reporting.AdminManageReportBody, arg);
 		}
 
 		private Stream GetPdfReportBodyStream()

@@ -1,8 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
+using BranoMex.Contracts.Localization;
 using BranoMex.Entities.Db.System;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 
 namespace BranoMex.Contracts.Server.Reporting
 {
@@ -50,7 +51,7 @@ namespace BranoMex.Contracts.Server.Reporting
                 foreach (Infection infection in infections)
                 {
                     writer.WriteLine("{0}: {1} - {2}", infection.Name,
-                                     _reportHelper.GetLocalizedString(infection.Type), infection.Data);
+                                     _reportHelper.GetLocalizedInfectionType(infection.Type), infection.Data);
                 }
                 writer.WriteLine();
             }
@@ -64,7 +65,7 @@ namespace BranoMex.Contracts.Server.Reporting
                     // "bad[dot]example".
                     writer.WriteLine("{0}: {1} - {2} - [{3}].",
                                      blockedHost.Name.Replace(".", "[dot]"),
-                                     _reportHelper.GetLocalizedString(blockedHost.Type), blockedHost.Event,
+                                     _reportHelper.GetLocalizedBlockedHostType(blockedHost.Type), blockedHost.Event,
                                      blockedHost.Data);
                 }
                 writer.WriteLine();
@@ -127,7 +128,7 @@ namespace BranoMex.Contracts.Server.Reporting
         /// </summary>
         private static System.Drawing.Color GetInfectionColor(Infection infection)
         {
-            switch (infection.Risk)
+            switch (infection.RiskLevel)
             {
                 case Interop.Risk.Low:
                     return System.Drawing.Color.OrangeRed;

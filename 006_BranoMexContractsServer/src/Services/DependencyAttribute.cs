@@ -1,5 +1,4 @@
 using System;
-using BranoMex.Common.Services;
 
 namespace BranoMex.Contracts.Server.Services
 {

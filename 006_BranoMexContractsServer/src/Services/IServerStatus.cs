@@ -1,4 +1,3 @@
-using BranoMex.Contracts.ServiceCommunication;
 using BranoMex.Entities;
 
 namespace BranoMex.Contracts.Server.Services

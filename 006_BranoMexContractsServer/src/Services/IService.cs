@@ -1,4 +1,3 @@
-using BranoMex.Contracts.ServiceCommunication;
 
 namespace BranoMex.Contracts.Server.Services
 {

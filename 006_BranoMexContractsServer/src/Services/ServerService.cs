@@ -1,5 +1,4 @@
 using BranoMex.Common.Extensions;
-using BranoMex.Common.Services;
 
 namespace BranoMex.Contracts.Server.Services
 {

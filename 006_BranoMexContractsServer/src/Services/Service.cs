@@ -1,6 +1,4 @@
 using BranoMex.Common.Extensions;
-using BranoMex.Common.Extensions.TypeExtensions;
-using BranoMex.Common.Services;
 
 namespace BranoMex.Contracts.Server.Services
 {

@@ -104,13 +104,13 @@ namespace BranoMex.Contracts.Server.Services
         }
 
         /// <summary>
-        /// Stops in start order, not reverse. Each failure is logged and the loop carries on, so
-        /// one bad service does not leave the rest running. The started list is never cleared, so a
-        /// second call stops the same services again.
+        /// Stops in reverse start order, so a service stops before those it depends on. Each failure
+        /// is logged and the loop carries on, so one bad service does not leave the rest running.
+        /// The started list is never cleared, so a second call stops the same services again.
         /// </summary>
         public static void StopServices(IApplicationTools tools)
         {
-            foreach (var controller in startedControllers)
+            foreach (var controller in Enumerable.Reverse(startedControllers))
             {
                 tools.LogTrace(Localization.Services.StoppingService, controller.GetServiceName(tools));
                 try

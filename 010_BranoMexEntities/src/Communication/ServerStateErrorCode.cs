@@ -36,7 +36,11 @@ namespace BranoMex.Entities.Communication
         [EnumMember(Value = "C_HostUnreachable")]
         HostUnreachable = 273,
         [EnumMember(Value = "C_ActiveDirectoryReachedTimeout")]
-        ActiveDirectoryReachedTimeout = 18
+        ActiveDirectoryReachedTimeout = 18,
+        [EnumMember(Value = "C_ServerReloading")]
+        ServerReloading = 19,
+        [EnumMember(Value = "C_Fail")]
+        Fail = 258
     }
 
     /// <summary>

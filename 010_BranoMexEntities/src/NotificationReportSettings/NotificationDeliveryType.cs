@@ -7,6 +7,7 @@ namespace BranoMex.Entities.NotificationReportSettings
     {
         Email,
         EmailPdf,
-        Webhook
+        Webhook,
+        Unknown = -1
     }
 }

@@ -15,6 +15,14 @@ namespace BranoMex.Entities.NotificationReportSettings
         [EnumMember]
         AdminReport,
         [EnumMember]
-        ManagementReport
+        ManagementReport,
+        [EnumMember]
+        EventReport,
+        [EnumMember]
+        AntivirusScanReport,
+        [EnumMember]
+        EmailNotification,
+        [EnumMember]
+        EnclaveNotification
     }
 }

@@ -27,9 +27,19 @@ namespace BranoMex.SqlQuery.Constraints
             return "FK";
         }
 
-        public void AddForeignColumn(string columnName)
+        /// <summary>
+        /// Adds a column of this table and returns the key, so the foreign column can follow.
+        /// </summary>
+        public new ForeignKey AddColumn(string columnName)
+        {
+            base.AddColumn(columnName);
+            return this;
+        }
+
+        public ForeignKey AddForeignColumn(string columnName)
         {
             _foreignColumns.Add(ColumnName.Create(columnName));
+            return this;
         }
 
         /// <summary>

@@ -9,6 +9,15 @@ namespace BranoMex.SqlQuery.Constraints
         }
 
         /// <summary>
+        /// Adds a column and returns the index, so several columns can be chained.
+        /// </summary>
+        public new UniqueIndex AddColumn(string columnName)
+        {
+            base.AddColumn(columnName);
+            return this;
+        }
+
+        /// <summary>
         /// Short prefix that identifies a unique index constraint.
         /// </summary>
         public override string GetPrefix()

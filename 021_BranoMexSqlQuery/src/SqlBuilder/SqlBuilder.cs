@@ -265,8 +265,8 @@ namespace BranoMex.SqlQuery.SqlBuilder
 		}
 
 		/// <summary>
-		/// dataLength is used only for nvarchar, e.g. length 50 gives "[nvarchar] (50)". Any other
-		/// type throws NotSupportedException.
+		/// dataLength is used only for nvarchar and varchar, e.g. length 50 gives "[nvarchar] (50)".
+		/// Any other type throws NotSupportedException.
 		/// </summary>
 		public virtual void Transform(ColumnType columnType, int dataLength, StringBuilder buffer)
 		{
@@ -287,6 +287,26 @@ namespace BranoMex.SqlQuery.SqlBuilder
                         buffer.Append("[text]");
                         break;
                     }
+				case ColumnType.VarChar:
+					{
+						buffer.Append("[varchar] (" + dataLength + ")");
+						break;
+					}
+				case ColumnType.BigInt:
+					{
+						buffer.Append("[bigint]");
+						break;
+					}
+				case ColumnType.DateTime:
+					{
+						buffer.Append("[datetime]");
+						break;
+					}
+				case ColumnType.Boolean:
+					{
+						buffer.Append("[bit]");
+						break;
+					}
                 default:
 					{
 						throw new System.NotSupportedException(columnType + " is not supported");

@@ -27,7 +27,7 @@ namespace BranoMex.SqlQuery.Statements
 		/// Passing a null source column name overrides the source that the one-argument overload
 		/// set to the new column's own name.
 		/// </summary>
-		public AlterColumn AddColumn(string columnName, string sourceColumnName, string defaultValue)
+		public AlterColumn AddColumn(string columnName, string sourceColumnName = null, string defaultValue = null)
 		{
 			return AddColumn(columnName).SetSourceColumn(sourceColumnName).SetDefaultValue(defaultValue);
 		}

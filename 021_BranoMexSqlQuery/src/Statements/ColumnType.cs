@@ -10,6 +10,19 @@ namespace BranoMex.SqlQuery.Statements
         /// </summary>
         Integer,
         Text,
-        NVarChar
+        NVarChar,
+        VarChar,
+        BigInt,
+        DateTime,
+        Boolean,
+
+        // The same types under the names the migrations use.
+        Int = Integer,
+        Int32 = Integer,
+        String = NVarChar,
+        NString = NVarChar,
+        Int64 = BigInt,
+        Long = BigInt,
+        Bool = Boolean
     }
 }

@@ -7,9 +7,9 @@ using BranoMex.Contracts.Server.Reporting;
 using BranoMex.Entities.Db.Log;
 using BranoMex.Entities.Db.System;
 using BranoMex.Log;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
-using DocFont = MigraDoc.DocumentObjectModel.Font;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
+using DocFont = MigraDocCore.DocumentObjectModel.Font;
 using Color = System.Drawing.Color;
 
 namespace BranoMex.Contracts.Server.Mails.Builders
@@ -22,7 +22,7 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 		public JobReportMailBuilder(ServerTools tools, JobReport report, IServerConfigurationProvider applicationConfiguration)
 			: base(tools)
 		{
-			Contract.NotNull(new { report });
+			Common.Contract.NotNull(new { report });
 			_report = report;
 			_applicationConfiguration = applicationConfiguration;
 		}
@@ -56,7 +56,7 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 			{
 				case JobResult.Failed:
 					return Color.DarkRed;
-				case JobResult.PartiallySucceeded:
+				case JobResult.Warning:
 					return Color.Orange;
 				default:
 					return Color.Green;
@@ -68,9 +68,9 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 			switch (logMessage.LogType)
 			{
 				case LogEntryType.Error:
-				case LogEntryType.Failure:
+				case LogEntryType.Fatal:
 					return Color.DarkRed;
-				case LogEntryType.Warning:
+				case LogEntryType.Warn:
 					return Color.Orange;
 				case LogEntryType.Debug:
 					return Color.DarkGray;

@@ -6,8 +6,8 @@ namespace BranoMex.Contracts.Server.Mails.Builders
     using BranoMex.Entities;
     using BranoMex.Entities.Db.Config;
 
-    using PdfSharp.Pdf;
-    using PdfSharp.Pdf.IO;
+    using PdfSharpCore.Pdf;
+    using PdfSharpCore.Pdf.IO;
 
     /// <summary>
     /// Helpers that build mail bodies as HTML or PDF and add pages based on the PDF template.

@@ -9,6 +9,7 @@ using BranoMex.Contracts.Localization;
 using BranoMex.Contracts.Server.Mails.StreamWriters;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.NotificationReportSettings;
+using InfectionItem = BranoMex.Contracts.Server.Reporting.InfectionItem;
 
 namespace BranoMex.Contracts.Server.Mails.Builders
 {
@@ -35,7 +36,7 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 
         protected override void OnBuildDetails(StreamWriter writer)
         {
-            writer.WriteLine(_notification.Trigger == NotificationAlertTrigger.Daily
+            writer.WriteLine(_notification.Trigger == NotificationAlertTrigger.Dayly
                                  ? Tools.GetString(Localizer.DailyInfectionEmailTopic, Tools.SkinProvider.CompanyShortName, Tools.SkinProvider.LORDEMEXName, Dns.GetHostName(), _start.ToShortDateString())
                                  : Tools.GetString(Localizer.WeeklyInfectionEmailTopic, Tools.SkinProvider.CompanyShortName, Tools.SkinProvider.LORDEMEXName, Dns.GetHostName(), _start.ToShortDateString(), _end.ToShortDateString()));
             
@@ -82,7 +83,7 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 			// A trigger other than Daily or Weekly keeps the daily title set above.
 			switch (this._notification.Trigger)
 			{
-				case NotificationAlertTrigger.Daily:
+				case NotificationAlertTrigger.Dayly:
 				localizedTitle = BranoMex.Entities.Localization.Reporting.ReportDaily;
 					break;
 				case NotificationAlertTrigger.Weekly:

@@ -42,7 +42,7 @@ namespace BranoMex.Contracts.Server.Mails.Builders
         protected override void OnBuildDetails(StreamWriter writer)
         {
             // Every trigger other than Day uses the weekly topic, which also shows the end date.
-            if (_notification.Trigger == NotificationAlertTrigger.Day)
+            if (_notification.Trigger == NotificationAlertTrigger.Dayly)
             {
                 writer.WriteLine(
                     _environment.Tools.GetString(
@@ -117,10 +117,10 @@ namespace BranoMex.Contracts.Server.Mails.Builders
             LocalString reportType = Localization.ReportDaily;
             switch (_notification.Trigger)
             {
-                case NotificationAlertTrigger.Day:
+                case NotificationAlertTrigger.Dayly:
                     reportType = Localization.ReportDaily;
                     break;
-                case NotificationAlertTrigger.Week:
+                case NotificationAlertTrigger.Weekly:
                     reportType = Localization.ReportWeekly;
                     break;
             }

@@ -35,13 +35,13 @@ namespace BranoMex.Contracts.Server.Mails.Builders
             var reportType = Localization.ReportDaily;
             switch (this._notification.Trigger)
             {
-                case NotificationReportTrigger.Day:
+                case NotificationReportTrigger.Daily:
                     reportType = Localization.ReportDaily;
                     break;
-                case NotificationReportTrigger.Week:
+                case NotificationReportTrigger.Weekly:
                     reportType = Localization.ReportWeekly;
                     break;
-                case NotificationReportTrigger.Month:
+                case NotificationReportTrigger.Monthly:
                     reportType = Localization.ReportMonthly;
                     break;
                 case NotificationReportTrigger.Quarter:

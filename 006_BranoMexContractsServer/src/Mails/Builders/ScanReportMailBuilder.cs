@@ -5,9 +5,9 @@ using BranoMex.Contracts.Server.Reporting;
 using BranoMex.Entities.Db.System;
 using System.Drawing;
 using DevExpress.Mvvm;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 using Color = System.Drawing.Color;
-using Font = MigraDoc.DocumentObjectModel.Font;
+using Font = MigraDocCore.DocumentObjectModel.Font;
 
 namespace BranoMex.Contracts.Server.Mails.Builders
 {

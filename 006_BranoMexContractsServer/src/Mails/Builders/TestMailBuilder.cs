@@ -3,9 +3,9 @@ namespace BranoMex.Contracts.Server.Mails.Builders
     using System.IO;
     using System.Text;
 
-    using PdfSharp.Drawing;
-    using PdfSharp.Pdf;
-    using PdfSharp.Pdf.IO;
+    using PdfSharpCore.Drawing;
+    using PdfSharpCore.Pdf;
+    using PdfSharpCore.Pdf.IO;
 
     using TestMailStrings = BranoMex.Contracts.Server.Localization.TestMailBuilder;
 

@@ -42,7 +42,7 @@ namespace BranoMex.Contracts.Server.Mails.StreamWriters
             writer.WriteLine(
                 Tools.GetString(
                     Localizer.DetectedEmailEntryEmailEntry,
-                    this.ReportHelper.GetLocalizedString(AntimalwareModuleType.BlockedHost)));
+                    this.ReportHelper.GetLocalizedString(AntimalwareModuleType.SurfProtection)));
             writer.WriteLine(
                 Tools.GetString(
                     Localizer.PerformedActionEmailEntry,

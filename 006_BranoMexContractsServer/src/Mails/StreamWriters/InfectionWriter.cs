@@ -40,7 +40,7 @@ namespace BranoMex.Contracts.Server.Mails.StreamWriters
             writer.WriteLine(
                 Tools.GetString(
                     Localizer.DetectedEmailEntryEmailEntry,
-                    this.ReportHelper.GetLocalizedString(AntimalwareModuleType.Antivirus)));
+                    this.ReportHelper.GetLocalizedString(AntimalwareModuleType.FileGuard)));
             // The performed action comes from the deleted and quarantined flags, not from a
             // malware event as in the other writers.
             writer.WriteLine(

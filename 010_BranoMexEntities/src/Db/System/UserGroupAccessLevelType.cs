@@ -23,6 +23,8 @@ namespace BranoMex.Entities.Db.System
         [XmlEnum(Name = "4")]
         Full = 4,
         [XmlEnum(Name = "5")]
-        OwnGroup = 5
+        OwnGroup = 5,
+        [XmlEnum(Name = "6")]
+        Administrator = 6
     }
 }

@@ -10,6 +10,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings.ScanSettings
     {
         ReportOnly = 1 << 0,
         QuarantineDetections = 1 << 1,
-        ComputerShutdown = 1 << 2
+        ComputerShutdown = 1 << 2,
+        ShowResultsAndRemediateMalware = 1 << 3
     }
 }
