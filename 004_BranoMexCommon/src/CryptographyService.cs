@@ -87,6 +87,19 @@ namespace BranoMex.Common
             }
         }
 
+        /// <summary>
+        /// A keyed hash (HMAC-SHA256 over the UTF-16 text, as GetHash hashes it), base 64.
+        /// </summary>
+        public static string GetHash(this string text, string key)
+        {
+            var encoding = new UnicodeEncoding();
+
+            using (var hashProvider = new HMACSHA256(encoding.GetBytes(key)))
+            {
+                return Convert.ToBase64String(hashProvider.ComputeHash(encoding.GetBytes(text)));
+            }
+        }
+
         public static string Encrypt(string clearText)
         {
             var clearBytes = Encoding.Unicode.GetBytes(clearText);

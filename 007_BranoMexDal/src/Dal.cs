@@ -29,6 +29,30 @@ namespace BranoMex.Dal
         public IDbManagerExecutor SystemExecutor { get; }
 
         internal DbExtensionManager ExtensionManager { get; }
+
+        /// <summary>
+        /// Builds the executors over the configured databases, then creates or migrates the
+        /// databases in getDbFolder. Recursion is allowed because a request may start another
+        /// request, and maintenance runs requests, on the same thread.
+        /// </summary>
+        public Dal(IApplicationTools applicationTools, Func<string> getDbFolder, bool deleteExisting, bool backup)
+        {
+            _applicationTools = applicationTools;
+            _locker = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+
+            var configurationManager = new DbConfigurationManager(getDbFolder);
+            LogExecutor = new Executor(() => new LogDbManager(configurationManager) { ApplicationTools = applicationTools }, DbName.Logs, ExecuteRequest);
+            ConfigExecutor = new Executor(() => new ConfigDbManager(configurationManager) { ApplicationTools = applicationTools }, DbName.Config, ExecuteRequest);
+            SystemExecutor = new Executor(() => new SystemDbManager(configurationManager) { ApplicationTools = applicationTools }, DbName.System, ExecuteRequest);
+            ExtensionManager = new DbExtensionManager(applicationTools, configurationManager, new Dictionary<DbName, IDbManagerExecutor>
+            {
+                { DbName.Logs, LogExecutor },
+                { DbName.Config, ConfigExecutor },
+                { DbName.System, SystemExecutor }
+            });
+
+            InitializeDb(getDbFolder, deleteExisting, backup);
+        }
         
         internal void Maintain(Action<List<LogEntry>> action)
         {
@@ -80,7 +104,7 @@ namespace BranoMex.Dal
                 DoBackup(migrationMap, getDbFolder);
             }
 
-            Action<IDbManager> dbAction = dbManager => migrationMap.Migrate(_applicationTools, dbManager);
+            Action<IDbManager> dbAction = dbManager => migrationMap.Migrate(dbManager, _applicationTools);
             LogExecutor.Execute(dbAction);
             ConfigExecutor.Execute(dbAction);
             SystemExecutor.Execute(dbAction);

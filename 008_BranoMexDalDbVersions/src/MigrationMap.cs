@@ -92,7 +92,7 @@ namespace BranoMex.Dal.DbVersions
                                 new Point_1_0_64_0_ChangeDefaultBrowserVerificationSetting() } );
 
             // The Log database's steps follow the same rule: list order is run order.
-            AddMigrationPoints( DbName.Log, new MigrationPoint[] {
+            AddMigrationPoints( DbName.Logs, new MigrationPoint[] {
                                 new Log.Alpha(),
                                 new Log.Beta(),
                                 new BetaMultiUser(),
@@ -146,6 +146,14 @@ namespace BranoMex.Dal.DbVersions
                                 new Point_1_0_41_AddEAMInstallerMSITypes(),
                                 new Point_1_0_42_UseTSLInUpdateUrl(),
                                 new Point_1_0_43_UseThrottler() } );
+        }
+
+        /// <summary>
+        /// The steps of one database, from a new map.
+        /// </summary>
+        public static MigrationPoints GetMigrationPoints( DbName dbName )
+        {
+            return new MigrationMap()._map[dbName];
         }
 
         /// <summary>

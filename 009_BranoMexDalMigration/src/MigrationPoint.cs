@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
-using BranoMex.Contracts.Server.Dal;
+using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Db;
 using BranoMex.Entities.Db.System;
@@ -100,11 +100,11 @@ namespace BranoMex.Dal.Migration
             // Clears every row with a positive id and then repopulates the registry from the
             // entity manager, one row per known entity type.
             items.Delete(dbEntity => dbEntity.DbEntityId > 0);
-            foreach (Type type in EntityManager.Instance.GetKeys())
+            foreach (Type type in EntityManager.GetKeys())
             {
-                long id = EntityManager.Instance.GetTableId(type);
-                string tableName = EntityManager.Instance.GetTableName(type);
-                DbName dbName = EntityManager.Instance.GetDbName(type);
+                long id = EntityManager.GetTableId(type);
+                string tableName = EntityManager.GetTableName(type);
+                DbName dbName = EntityManager.GetDbName(type);
                 items.Insert(() => new DbEntity {DbEntityId = id, DbName = dbName, TableName = tableName});
             }
         }

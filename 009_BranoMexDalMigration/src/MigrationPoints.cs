@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoMex.Contracts.Server.Dal;
+using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 
 namespace BranoMex.Dal.Migration

@@ -20,6 +20,29 @@ namespace BranoMex.Common.Extensions
         }
 
         /// <summary>
+        /// Both conditions, as one lambda over the left one's parameter (for LINQ queries).
+        /// </summary>
+        public static Expression<Func<T, bool>> And<T>(this Expression<Func<T, bool>> left, Expression<Func<T, bool>> right)
+        {
+            var body = new ParameterReplacer(right.Parameters[0], left.Parameters[0]).Visit(right.Body);
+            return Expression.Lambda<Func<T, bool>>(Expression.AndAlso(left.Body, body), left.Parameters);
+        }
+
+        private sealed class ParameterReplacer : ExpressionVisitor
+        {
+            private readonly ParameterExpression _from;
+            private readonly ParameterExpression _to;
+
+            public ParameterReplacer(ParameterExpression from, ParameterExpression to)
+            {
+                _from = from;
+                _to = to;
+            }
+
+            protected override Expression VisitParameter(ParameterExpression node) => node == _from ? _to : base.VisitParameter(node);
+        }
+
+        /// <summary>
         /// Throws ArgumentException when the lambda's body is not a field or property access.
         /// </summary>
         private static MemberInfo GetMember<T>(Expression<Func<T>> expression)

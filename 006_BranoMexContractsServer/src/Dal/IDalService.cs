@@ -172,6 +172,11 @@ namespace BranoMex.Contracts.Dal
     {
         void Execute(Action<IDbManager> action);
         T Execute<T>(Func<IDbManager, T> function);
+        /// <summary>
+        /// Like Execute, inside one transaction that is committed when the action returns and
+        /// rolled back when it throws.
+        /// </summary>
+        void ExecuteTransaction(Action<IDbManager> action);
         DbName DbName { get; }
     }
 }

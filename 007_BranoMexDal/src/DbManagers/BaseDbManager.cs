@@ -3,10 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Text;
+using BranoMex.Contracts;
 using BranoMex.Contracts.Dal;
-using BranoMex.Contracts.Exceptions;
 using BranoMex.Entities;
 using BranoMex.Entities.Db;
+using BranoMex.Dal.DbVersions;
+using BranoMex.Dal.SqlBuilder;
+using BranoMex.SqlQuery;
+using BranoMex.SqlQuery.Statements;
 using BLToolkit.Data;
 using BLToolkit.Data.Linq;
 
@@ -28,9 +33,89 @@ namespace BranoMex.Dal.DbManagers
             configurationManager.GetProvider(dbName), configurationManager.GetConnectionStringSettings(dbName).ConnectionString)
         {
             DbName = dbName;
+            _dbType = configurationManager.GetDbType(dbName);
         }
 
+        private readonly DbType _dbType;
+
         public DbName DbName { get; }
+
+        /// <summary>
+        /// Set by whoever creates the manager; used to log failures.
+        /// </summary>
+        public IApplicationTools ApplicationTools { get; set; }
+
+        /// <summary>
+        /// SQLite is the only database type with a script builder.
+        /// </summary>
+        public ISqlBuilder SqlBuilder
+        {
+            get
+            {
+                if (_dbType != DbType.SQLite)
+                {
+                    throw new NotSupportedException(_dbType + " has no SQL builder");
+                }
+                return new SQLiteSqlBuilder();
+            }
+        }
+
+        /// <summary>
+        /// Runs the statements as one script; a failure carries the script text.
+        /// </summary>
+        public void ExecuteScript(Statements statements)
+        {
+            var script = new StringBuilder();
+            SqlBuilder.Transform(statements, script);
+            IDbCommand command = Connection.CreateCommand();
+            command.CommandText = script.ToString();
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+                throw new MigrationPointScriptError(script, e);
+            }
+        }
+
+        /// <summary>
+        /// True when a migration step of this database has not been applied yet.
+        /// </summary>
+        public bool CheckDbOutdated()
+        {
+            return new MigrationMap().IsMigrationRequired(this);
+        }
+
+        public void ExecuteTransaction(Action<IDbManager> transactionAction)
+        {
+            ExecuteTransaction<object>(dbManager =>
+            {
+                transactionAction(dbManager);
+                return null;
+            });
+        }
+
+        /// <summary>
+        /// Commits when the action returns and rolls back when it throws; the exception is passed on.
+        /// </summary>
+        public T ExecuteTransaction<T>(Func<IDbManager, T> transactionAction)
+        {
+            using (var transaction = BeginTransaction())
+            {
+                try
+                {
+                    T result = transactionAction(this);
+                    transaction.Commit();
+                    return result;
+                }
+                catch
+                {
+                    transaction.Rollback();
+                    throw;
+                }
+            }
+        }
 
         /// <summary>
         /// Explicit interface member that forwards to BLToolkit's GetTable, so callers through
@@ -46,6 +131,19 @@ namespace BranoMex.Dal.DbManagers
         public void Delete<T>(Expression<Func<T, bool>> condition) where T : Entity
         {
             GetTable<T>().Delete(condition);
+        }
+
+        /// <summary>
+        /// Deletes every row of the table.
+        /// </summary>
+        public void Truncate<T>() where T : Entity
+        {
+            GetTable<T>().Delete();
+        }
+
+        public long Create<T>(T item) where T : Entity
+        {
+            return Convert.ToInt64(GetTable<T>().InsertWithIdentity(item));
         }
 
         public void AddItem<T>(Expression<Func<T>> setter) where T : Entity
@@ -71,6 +169,11 @@ namespace BranoMex.Dal.DbManagers
             // Take(1) goes into the query, so at most one row is fetched. There is no ordering, so
             // the database chooses which matching row comes back.
             return GetItemList(condition, 1).FirstOrDefault();
+        }
+
+        public T GetItem<T>(Expression<Func<T, bool>> condition) where T : Entity
+        {
+            return FirstOrDefault(condition);
         }
 
         public T FirstOrDefault<T>() where T : Entity
@@ -104,8 +207,58 @@ namespace BranoMex.Dal.DbManagers
             return GetItemList(condition, item => item, count);
         }
 
+        public List<T> GetItemList<T>(int count) where T : Entity
+        {
+            return GetItemList<T>(item => true, count);
+        }
 
-        private List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> keySelector, bool descending) where T : Entity
+        public List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> keySelector) where T : Entity
+        {
+            return GetSortedItemList(keySelector, false);
+        }
+
+        public List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> keySelector, int count) where T : Entity
+        {
+            return GetSortedItemList(item => true, keySelector, false, count);
+        }
+
+        public List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, TSortKey>> keySelector, bool descending, int count) where T : Entity
+        {
+            return GetSortedItemList(item => true, keySelector, descending, count);
+        }
+
+        public List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> keySelector) where T : Entity
+        {
+            return GetSortedItemList(condition, keySelector, false);
+        }
+
+        public List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> keySelector, int count) where T : Entity
+        {
+            return GetSortedItemList(condition, keySelector, false, count);
+        }
+
+        public List<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector) where TSource : Entity where TItem : Entity
+        {
+            return GetItemList(condition, selector, UNLIMITED_LENGTH);
+        }
+
+        public List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> keySelector) where TSource : Entity where TItem : Entity
+        {
+            return GetSortedItemList(condition, selector, keySelector, false, UNLIMITED_LENGTH);
+        }
+
+        public List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> keySelector, bool descending) where TSource : Entity where TItem : Entity
+        {
+            return GetSortedItemList(condition, selector, keySelector, descending, UNLIMITED_LENGTH);
+        }
+
+        public List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Expression<Func<TItem, TSortKey>> keySelector, int count) where TSource : Entity where TItem : Entity
+        {
+            return GetSortedItemList(condition, selector, keySelector, false, count);
+        }
+
+
+        public List<T> GetSortedItemList<T, TSortKey>(Expression<Func<T, bool>> condition, Expression<Func<T, TSortKey>> keySelector, bool descending) where T : Entity
         {
             return GetSortedItemList(condition, item => item, keySelector, descending, UNLIMITED_LENGTH);
         }
@@ -115,7 +268,7 @@ namespace BranoMex.Dal.DbManagers
             return GetSortedItemList(condition, item => item, keySelector, descending, count);
         }
 
-        private List<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, int count = UNLIMITED_LENGTH) where TSource : Entity where TItem : Entity 
+        public List<TItem> GetItemList<TSource, TItem>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, int count) where TSource : Entity where TItem : Entity 
         {
             // The typed null fixes TSortKey for the compiler. A null key selector means no
             // ordering is applied.
@@ -148,12 +301,12 @@ namespace BranoMex.Dal.DbManagers
             return temp.ToList();
         }
 
-        private List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(
+        public List<TItem> GetSortedItemList<TSource, TItem, TSortKey>(
             Expression<Func<TSource, bool>> condition, 
             Expression<Func<TSource, TItem>> selector, 
             Expression<Func<TItem, TSortKey>> keySelector, 
             bool descending, 
-            int count = UNLIMITED_LENGTH) where TSource : Entity where TItem : Entity
+            int count) where TSource : Entity where TItem : Entity
         {
             return GetItemList(condition, selector, keySelector, descending, count);
         }
@@ -163,7 +316,7 @@ namespace BranoMex.Dal.DbManagers
             return GetMap(condition, item => item, keySelector);
         }
 
-        private Dictionary<TKey, TItem> GetMap<TSource, TItem, TKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Func<TItem, TKey> keySelector)
+        public Dictionary<TKey, TItem> GetMap<TSource, TItem, TKey>(Expression<Func<TSource, bool>> condition, Expression<Func<TSource, TItem>> selector, Func<TItem, TKey> keySelector)
             where TSource : Entity where TItem : Entity
         {
             // Every matching row is fetched and the keys are computed in memory. ToDictionary

@@ -1,4 +1,4 @@
-using Driver = BranoMex.Contracts.Server.Dal;
+using Driver = BranoMex.Contracts.Dal;
 
 using BranoMex.Contracts;
 using BranoMex.Dal.DbManagers;
@@ -75,10 +75,10 @@ namespace BranoMex.Dal.Migration
 			// order they are applied in.
 			while (pointsToBeMigrated.Count > 0)
 			{
-				MigrationPoint migrationPoint = pointsToBeMigrated.Pop();
+				DbVersions.MigrationPoint migrationPoint = pointsToBeMigrated.Pop();
 				// The version is logged before it is applied, so a failing step is still recorded
 				// and the exception stops all later versions.
-				tools.LogInfo(Localization.Dal.MigrationSuccess, migrationPoint.PointVersion);
+				tools.LogInfo(DbVersions.Localization.MigrationMap.MigrationSuccess, migrationPoint.PointVersion);
 				migrationPoint.Apply(dbManager);
 			}
 		}

@@ -1,5 +1,6 @@
 using System;
 using BranoMex.Contracts.Dal;
+using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Log.Outputs;
 

@@ -461,6 +461,32 @@ namespace BranoMex.Dal.Service
                     });
         }
 
+        List<ReportComputer> Contracts.Dal.IDalService.GetReportComputers(Computer computer)
+        {
+            return GetReportComputers(computer);
+        }
+
+        /// <summary>
+        /// Counts the infections of all report computers of the console computer whose action
+        /// time lies from startDate to endDate, both included.
+        /// </summary>
+        int Contracts.Dal.IDalService.GetInfectionCount(Computer computer, InfectionListOptions listOptions, DateTime startDate, DateTime endDate)
+        {
+            return _tools.Execute(() => GetReportComputers(computer).Sum(reportComputer =>
+                Dal.SystemExecutor.Execute(dbManager =>
+                    dbManager.GetCount(Contracts.Dal.IDbManagerExtensions.GetInfectionListOptionsExpression(
+                        (Expression<Func<Infection, bool>>)(i => i.ComputerId == reportComputer.ReportComputerId && i.ActionTime != null && i.ActionTime >= startDate && i.ActionTime <= endDate), listOptions)))));
+        }
+
+        /// <summary>
+        /// True while any job is active and not closed.
+        /// </summary>
+        bool Contracts.Dal.IDalService.ServerHaveActiveJobs()
+        {
+            return _tools.Execute(() => Dal.SystemExecutor.Execute(dbManager =>
+                dbManager.GetCount<Job>(job => job.IsActive == JobActiveness.Active && job.State != JobState.Closed) > 0));
+        }
+
         ComputerGroupSettings Contracts.Dal.IDalService.GetComputerGroupSettings(ComputerGroup computerGroup)
         {
             return

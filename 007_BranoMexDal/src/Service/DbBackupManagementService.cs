@@ -6,6 +6,8 @@ using System.Threading;
 using BranoMex.Common.Extensions;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Dal;
+using BranoMex.Contracts.Server.Dal;
+using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Common;
 using BranoMex.Dal.DbManagers;
@@ -15,6 +17,7 @@ using Ionic.Zip;
 using BranoMex.Log;
 using System.Xml.Serialization;
 using BranoMex.Dal.Localization;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Dal.Service
 {
@@ -234,7 +237,7 @@ namespace BranoMex.Dal.Service
                 BackupDatabase<Entities.Db.Config.DbVersion>(getDbFolder, DbName.Config, backupInfo, extensionManager, logs);
 
                 // Log
-                BackupDatabase<Entities.Db.Log.DbVersion>(getDbFolder, DbName.Log, backupInfo, extensionManager, logs);
+                BackupDatabase<Entities.Db.Log.DbVersion>(getDbFolder, DbName.Logs, backupInfo, extensionManager, logs);
 
                 // System
                 BackupDatabase<Entities.Db.System.DbVersion>(getDbFolder, DbName.System, backupInfo, extensionManager, logs);

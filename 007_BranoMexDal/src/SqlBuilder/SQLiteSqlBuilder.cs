@@ -105,6 +105,15 @@ namespace BranoMex.Dal.SqlBuilder
 					string defaultValue = alterColumn.DefaultValue + string.Empty;
 					buffer.AppendFormat("'{0}'", defaultValue.Replace("'", "''"));
 					break;
+				// Other character and date columns quote a given default the same way and keep a
+				// missing one NULL.
+				case ColumnType.NVarChar:
+				case ColumnType.VarChar:
+				case ColumnType.DateTime:
+					if (alterColumn.DefaultValue != null)
+						goto case ColumnType.Text;
+					base.TransformAlterColumnDefaultValue(alterColumn, buffer);
+					break;
 				default:
 					base.TransformAlterColumnDefaultValue(alterColumn, buffer);
 					break;

@@ -111,7 +111,7 @@ namespace BranoMex.Dal.SqlBuilder
 				case TableConstraintType.PrimaryKey:
 					Transform(table, (PrimaryKey) tableConstraint, buffer);
 					break;
-				case TableConstraintType.UniqueIndex:
+				case TableConstraintType.Unique:
 					Transform(table, (UniqueIndex) tableConstraint, buffer);
 					break;
 				default :
@@ -128,7 +128,7 @@ namespace BranoMex.Dal.SqlBuilder
 				case TableConstraintType.PrimaryKey:
 					Transform(table, (PrimaryKey) tableConstraint, buffer);
 					break;
-				case TableConstraintType.UniqueIndex:
+				case TableConstraintType.Unique:
 					Transform(table, (UniqueIndex) tableConstraint, buffer);
 					break;
 				default :
@@ -210,11 +210,12 @@ namespace BranoMex.Dal.SqlBuilder
 			Transform(alterColumn.Definition.Identity, buffer);
 		}
 		/// <summary>
-		/// Non-text defaults are written raw, so the value's string form must already be valid SQL.
+		/// Non-text defaults are written raw, so the value's string form must already be valid SQL;
+		/// no default is NULL.
 		/// </summary>
 		public virtual void TransformAlterColumnDefaultValue(AlterColumn alterColumn, StringBuilder buffer)
 		{
-			buffer.Append(alterColumn.DefaultValue);
+			buffer.Append(alterColumn.DefaultValue ?? "NULL");
 		}
 
 		protected virtual void Transform(Identity identity, StringBuilder buffer)
@@ -256,9 +257,20 @@ namespace BranoMex.Dal.SqlBuilder
 				case ColumnType.Text:
 					buffer.Append("[text]");
 					break;
+				case ColumnType.VarChar:
+					buffer.Append("[varchar] (" + dataLength + ")");
+					break;
+				case ColumnType.BigInt:
+					buffer.Append("[bigint]");
+					break;
+				case ColumnType.DateTime:
+					buffer.Append("[datetime]");
+					break;
+				case ColumnType.Boolean:
+					buffer.Append("[bit]");
+					break;
 				default :
-					// Only integer, string and text types can be rendered; any other type aborts
-					// the whole script.
+					// A type not listed above aborts the whole script.
 					throw new NotSupportedException(columnType + " is not supported");
 			}
 		}

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using BranoMex.Contracts.Dal;
-using BranoMex.Contracts.Server.DefaultConfigs;
+using static BranoMex.Contracts.Server.DefaultConfigs;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
 

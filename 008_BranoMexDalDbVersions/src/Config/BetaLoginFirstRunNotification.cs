@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.Config
 		public BetaLoginFirstRunNotification()
 			: base(
 				new MigrationPointVersion(
-					Entities.DbName.Undefined,//Not applied, but NOT null
+					Entities.DbName.Config,
 					new[]
 					{
 						"0.9.3.0",
@@ -50,7 +50,7 @@ namespace BranoMex.Dal.DbVersions.Config
 
 		protected override void InitDefaults(IDbManager dbManager)
 		{
-			var configEntry = dbManager.FirstOrDefault<EnterpriseUserConfigEntry>(entry => entry.EntryTypeId == EnterpriseUserConfigEntry.System.FirstRun.EntryTypeId);
+			var configEntry = dbManager.FirstOrDefault<EnterpriseUserConfigEntry>(entry => entry.EntryTypeId == ApplicationConfigEntry.Application.FirstRun.EntryTypeId);
 			// Without a FirstRun entry in the user config, nothing is moved and the duplicate and
 			// password steps are skipped too.
 			if(configEntry == null)

@@ -9,7 +9,7 @@ namespace BranoMex.Dal.DbVersions.Config
 		public BetaPdfTemplate()
 			: base(
 				new MigrationPointVersion(
-					Entities.DbName.Undefined,//Not applied, but NOT null
+					Entities.DbName.Config,
 					new[]
 					{
 						"0.6.0.0",

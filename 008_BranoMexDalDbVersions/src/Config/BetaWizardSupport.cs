@@ -45,7 +45,7 @@ namespace BranoMex.Dal.DbVersions.Config
                 c.AddColumn("Modified", x => x.Type = ColumnType.VarChar);
                 // Rows that existed before this step get -1 as their user id until InitDefaults
                 // assigns the real one.
-                c.AddColumn("EnterpriseUserId", @default: (-1L).ToString());
+                c.AddColumn("EnterpriseUserId", defaultValue: (-1L).ToString());
             });
         }
 

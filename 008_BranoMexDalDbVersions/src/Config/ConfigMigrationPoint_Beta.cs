@@ -1,6 +1,6 @@
 namespace BranoMex.Dal.DbVersions.Config
 {
-    using System.Linq;
+    using global::System.Linq;
 
     using BranoMex.Contracts.Dal;
     using BranoMex.Contracts.Server;
@@ -70,7 +70,7 @@ namespace BranoMex.Dal.DbVersions.Config
             {
                 EntryValue = config.EntryValue,
                 Name = config.Name,
-                Modified = System.DateTime.Now,
+                Modified = global::System.DateTime.Now,
                 EntryTypeId = config.EntryTypeId
             });
         }

@@ -12,7 +12,7 @@ namespace BranoMex.Dal.DbVersions.Config {
     internal sealed class Point_1_0_06_Deploy_And_Scan_Credentials : ConfigMigrationPoint
     {
         public Point_1_0_06_Deploy_And_Scan_Credentials()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, new[] { "1.0.6.0", "1.0.6.1", "1.0.6.2", "1.0.6.3" }, "Add deploy and scan credentials for remote login"))
+            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.6.0", "1.0.6.1", "1.0.6.2", "1.0.6.3" }, "Add deploy and scan credentials for remote login"))
         {
         }
 

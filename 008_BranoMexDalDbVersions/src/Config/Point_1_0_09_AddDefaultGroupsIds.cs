@@ -10,7 +10,7 @@ namespace BranoMex.Dal.DbVersions.Config
     internal sealed class Point_1_0_09_AddDefaultGroupsIds : ConfigMigrationPoint
     {
         public Point_1_0_09_AddDefaultGroupsIds()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, new[] { "1.0.9.0" }, "Add default user and computer groups"))
+            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.9.0" }, "Add default user and computer groups"))
         {
         }
 

@@ -11,7 +11,7 @@ namespace BranoMex.Dal.DbVersions.Config
     internal sealed class Point_1_0_11_GridUpdateStatusOnOffTime : ConfigMigrationPoint
     {
         public Point_1_0_11_GridUpdateStatusOnOffTime()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, new[] { "1.0.11.0" }, "Add GridUpdateStatusOnOffTime to LORDEMEX settings"))
+            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.11.0" }, "Add GridUpdateStatusOnOffTime to LORDEMEX settings"))
         {
         }
 

@@ -1,4 +1,4 @@
-using BranoMex.Contracts.Server.DefaultConfigs;
+using static BranoMex.Contracts.Server.DefaultConfigs;
 using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;

@@ -11,7 +11,7 @@ namespace BranoMex.Dal.DbVersions.Config
         /// Drops the delete-detected-objects option from the scan end settings at 1.0.38.0.
         /// </summary>
         public Point_1_0_38_0_RemoveDeleteDetectedObjectsConfig()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, new[] { "1.0.38.0" }, "Remove delete detected objects from application scan end settings"))
+            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.38.0" }, "Remove delete detected objects from application scan end settings"))
         {
         }
 

@@ -16,7 +16,7 @@ namespace BranoMex.Dal.DbVersions.Config
         /// Adds default Anti-Malware scanner settings at schema version 1.0.40.0.
         /// </summary>
         public Point_1_0_40_AddScannerSettings()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, new[] { "1.0.40.0" }, "Add settings for Ralnetro Anti-Malware scanner."))
+            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.40.0" }, "Add settings for Ralnetro Anti-Malware scanner."))
         {
         }
 

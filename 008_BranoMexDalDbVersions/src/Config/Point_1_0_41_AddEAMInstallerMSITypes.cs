@@ -16,7 +16,7 @@ namespace BranoMex.Dal.DbVersions.Config
         /// 1.0.41.0.
         /// </summary>
         public Point_1_0_41_AddEAMInstallerMSITypes()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, "1.0.41.0", "Add config to store default downloaded type of EAM installer."))
+            : base(new MigrationPointVersion(DbName.Config, "1.0.41.0", "Add config to store default downloaded type of EAM installer."))
         {
         }
 

@@ -15,7 +15,7 @@ namespace BranoMex.Dal.DbVersions.Config
         /// Resets the update address to its default at 1.0.42.0.
         /// </summary>
         public Point_1_0_42_UseTSLInUpdateUrl()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, "1.0.42.0", "Change LORDEMEX update url to use TSL."))
+            : base(new MigrationPointVersion(DbName.Config, "1.0.42.0", "Change LORDEMEX update url to use TSL."))
         {
         }
 

@@ -15,7 +15,7 @@ namespace BranoMex.Dal.DbVersions.Config
         /// Adds the throttling setting for incoming client requests at schema version 1.0.43.0.
         /// </summary>
         public Point_1_0_43_UseThrottler()
-            : base(new MigrationPointVersion(DbName.ApplicationDb, "1.0.43.0", "Add config for throttling incoming client requests."))
+            : base(new MigrationPointVersion(DbName.Config, "1.0.43.0", "Add config for throttling incoming client requests."))
         {
         }
 

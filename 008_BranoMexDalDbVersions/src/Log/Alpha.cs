@@ -10,7 +10,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class Alpha : LogMigrationPoint
     {
         public Alpha()
-            : base(new MigrationPointVersion(DbName.Log, "0.2.0.4", "Alpha"))
+            : base(new MigrationPointVersion(DbName.Logs, "0.2.0.4", "Alpha"))
         {
         }
 

@@ -9,7 +9,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class Beta : LogMigrationPoint
     {
         public Beta()
-            : base(new MigrationPointVersion(DbName.Log, "0.3.0.0", "Beta"))
+            : base(new MigrationPointVersion(DbName.Logs, "0.3.0.0", "Beta"))
         {
         }
 

@@ -10,7 +10,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class BetaMultiUser : LogMigrationPoint
     {
         public BetaMultiUser()
-            : base(new MigrationPointVersion(DbName.Log, "0.6.0.0", "Beta - multi user support"))
+            : base(new MigrationPointVersion(DbName.Logs, "0.6.0.0", "Beta - multi user support"))
         {
         }
 

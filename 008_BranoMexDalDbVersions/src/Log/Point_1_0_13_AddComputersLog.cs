@@ -11,7 +11,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class Point_1_0_13_AddComputersLog : LogMigrationPoint
     {
         public Point_1_0_13_AddComputersLog()
-            : base(new MigrationPointVersion(DbName.Log, new[] { "1.0.13.0" }, "Add computers log table"))
+            : base(new MigrationPointVersion(DbName.Logs, new[] { "1.0.13.0" }, "Add computers log table"))
         {
         }
 

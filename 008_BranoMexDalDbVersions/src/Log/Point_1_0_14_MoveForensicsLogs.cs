@@ -11,7 +11,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class Point_1_0_14_MoveForensicsLogs : LogMigrationPoint
     {
         public Point_1_0_14_MoveForensicsLogs()
-            : base(new MigrationPointVersion(DbName.Log, new[] { "1.0.14.0" }, "Move ForensicsLog table from System to Log workspace."))
+            : base(new MigrationPointVersion(DbName.Logs, new[] { "1.0.14.0" }, "Move ForensicsLog table from System to Log workspace."))
         {
         }
 

@@ -10,7 +10,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class Point_1_0_15_AddUserNameToForensicsLogs : LogMigrationPoint
     {
         public Point_1_0_15_AddUserNameToForensicsLogs()
-            : base(new MigrationPointVersion(DbName.Log, new[] { "1.0.15.0" }, "Add UserName column to ForensicsLog table."))
+            : base(new MigrationPointVersion(DbName.Logs, new[] { "1.0.15.0" }, "Add UserName column to ForensicsLog table."))
         {
         }
         protected override void DoActionBeforeMigration()

@@ -8,7 +8,7 @@ namespace BranoMex.Dal.DbVersions.Log
     sealed class Point_1_0_16_RemoveUnusedTable : LogMigrationPoint
     {
         public Point_1_0_16_RemoveUnusedTable()
-            : base(new MigrationPointVersion(DbName.Log, new[] { "1.0.16.0" }, "Remove unused table of ComputerLogMessages Log workspace."))
+            : base(new MigrationPointVersion(DbName.Logs, new[] { "1.0.16.0" }, "Remove unused table of ComputerLogMessages Log workspace."))
         {
         }
         protected override void DoActionBeforeMigration()

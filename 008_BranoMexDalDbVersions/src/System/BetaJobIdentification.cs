@@ -33,7 +33,7 @@ namespace BranoMex.Dal.DbVersions.System
                 // Existing rows get the numeric value of JobState.Undefined, so the reset in
                 // InitBuiltInEntities starts from the same state it writes.
                 c.AddColumn("State", null, ((int)JobState.Undefined).ToString());
-                c.AddColumn("Result", null, ((int)JobResult.Undefined).ToString());
+                c.AddColumn("Result", null, ((int)JobResult.Unknown).ToString());
                 // -1 is the default for rows that have no enterprise user, since the column is
                 // filled on existing rows.
                 c.AddColumn("EnterpriseUserId", null, (-1).ToString());
@@ -55,7 +55,7 @@ namespace BranoMex.Dal.DbVersions.System
                 c.AddColumn("ComputerId");
                 c.AddColumn("Time", r => r.Type = SqlQuery.Statements.ColumnType.DateTime);
                 c.AddColumn("State", null, ((int)JobState.Undefined).ToString());
-                c.AddColumn("Result", null, ((int)JobResult.Undefined).ToString());
+                c.AddColumn("Result", null, ((int)JobResult.Unknown).ToString());
                 // -1 is the default current step, used for host jobs that have not yet reached a
                 // step.
                 c.AddColumn("CurrentStepId", null, (-1).ToString());
@@ -108,7 +108,7 @@ namespace BranoMex.Dal.DbVersions.System
                                           IsActive = JobActiveness.Inactive,
                                           State = JobState.Undefined,
                                           Time = global::System.DateTime.Now,
-                                          Result = JobResult.Undefined
+                                          Result = JobResult.Unknown
                                       });
 
              // Host jobs keep their Result; only State and Time are reset.

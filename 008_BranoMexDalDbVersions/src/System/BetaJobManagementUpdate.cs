@@ -44,7 +44,7 @@ namespace BranoMex.Dal.DbVersions.System
                 // Default for existing rows is the numeric value of JobState.Undefined, matching
                 // the reset done after migration.
                 c.AddColumn("State", null, ((int)JobState.Undefined).ToString());
-                c.AddColumn("Result", null, ((int)JobResult.Undefined).ToString());
+                c.AddColumn("Result", null, ((int)JobResult.Unknown).ToString());
 
                 c.AddForeignKey("Tasks", fk =>
                 {
@@ -63,7 +63,7 @@ namespace BranoMex.Dal.DbVersions.System
                 c.AddColumn("ComputerId");
                 c.AddColumn("Time", r => r.Type = SqlQuery.Statements.ColumnType.DateTime);
                 c.AddColumn("State", null, ((int)JobState.Undefined).ToString());
-                c.AddColumn("Result", null, ((int)JobResult.Undefined).ToString());
+                c.AddColumn("Result", null, ((int)JobResult.Unknown).ToString());
                 // -1 is the default current step, used for host jobs that have not reached any
                 // step.
                 c.AddColumn("CurrentStepId", null, (-1).ToString());
@@ -95,7 +95,7 @@ namespace BranoMex.Dal.DbVersions.System
                                           IsActive = JobActiveness.Inactive,
                                           State = JobState.Undefined,
                                           Time = global::System.DateTime.Now,
-                                          Result = JobResult.Undefined
+                                          Result = JobResult.Unknown
                                       });
 
             // Host jobs keep their Result; only State and Time are reset.

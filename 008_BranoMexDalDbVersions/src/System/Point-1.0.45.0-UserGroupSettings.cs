@@ -60,22 +60,22 @@ namespace BranoMex.Dal.DbVersions.System
             // one settings row.
             dbManager.AddItemWithIdentity<UserGroupSettings>(() => new UserGroupSettings()
             {
-                UserGroupId = UserGroup.AdminUsersGroupId,
-                Level = UserGroupAccessLevelType.All,
+                UserGroupId = UserGroup.NewAdminDefaultUsersGroupId,
+                Level = UserGroupAccessLevelType.Full,
                 Changed = global::System.DateTime.Now,
             });
 
             dbManager.AddItemWithIdentity<UserGroupSettings>(() => new UserGroupSettings()
             {
-                UserGroupId = UserGroup.LimitedAdminUsersGroupId,
-                Level = UserGroupAccessLevelType.All,
+                UserGroupId = UserGroup.FactoryId,
+                Level = UserGroupAccessLevelType.Full,
                 Changed = global::System.DateTime.Now
             });
 
-            // NonAdminUsersGroupId gets Level Administrator rather than All.
+            // The non-admins' group gets Level Administrator rather than Full.
             dbManager.AddItemWithIdentity<UserGroupSettings>(() => new UserGroupSettings()
             {
-                UserGroupId = UserGroup.NonAdminUsersGroupId,
+                UserGroupId = UserGroup.NewUserDefaultUsersGroupId,
                 Level = UserGroupAccessLevelType.Administrator,
                 Changed = global::System.DateTime.Now
             });
@@ -84,7 +84,7 @@ namespace BranoMex.Dal.DbVersions.System
             // Only the ids are projected and materialised with ToList before the inserts begin.
             foreach (var item in dbManager.GetItemList<UserGroup>().Select(x => new { UserGroupId = x.UserGroupId }).ToList())
             {
-                if (item.UserGroupId != UserGroup.AdminUsersGroupId && item.UserGroupId != UserGroup.LimitedAdminUsersGroupId && item.UserGroupId != UserGroup.NonAdminUsersGroupId)
+                if (item.UserGroupId != UserGroup.NewAdminDefaultUsersGroupId && item.UserGroupId != UserGroup.FactoryId && item.UserGroupId != UserGroup.NewUserDefaultUsersGroupId)
                 {
                     // Other groups get a null Level, which the column allows.
                     dbManager.AddItemWithIdentity<UserGroupSettings>(() => new UserGroupSettings()

@@ -12,7 +12,7 @@ namespace BranoMex.Dal.DbVersions.System {
     internal sealed class Point_1_0_01_0_EAMIfno : SystemMigrationPoint {
         public Point_1_0_01_0_EAMIfno() : base(
             new MigrationPointVersion(
-                DbName.SystemDb,
+                DbName.System,
                 new[] { "1.0.1.0", "1.0.1.1", "1.0.1.2" },
                 "Beta - add EAMIndo table"
             )) {

@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.System
 		/// <summary>
 		/// Initializes a new instance of the <see cref="Point_1_0_07_0_User_Add_UserGroup"/> class.
 		/// </summary>
-		public Point_1_0_07_0_User_Add_UserGroup() : base(new MigrationPointVersion(Entities.DbName.SystemDb, new[] { "1.0.7.0" }, "Add user group in user table"))
+		public Point_1_0_07_0_User_Add_UserGroup() : base(new MigrationPointVersion(Entities.DbName.System, new[] { "1.0.7.0" }, "Add user group in user table"))
 		{
 		}
 

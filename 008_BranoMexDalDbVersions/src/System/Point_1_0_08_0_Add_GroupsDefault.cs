@@ -4,7 +4,6 @@ using System.Linq;
 using BranoMex.SqlQuery.Statements;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.Permissions;
 using BranoMex.Entities.Produce;
 using BLToolkit.Data.Linq;
 using BranoMex.Contracts.Dal;
@@ -19,7 +18,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_08_0_Add_GroupsDefault()
             : base(new MigrationPointVersion(
-                DbName.SystemDb,
+                DbName.System,
                 new[] { "1.0.8.0" },
                 "Add default user group record" +
                 "Add default computer group record" +

@@ -1,3 +1,4 @@
+using BLToolkit.Data.Linq;
 using BranoMex.Contracts.Dal;
 using BranoMex.Entities.Db.System;
 
@@ -8,7 +9,7 @@ namespace BranoMex.Dal.DbVersions.System {
     internal class Point_1_0_14_0_Add_PrivacySettingRule : SystemMigrationPoint {
         public Point_1_0_14_0_Add_PrivacySettingRule() : base(
             new MigrationPointVersion(
-                Entities.DbName.SystemDb,
+                Entities.DbName.System,
                 new[] { "1.0.14.0" },
                 "Add PrivacySetting to Rules" //C-2358
             ))
@@ -17,7 +18,7 @@ namespace BranoMex.Dal.DbVersions.System {
             var ruleTable = dbManager.GetTable<Rule>();
             // Deleting by name before inserting keeps exactly one privacy settings rule when this
             // runs more than once.
-            ruleTable.Delete(rule => rule.Name == Rule.PrivacySettings.Name);
+            ruleTable.Delete(rule => rule.Name == Rule.PrivacySettingsName);
             ruleTable.Insert(Rule.PrivacySettings);
         }
     }

@@ -7,8 +7,6 @@ using BranoMex.Common.Utility;
 using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Communication.ComputerSettings.EamSpecificSettings;
-using BranoMex.Entities.Communication.DataEntries;
-using BranoMex.Entities.Db.Enums;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.Localization;
 using BranoMex.SqlQuery.Statements;

@@ -87,12 +87,12 @@ namespace BranoMex.Dal.DbVersions.System
                     c.AddColumn("LicenseStatus", col => { col.Type = ColumnType.Int32; col.AllowNull = true;});
                     c.AddColumn("ExpiredDate", col => { col.Type = ColumnType.DateTime; col.AllowNull = true; });
                     // License and LastLicenseUpdateStatus have no source column; existing rows get
-                    // null and the NotCompleted default respectively.
+                    // null and the LicenseInfoSubType.Unknown default respectively.
                     c.AddColumn("License", col => { col.Type = ColumnType.NVarChar; col.AllowNull = true; })
                         .SetSourceColumn(null);
                     c.AddColumn("LastLicenseUpdateStatus", col => { col.Type = ColumnType.Int32; col.AllowNull = true; })
                         .SetSourceColumn(null)
-                        .SetDefaultValue(((int) LastSent.NotCompleted).ToString());
+                        .SetDefaultValue(((int) LicenseInfoSubType.Unknown).ToString());
                     // ComputerId in EAMInfoTable must match an existing Computers row.
                     c.AddForeignKey(
                         "Computers",

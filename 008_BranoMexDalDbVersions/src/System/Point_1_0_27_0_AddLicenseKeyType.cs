@@ -1,4 +1,5 @@
 using BranoMex.Entities;
+using BranoMex.Entities.Db.System;
 using BranoMex.SqlQuery.Statements;
 using System;
 

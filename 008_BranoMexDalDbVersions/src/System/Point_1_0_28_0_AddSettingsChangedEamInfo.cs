@@ -15,7 +15,7 @@ namespace BranoMex.Dal.DbVersions.System
     internal class Point_1_0_28_0_AddSettingsChangedEamInfo : SystemMigrationPoint
     {
         public Point_1_0_28_0_AddSettingsChangedEamInfo()
-            : base(new MigrationPointVersion(DbName.SystemDb, new[] { "1.0.28.0" }, "Add SettingsChanged to EAM Info,"))
+            : base(new MigrationPointVersion(DbName.System, new[] { "1.0.28.0" }, "Add SettingsChanged to EAM Info,"))
         {
         }
 

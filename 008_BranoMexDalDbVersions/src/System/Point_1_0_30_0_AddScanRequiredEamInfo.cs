@@ -15,7 +15,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_30_0_AddScanRequiredEamInfo : SystemMigrationPoint
     {
         public Point_1_0_30_0_AddScanRequiredEamInfo()
-            : base(new MigrationPointVersion(DbName.SystemDb, new[] { "1.0.30.0" }, "Add ScanRequired to EAM Info"))
+            : base(new MigrationPointVersion(DbName.System, new[] { "1.0.30.0" }, "Add ScanRequired to EAM Info"))
         {
         }
 

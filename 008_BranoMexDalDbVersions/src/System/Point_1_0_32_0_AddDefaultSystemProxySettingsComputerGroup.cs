@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_32_0_AddDefaultSystemProxySettingsComputerGroup : SystemMigrationPoint
     {
         public Point_1_0_32_0_AddDefaultSystemProxySettingsComputerGroup()
-            : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.32.0",
+            : base(new MigrationPointVersion(Entities.DbName.System, "1.0.32.0",
                 "Add default settings of system proxy for computer groups"))
         {
         }

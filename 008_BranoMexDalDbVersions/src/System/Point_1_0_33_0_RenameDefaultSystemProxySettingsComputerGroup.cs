@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_33_0_RenameDefaultSystemProxySettingsComputerGroup : SystemMigrationPoint
     {
         public Point_1_0_33_0_RenameDefaultSystemProxySettingsComputerGroup()
-            : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.33.0",
+            : base(new MigrationPointVersion(Entities.DbName.System, "1.0.33.0",
                 "Rename default settings of system proxy for computer groups"))
         {
         }

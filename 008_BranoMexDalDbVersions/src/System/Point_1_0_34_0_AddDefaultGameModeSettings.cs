@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_34_0_AddDefaultGameModeSettings : SystemMigrationPoint
     {
         public Point_1_0_34_0_AddDefaultGameModeSettings()
-            : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.34.0", "Add default Game Mode settings"))
+            : base(new MigrationPointVersion(Entities.DbName.System, "1.0.34.0", "Add default Game Mode settings"))
         {
         }
 

@@ -7,7 +7,7 @@ namespace BranoMex.Dal.DbVersions.System
     internal class Point_1_0_36_0_AddNotificationTable : SystemMigrationPoint
     {
         public Point_1_0_36_0_AddNotificationTable()
-            : base(new MigrationPointVersion(DbName.SystemDb, "1.0.36.0", "Add notifications table. "))
+            : base(new MigrationPointVersion(DbName.System, "1.0.36.0", "Add notifications table. "))
         {
         }
 

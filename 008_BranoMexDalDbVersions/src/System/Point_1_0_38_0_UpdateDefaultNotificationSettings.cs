@@ -15,7 +15,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_38_0_UpdateDefaultNotificationSettings : SystemMigrationPoint
     {
         public Point_1_0_38_0_UpdateDefaultNotificationSettings()
-            : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.38.0",
+            : base(new MigrationPointVersion(Entities.DbName.System, "1.0.38.0",
                 "Update default notification settings"))
         {
         }

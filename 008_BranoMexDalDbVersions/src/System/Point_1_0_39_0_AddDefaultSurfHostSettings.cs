@@ -14,7 +14,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_39_0_AddDefaultSurfHostSettings : SystemMigrationPoint
     {
         public Point_1_0_39_0_AddDefaultSurfHostSettings()
-            : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.39.0",
+            : base(new MigrationPointVersion(Entities.DbName.System, "1.0.39.0",
                 "Update default surf host settings"))
         {
         }

@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.System
 		/// <summary>
 		/// Initializes a new instance of the <see cref="Point_1_0_46_0_RemoveOutOfDateProperties"/> class.
 		/// </summary>
-		public Point_1_0_46_0_RemoveOutOfDateProperties() : base(new MigrationPointVersion(Entities.DbName.SystemDb, new[] { "1.0.46.0" }, "Remove out-of-date properties."))
+		public Point_1_0_46_0_RemoveOutOfDateProperties() : base(new MigrationPointVersion(Entities.DbName.System, new[] { "1.0.46.0" }, "Remove out-of-date properties."))
 		{
 		}
 

@@ -24,7 +24,7 @@ namespace BranoMex.Dal.DbVersions.System
     /// </summary>
     public class Point_1_0_47_0_AddWebhooksUpdateComputerSettings : SystemMigrationPoint
     {
-        public Point_1_0_47_0_AddWebhooksUpdateComputerSettings() : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.47.0", "Add webhook table.Add reseller settings.Update update settings and notifications."))
+        public Point_1_0_47_0_AddWebhooksUpdateComputerSettings() : base(new MigrationPointVersion(Entities.DbName.System, "1.0.47.0", "Add webhook table.Add reseller settings.Update update settings and notifications."))
         {
         }
 
@@ -201,7 +201,7 @@ namespace BranoMex.Dal.DbVersions.System
                     {
                         // Directories always end with a backslash and other entries never do, so
                         // "C:\Temp" as a directory becomes "C:\Temp\".
-                        entry.EntryValue = entry.EntryType == WhiteEntryType.Directory ? FileSystemUtility.PathAddBackslash(entry.EntryValue) : entry.EntryValue.TrimEnd('\\');
+                        entry.EntryValue = entry.EntryType == WhiteEntryType.Folder ? FileSystemUtility.PathAddBackslash(entry.EntryValue) : entry.EntryValue.TrimEnd('\\');
                         if (entry.EntryType == WhiteEntryType.Process)
                         {
                             if (settingsDataEntry.ExclusionSettings.ExcludeMonitoringList == null)

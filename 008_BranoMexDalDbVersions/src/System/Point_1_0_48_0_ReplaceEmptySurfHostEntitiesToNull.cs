@@ -16,7 +16,7 @@ namespace BranoMex.Dal.DbVersions.System
     public class Point_1_0_48_0_ReplaceEmptySurfHostEntitiesToNull : SystemMigrationPoint
     {
         public Point_1_0_48_0_ReplaceEmptySurfHostEntitiesToNull()
-            : base(new MigrationPointVersion(Entities.DbName.SystemDb, "1.0.48.0", "Replace empty surf host entities to null value"))
+            : base(new MigrationPointVersion(Entities.DbName.System, "1.0.48.0", "Replace empty surf host entities to null value"))
         {
         }
 

@@ -40,12 +40,12 @@ namespace BranoMex.Dal.DbVersions.System
 
                         // The null-conditional chain makes scans with no advanced or completion
                         // settings compare as not equal, so they are skipped.
-                        if (advancedSettings?.CompletionSettings?.InfectionAction == (int)InfectionAction.Delete)
+                        if (advancedSettings?.CompletionSettings?.InfectionAction == (int)InfectScanAction.Delete)
                         {
                             isUpdated = true;
 
                             scheduledScanSettingse.AdvancedSettings.CompletionSettings.InfectionAction =
-                                (int)Entities.Communication.ComputerSettings.ScanSettings.InfectionAction.Report;
+                                (int)Entities.Communication.ComputerSettings.ScanSettings.InfectScanAction.ReportOnly;
                         }
                     }
 

@@ -70,7 +70,7 @@ namespace BranoMex.Dal.DbVersions.System
                     // running this step twice changes nothing more.
                     if (deserializedNotification.DeliveryType == NotificationDeliveryType.Unknown)
                     {
-                        deserializedNotification.DeliveryType = NotificationDeliveryType.EmailInternal;
+                        deserializedNotification.DeliveryType = NotificationDeliveryType.Email;
                         dbManager.UpdateItem<Notification>(item => item.NotificationId == notification.NotificationId, item => new Notification
                         {
                             SerializedNotification = NotificationSerializer.ToXml(deserializedNotification),

@@ -14,7 +14,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_53_0_ChangeDefaultResellerSettings()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.53.0",
                        "Change default reseller settings for computer groups" //C-1616
                        ))

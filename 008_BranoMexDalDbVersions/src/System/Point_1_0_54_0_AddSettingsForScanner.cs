@@ -15,7 +15,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_54_0_AddSettingsForScanner()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.54.0",
                        "Add settings for Ralnetro Anti-Malware scanner." //BranoMex AntiMalware Change Request 17.03.2017
                        ))

@@ -13,7 +13,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_55_0_RemoveSomeSettings()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.55.0",                       
                        "Remove logging settings from EAM settings."
                        ))

@@ -14,7 +14,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_56_0_AddRuleTemplatesSettings()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.56.0",
                        "Add rule templates settings for EAM."
                        ))

@@ -17,7 +17,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_57_0_AddScannerAndBehaviorBlockerSettings()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.57.0",
                        "Add setting to enable/disable detection of registry policies settings " +
                        "and new BB alert option to suppress lookup notifications."

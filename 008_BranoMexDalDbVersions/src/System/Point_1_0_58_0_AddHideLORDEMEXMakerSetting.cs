@@ -1,4 +1,3 @@
-using BranoMex.Contracts.Dal.Upgrade;
 using BranoMex.Entities;
 
 namespace BranoMex.Dal.DbVersions.System
@@ -11,7 +10,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_58_0_AddHideLORDEMEXMakerSetting()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.58.0",
                        "Add a new customer care setting for \"Hide Emergency Kit Maker\"."
                        ))

@@ -11,7 +11,7 @@ namespace BranoMex.Dal.DbVersions.System
     {
         public Point_1_0_59_0_RemoveFGProtectWhenNoUser()
             : base(new MigrationPointVersion(
-                       Entities.DbName.SystemDb,
+                       Entities.DbName.System,
                        "1.0.59.0",                       
                        "Remove protect the computer even if no user is logged on from EAM settings."
                        ))

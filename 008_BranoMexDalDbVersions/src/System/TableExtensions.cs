@@ -6,7 +6,6 @@ using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Db;
 using BranoMex.Entities.Db.System;
-using BranoMex.Server.Processing;
 
 namespace BranoMex.Dal.DbVersions.System
 {
@@ -163,8 +162,8 @@ namespace BranoMex.Dal.DbVersions.System
 	            c.AddColumn("LastScanTime", t => { t.Type = SqlQuery.Statements.ColumnType.Text;})
 	                .SetSourceColumn(null)
 	                .SetDefaultValue(DateTime.MinValue.ToString("yyyy-MM-dd HH:mm:ss.fff"));
-	            // Existing computers start with ScanResult.Unknown stored as its integer value.
-	            c.AddColumn("LastScanResult", null, ((int)ScanResult.Unknown).ToString());
+	            // Existing computers start with ComputerScanResult.Unknown stored as its integer value.
+	            c.AddColumn("LastScanResult", null, ((int)ComputerScanResult.Unknown).ToString());
 	            // HostName plus Domain must be unique; Domain may be null.
 	            c.AddUniqueIndex("DomainHostName", ix => { ix.AddColumn("HostName").AddColumn("Domain"); });
 	        });
@@ -192,7 +191,7 @@ namespace BranoMex.Dal.DbVersions.System
 				c.AddIdentityColumn("HostJobId");
 				c.AddColumn("JobId");
 				c.AddColumn("ComputerId");
-				c.AddColumn("State", null, ((long)HostJobState.WaitingForCore).ToString());
+				c.AddColumn("State", null, ((long)JobState.Created).ToString());
 				c.AddColumn("Time", i => { i.Type = SqlQuery.Statements.ColumnType.Text; }).SetSourceColumn(null).SetDefaultValue(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
 
 				c.AddForeignKey("Jobs", fk => { fk.AddColumn("JobId").AddForeignColumn("JobId"); });

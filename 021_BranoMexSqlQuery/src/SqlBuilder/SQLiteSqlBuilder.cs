@@ -106,7 +106,10 @@ namespace BranoMex.SqlQuery.SqlBuilder
 
 		public override void TransformAlterColumnDefaultValue(AlterColumn alterColumn, StringBuilder buffer)
 		{
-			if (alterColumn.Definition.Type == ColumnType.Text)
+			// Other character and date columns quote a given default the same way and keep a
+			// missing one NULL.
+			var type = alterColumn.Definition.Type;
+			if (type == ColumnType.Text || alterColumn.DefaultValue != null && (type == ColumnType.NVarChar || type == ColumnType.VarChar || type == ColumnType.DateTime))
 			{
 				// Text defaults are quoted and each single quote doubled, so O'Brien becomes
 				// 'O''Brien'.

@@ -236,11 +236,12 @@ namespace BranoMex.SqlQuery.SqlBuilder
 		}
 
 		/// <summary>
-		/// The default value is appended as it stands, with no quoting or escaping.
+		/// The default value is appended as it stands, with no quoting or escaping; no default is
+		/// NULL.
 		/// </summary>
 		public virtual void TransformAlterColumnDefaultValue(AlterColumn alterColumn, StringBuilder buffer)
 		{
-			buffer.Append(alterColumn.DefaultValue);
+			buffer.Append(alterColumn.DefaultValue ?? "NULL");
 		}
 
 		protected virtual void Transform(Identity identity, StringBuilder buffer)

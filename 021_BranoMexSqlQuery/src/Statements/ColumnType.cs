@@ -6,7 +6,8 @@ namespace BranoMex.SqlQuery.Statements
     public enum ColumnType
     {
         /// <summary>
-        /// Text is the one type whose alter defaults are quoted by the SQLite builder.
+        /// The SQLite builder quotes the alter defaults of text, and the given ones of the other
+        /// character and date types.
         /// </summary>
         Integer,
         Text,
