@@ -11,8 +11,10 @@ namespace BranoMex.Common
     {
         public Password(string value)
         {
-            Hash = (value ?? string.Empty).GetHash();
-            Length = (value ?? string.Empty).Length;
+            if (value == null)
+                throw new PasswordNullException();
+            Hash = value.GetHash();
+            Length = value.Length;
         }
 
         [DataMember]
@@ -26,6 +28,13 @@ namespace BranoMex.Common
         /// </summary>
         [DataContract]
         public sealed class PasswordLengthError
+        {
+        }
+
+        /// <summary>
+        /// Thrown when a password is built from no text at all.
+        /// </summary>
+        public sealed class PasswordNullException : System.Exception
         {
         }
     }

@@ -47,6 +47,23 @@ namespace BranoMex.Contracts
 			}
 		}
 
+		/// <summary>
+		/// With debug output on, saves the stream's content from its current position to a new
+		/// file with the given extension in the logs folder and logs the file's path.
+		/// </summary>
+		public void LogDebug(System.IO.Stream stream, string extension)
+		{
+			if (EnableDebugOutput)
+			{
+				var fileName = Common.Paths.Combine(Common.Paths.DirectoryCreateIfNotExists(Common.Paths.LogsFolder), $"{Logger.GetApplicationName()}_{DateTime.Now:yyyyMMdd_HHmmss_fff}{extension}");
+				using (var file = System.IO.File.Create(fileName))
+				{
+					stream.CopyTo(file);
+				}
+				LogDebug(fileName);
+			}
+		}
+
 		public void LogInfo(LocalString message, params object[] args) =>
 			Write(LogEntry.Info(Logger.GetApplicationName, GetString(message, args)));
 

@@ -12,7 +12,7 @@ namespace BranoMex.Common.Extensions
 		/// 00:00 UTC only when the machine's offset then was zero.
 		/// </summary>
 		static readonly DateTime unixStartTime = new DateTime(1970, 1, 1, 0, 0, 0, 0).ToUniversalTime();
-		public static DateTime FromUnixTime(long unixTime)
+		public static DateTime FromUnixTime(this long unixTime)
 		{
 			return unixStartTime.AddSeconds(unixTime).ToLocalTime();
 		}

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
+using FenlaVio;
+using FenlaVio.WinAPI;
 
 namespace BranoMex.Common.WinAPI
 {

@@ -28,6 +28,8 @@ namespace BranoMex.Entities.FriendlyProperties
         [EnumMember]
         InstallRequired = 0x08,
         [EnumMember]
-        RebootRequired = 0x09
+        RebootRequired = 0x09,
+        [EnumMember]
+        NeedRestart = 0x0A
     }
 }

@@ -85,13 +85,13 @@ namespace GarnoTro.Commands
             // each target.
             if (!String.IsNullOrEmpty(domain))
             {
-                _networkIdentification.IdentificationType = ComputerType.Normal;
+                _networkIdentification.IdentificationType = ComputerType.Domain;
                 _networkIdentification.DomainName = domain;
                 _networkIdentification.UserName = login;
             }
             else
             {
-                _networkIdentification.IdentificationType = ComputerType.Local;
+                _networkIdentification.IdentificationType = ComputerType.Host;
                 _networkIdentification.DomainName = "";
                 _networkIdentification.UserName = login;
             }

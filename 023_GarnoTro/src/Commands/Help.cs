@@ -16,10 +16,11 @@ namespace GarnoTro.Commands
             var args = Environment.GetCommandLineArgs();
             string commandName = null;
             // A command name is taken only when at least two user arguments follow the executable,
-            // as in "<command> help".
+            // as in "<command> help" or "help <command>".
             if (args.Length > 2)
             {
-                commandName = args[1];
+                commandName = string.Equals(args[1], ArgumentName.Help.ToString(), StringComparison.InvariantCultureIgnoreCase)
+                    ? args[2] : args[1];
             }
 
             var descriptor = Context.Descriptors .FirstOrDefault(s=>s.HasName(commandName));

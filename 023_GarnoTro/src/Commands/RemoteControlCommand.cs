@@ -46,7 +46,7 @@ namespace GarnoTro.Commands {
 				IdentificationType = ComputerType.Windows,
 				Password = password,
 				UserName = userName,
-				LogonType = LogonType.NewCredentials
+				LogonType = LogonType.LogonNewCredentials
 			};
 		}
 
