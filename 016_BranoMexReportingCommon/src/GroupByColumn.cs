@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using BranoMex.Contracts.Server.Reporting;
+using BranoMex.Contracts.Localization;
 using DevExpress.Mvvm;
 
 namespace BranoMex.Reporting.Common

@@ -1,5 +1,5 @@
 using System;
-using BranoMex.Contracts.Server.Reporting;
+using BranoMex.Contracts.Localization;
 using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Interop;
 using DevExpress.Mvvm;
@@ -102,17 +102,17 @@ namespace BranoMex.Reporting.Common
     }
 
     public ReportDataSetAttribute(int index, BehaviorBlockerType behaviorBlockerType, int width = DEFAULT_COLUMNT_WIDTH)
-      : this(index, ReportLocalizer.GetLocalizedString(behaviorBlockerType), width)
+      : this(index, ReportLocalizer.GetLocalizedBehaviorBlockerType((int)behaviorBlockerType), width)
     {
     }
 
     public ReportDataSetAttribute(int index, BlockedHostType blockedHostType, int width = DEFAULT_COLUMNT_WIDTH)
-      : this(index, ReportLocalizer.GetLocalizedString(blockedHostType), width)
+      : this(index, ReportLocalizer.GetLocalizedBlockedHostType((int)blockedHostType), width)
     {
     }
 
     public ReportDataSetAttribute(int index, Risk risk, int width = DEFAULT_COLUMNT_WIDTH)
-      : this(index, ReportLocalizer.GetLocalizedString(risk), width)
+      : this(index, ReportLocalizer.GetLocalizedRiskLevel((int)risk), width)
     {
     }
 

@@ -1,4 +1,4 @@
-using BranoMex.Reporting.Common.Filter;
+using BranoMex.Reporting.Filter;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 

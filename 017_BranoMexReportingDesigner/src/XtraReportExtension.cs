@@ -5,8 +5,7 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
 
-using BranoMex.Reporting.Common;
-using BranoMex.Reporting.Common.Filter;
+using BranoMex.Reporting.Filter;
 
 namespace BranoMex.Reporting.Designer
 {
@@ -25,7 +24,7 @@ namespace BranoMex.Reporting.Designer
             return memoryStream;
         }
 
-        public static void FillHeaderFields(XRLabel xlblTitle, XRTableCell xtcServer, XRTableCell xtcManagedClientsCount, XRTableCell xtcSurfProtected, XRTableCell xtcFileBlocked, XRTableCell xtcBehaviorBlocked, XRTableCell xtcTotalCount, Notifications.NotificationReportsDatasource dataSource)
+        public static void FillHeaderFields(this XRLabel xlblTitle, XRTableCell xtcServer, XRTableCell xtcManagedClientsCount, XRTableCell xtcSurfProtected, XRTableCell xtcFileBlocked, XRTableCell xtcBehaviorBlocked, XRTableCell xtcTotalCount, Notifications.NotificationReportsDatasource dataSource)
         {
             xlblTitle.Text = dataSource.ReportTitle;
             xtcServer.Text = dataSource.EnterpriseConsoleServer;

@@ -1,7 +1,6 @@
 using BranoMex.Common;
 using BranoMex.Common.Extensions;
 using BranoMex.Entities.Db.System;
-using BranoMex.Reporting.Common;
 using BranoMex.Reporting.Designer;
 using BranoMex.Reporting.Notifications;
 using DevExpress.XtraReports.UI;

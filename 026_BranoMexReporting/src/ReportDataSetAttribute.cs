@@ -1,5 +1,6 @@
 using System;
 using BranoMex.Contracts.Localization;
+using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Entities.Localization;
 using BranoMex.Interop;
 using DevExpress.Mvvm;

@@ -8,8 +8,8 @@ using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Reporting.Datasets;
 using BranoMex.Reporting.Extensions;
 using BranoMex.Reporting.Filter;
-using BranoMex.Reporting.ReportOutputs;
 using DevExpress.Mvvm;
+using DataTableExtensions = BranoMex.Reporting.Extensions.DataTableExtensions;
 
 namespace BranoMex.Reporting.Factories
 {
@@ -95,11 +95,10 @@ namespace BranoMex.Reporting.Factories
                     break;
             }
 
-            // Group key is read by reflection from a property named exactly like the groupBy enum
-            // value, so the projections above must expose a property of that name (ComputerName
-            // and IP cases project "GroupValue"; the key lookup depends on
-            // GetValueByPropertyName's handling of that).
-            return blockedHosts.GroupBy(x => new { GroupValue = x.GetValueByPropertyName(groupBy.ToString()).CheckGroupByDate() })
+            // Group key is read by reflection: from the entry's property named exactly like the
+            // groupBy enum value, or from "GroupValue" of the ComputerName, IP and MalwareName
+            // projections above.
+            return blockedHosts.GroupBy(x => new { GroupValue = x.GetValueByPropertyName(x is ReportBasicEntity ? groupBy.ToString() : "GroupValue").CheckGroupByDate() })
                                .Select(g => createNewRow(result, emptyDataRows, reportDateGroupType, DateTime.Now.Date, g.Count(), reportOutputEntity.GetLocalizedString(g.Key.GroupValue))).ToList();
         }
 

@@ -38,6 +38,12 @@ namespace BranoMex.Reporting.Filter
         Updates = 7,
 
         [XmlEnum("None")]
-        None = 8
+        None = 8,
+
+        /// <summary>
+        /// Recent events with no date range; chart subtitles of this type show no range.
+        /// </summary>
+        [XmlEnum("Recently")]
+        Recently = 9
     }
 }

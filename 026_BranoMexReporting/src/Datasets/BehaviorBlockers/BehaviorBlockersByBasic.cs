@@ -58,13 +58,13 @@ namespace BranoMex.Reporting.Datasets.BehaviorBlockers
         [ReportDataSet(15, BehaviorBlockerType.BrowserSettings, 120)]
         public int BrowserSettingsCount { get; set; }
 
-        [ReportDataSet(16, BehaviorBlockerType.Debugger, 120)]
+        [ReportDataSet(16, BehaviorBlockerType.Debbuger, 120)]
         public int DebbugersCount { get; set; }
 
         [ReportDataSet(17, BehaviorBlockerType.RemoteControl, 120)]
         public int RemoteControlsCount { get; set; }
 
-        [ReportDataSet(18, BehaviorBlockerType.DirectDiskAccesss, 120)]
+        [ReportDataSet(18, BehaviorBlockerType.DirectDiskAccess, 120)]
         public int DirectDiskAccessesCount { get; set; }
 
         [ReportDataSet(19, BehaviorBlockerType.SystemPolices, 120)]
@@ -107,9 +107,9 @@ namespace BranoMex.Reporting.Datasets.BehaviorBlockers
             newRow["HostsCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.Hosts);
             newRow["RootkitsCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.Rootkit);
             newRow["BrowserSettingsCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.BrowserSettings);
-            newRow["DebbugersCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.Debugger);
+            newRow["DebbugersCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.Debbuger);
             newRow["RemoteControlsCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.RemoteControl);
-            newRow["DirectDiskAccessesCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.DirectDiskAccesss);
+            newRow["DirectDiskAccessesCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.DirectDiskAccess);
             newRow["SystemPolicesesCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.SystemPolices);
             newRow["ExploitsCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.Exploit);
             newRow["CryptoMalwaresCount"] = array.Count(r => r.BehaviorBlockerType == BehaviorBlockerType.CryptoMalware);

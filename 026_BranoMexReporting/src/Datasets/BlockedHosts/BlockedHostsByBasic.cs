@@ -13,13 +13,13 @@ namespace BranoMex.Reporting.Datasets.BlockedHosts
     /// </summary>
     public abstract class BlockedHostsByBasic : GroupByColumn<BlockedHostsBasicEntity>
     {
-        [ReportDataSet(2, BlockedHostType.Malware, 120)]
+        [ReportDataSet(2, BlockedHostType.MalwareHost, 120)]
         public int MalwareHostsCount { get; set; }
 
-        [ReportDataSet(3, BlockedHostType.Phishing, 120)]
+        [ReportDataSet(3, BlockedHostType.PhishingHost, 120)]
         public int PhishingHostsCount { get; set; }
 
-        [ReportDataSet(4, BlockedHostType.Pup, 120)]
+        [ReportDataSet(4, BlockedHostType.PupHost, 120)]
         public int PupHostsCount { get; set; }
 
         [ReportDataSet(5, BlockedHostType.UserOwn, 120)]
@@ -38,9 +38,9 @@ namespace BranoMex.Reporting.Datasets.BlockedHosts
             // four counts.
             var array = grouping.ToArray();
             newRow["Total"] = array.Length;
-            newRow["MalwareHostsCount"] = GetCountByHostType(array, BlockedHostType.Malware);
-            newRow["PhishingHostsCount"] = GetCountByHostType(array, BlockedHostType.Phishing);
-            newRow["PupHostsCount"] = GetCountByHostType(array, BlockedHostType.Pup);
+            newRow["MalwareHostsCount"] = GetCountByHostType(array, BlockedHostType.MalwareHost);
+            newRow["PhishingHostsCount"] = GetCountByHostType(array, BlockedHostType.PhishingHost);
+            newRow["PupHostsCount"] = GetCountByHostType(array, BlockedHostType.PupHost);
             newRow["UserOwnCount"] = GetCountByHostType(array, BlockedHostType.UserOwn);
             return newRow;
         }
