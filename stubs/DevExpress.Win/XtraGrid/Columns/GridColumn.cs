@@ -165,17 +165,17 @@ namespace DevExpress.XtraGrid.Columns
 
     public class LayoutViewColumn : GridColumn
     {
-        LayoutViewField field;
+        LayoutViewField layoutViewField;
 
         /// <summary>The card item that shows this column's value.</summary>
         public LayoutViewField LayoutViewField
         {
-            get => field;
+            get => layoutViewField;
             set
             {
-                if (field != null) field.Column = null;
-                field = value;
-                if (field != null) field.Column = this;
+                if (layoutViewField != null) layoutViewField.Column = null;
+                layoutViewField = value;
+                if (layoutViewField != null) layoutViewField.Column = this;
                 View?.OnColumnChanged(this, ColumnChange.Layout);
             }
         }
