@@ -136,17 +136,36 @@ namespace BranoMex.Client
 
         private static string GetUserProperty(string propertyName)
         {
-            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            Configuration config;
+            try
+            {
+                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            }
+            catch (ConfigurationErrorsException)
+            {
+                // Mono writes a user.config it cannot read back: no value then.
+                return null;
+            }
 
             var settingsGroup = (UserSettingsGroup)config.SectionGroups[USER_SECTION_GROUP];
             var clientSection = (ClientSettingsSection)settingsGroup?.Sections[GUI_SETTINGS_GROUP];
             var setting = clientSection?.Settings.Get(propertyName);
-            return setting?.Value.ValueXml.InnerText;
+            // Mono does not read the value element of a setting (ValueXml stays null): no value then.
+            return setting?.Value.ValueXml?.InnerText;
         }
 
         private static void SetUserProperty(string propertyName, string value)
         {
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            Configuration config;
+            try
+            {
+                config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            }
+            catch (ConfigurationErrorsException)
+            {
+                // Mono writes a user.config it cannot read back: the value is not kept then.
+                return;
+            }
 
             var settingsGroup = (UserSettingsGroup)config.SectionGroups[USER_SECTION_GROUP];
             if (settingsGroup == null)

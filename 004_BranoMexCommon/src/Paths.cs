@@ -181,7 +181,15 @@ namespace BranoMex.Common
 
 		private static void GrantReadOnlyAccessFoder(string path)
 		{
-            FileSystemUtility.GrantReadOnlyAccessFoder(path.DirectoryCreateIfNotExists());
+            path = path.DirectoryCreateIfNotExists();
+            try
+            {
+                FileSystemUtility.GrantReadOnlyAccessFoder(path);
+            }
+            catch (PlatformNotSupportedException)
+            {
+                // Windows ACLs do not exist under Mono: the folder keeps the permissions it has.
+            }
         }
 
         public static void GrantAccessToFolders()

@@ -47,7 +47,7 @@ namespace BranoMex.Contracts
         /// returns a single group.
         /// </summary>
         [OperationContract]
-        List<ComputerGroup> GetComputerGroups(Computer computer);
+        List<ComputerGroup> GetComputerGroups(Computer computer = null);
 
         [OperationContract]
         ComputerGroup GetComputerGroup(Computer computer);
@@ -125,7 +125,7 @@ namespace BranoMex.Contracts
         string GetComputerGroupFilledDataEntrySerialized(ComputerGroup computerGroup);
 
         [OperationContract]
-        List<Computer> GetComputers(ComputerGroup computerGroup);
+        List<Computer> GetComputers(ComputerGroup computerGroup = null);
 
         /// <summary>
         /// Batch form of GetReportComputerById; an array keeps the request to one round trip.

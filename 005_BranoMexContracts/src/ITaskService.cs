@@ -32,6 +32,14 @@ namespace BranoMex.Contracts
 
         [OperationContract]
         [FaultContract(typeof(ServerError))]
+        Task CreateChangeLicenseTask(ChangeLicenseTaskArguments changeLicenseTaskArguments);
+
+        [OperationContract]
+        [FaultContract(typeof(ServerError))]
+        Job ExecuteChangeLisenseTask(RunChangeLicenseTaskArguments runChangeLicenseTaskArguments);
+
+        [OperationContract]
+        [FaultContract(typeof(ServerError))]
         void StopJob(Job job);
 
         [OperationContract]

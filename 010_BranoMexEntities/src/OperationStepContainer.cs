@@ -46,18 +46,38 @@ namespace BranoMex.Entities
 
 			private void InitializeUninstallSteps()
 			{
-				// Uninstall and Update are registered with no steps so lookups for them return an
-				// empty list instead of throwing.
-				var steps = new List<OperationStep>();
+				var steps = new List<OperationStep>
+				{
+					OperationStep.Uninstall.WMILogin,
+					OperationStep.Uninstall.CheckForInstalledService,
+					OperationStep.Uninstall.CallUninstall,
+					OperationStep.Uninstall.WaitForServiceBeenUninstalled
+				};
 
 				_steps.Add(Operation.Uninstall.OperationId, steps);
+
+				AddOperationStepName(() => OperationStep.Uninstall.WMILogin);
+				AddOperationStepName(() => OperationStep.Uninstall.CheckForInstalledService);
+				AddOperationStepName(() => OperationStep.Uninstall.CallUninstall);
+				AddOperationStepName(() => OperationStep.Uninstall.WaitForServiceBeenUninstalled);
 			}
 
 			private void InitializeUpdateSteps()
 			{
-				var steps = new List<OperationStep>();
+				var steps = new List<OperationStep>
+				{
+					OperationStep.Update.StartOperation,
+					OperationStep.Update.LoadUpdateLibrary,
+					OperationStep.Update.RunUpdate,
+					OperationStep.Update.StopUpdate
+				};
 
 				_steps.Add(Operation.Update.OperationId, steps);
+
+				AddOperationStepName(() => OperationStep.Update.StartOperation);
+				AddOperationStepName(() => OperationStep.Update.LoadUpdateLibrary);
+				AddOperationStepName(() => OperationStep.Update.RunUpdate);
+				AddOperationStepName(() => OperationStep.Update.StopUpdate);
 			}
 
 			private void InitializeChangeLicenseSteps()

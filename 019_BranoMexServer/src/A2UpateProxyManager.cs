@@ -1,5 +1,4 @@
 using BranoMex.Common;
-using BranoMex.Common.Contracts;
 using BranoMex.Common.Helper;
 using BranoMex.Common.Tools;
 using BranoMex.Contracts;
@@ -11,6 +10,7 @@ using BranoMex.Server.Localization;
 using System;
 using System.Diagnostics;
 using System.ServiceProcess;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Server
 {
@@ -174,7 +174,7 @@ namespace BranoMex.Server
             var service = GetService();
 
             if (service == null)
-                return ServiceStatus.NotInstalled;
+                return ServiceStatus.InstallRequired;
 
             // This cast relies on ServiceStatus sharing its numeric values with
             // ServiceControllerStatus.

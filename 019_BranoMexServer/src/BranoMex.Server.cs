@@ -14,6 +14,7 @@ using BranoMex.Interop;
 using BranoMex.Localization;
 using BranoMex.Server.Localization;
 using nsoftware.IPWorks;
+using ServiceStatus = BranoMex.Entities.FriendlyProperties.ServiceStatus;
 
 namespace BranoMex.Server
 {
@@ -52,6 +53,15 @@ namespace BranoMex.Server
         {
             return OperationContext.Current.IncomingMessageHeaders.GetHeader<Guid>("EnterpriseClientID",
                 "https://www.vendor.example/en/software/enterprise/");
+        }
+
+        /// <summary>
+        /// Wraps an error payload in a typed fault whose reason is the payload type's name, for
+        /// example "ServerStateError".
+        /// </summary>
+        public static FaultException<T> BuildFaultException<T>(T error)
+        {
+            return new FaultException<T>(error, new FaultReason(typeof(T).Name));
         }
 
         /// <summary>
@@ -123,13 +133,13 @@ namespace BranoMex.Server
 
         /// <summary>
         /// Maps the ServiceControllerStatus value straight onto ServiceStatus, so the numeric
-        /// values of the two enums must stay aligned. NotInstalled covers the missing service.
+        /// values of the two enums must stay aligned. InstallRequired covers the missing service.
         /// </summary>
         public static ServiceStatus GetServiceStatus(string serviceName)
         {
             var service = GetService(serviceName);
 
-            return service == null ? ServiceStatus.NotInstalled : (ServiceStatus)service.Status;
+            return service == null ? ServiceStatus.InstallRequired : (ServiceStatus)service.Status;
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using BranoMex.Contracts.Server.Services;
 
 using BranoMex.Log;
 using BranoMex.Messages.Structures;
-using BranoMex.Server.Extensions;
+using static BranoMex.Server.Extensions;
 
 // ReSharper disable once CheckNamespace
 namespace BranoMex.Server

@@ -84,7 +84,7 @@ namespace BranoMex.Server
             where TConfigEntity : ConfigEntryEntity, new()
         {
             var configurationEntries = dbManager.GetItemList(condition);
-            configurationEntries.Decrypt();
+            BranoMex.Contracts.Server.Extensions.Decrypt(configurationEntries);
             return configurationEntries;
         }
 
@@ -100,7 +100,7 @@ namespace BranoMex.Server
             return _dalService.ConfigDbExecutor
                 .Execute(c => c.GetItemList<EnterpriseUser>().Select(x => new Login(x.Login)).ToList())
                 .Select(login => new IdentificationInfo {Login = login})
-                .Select(identificationInfo => EnterpriseUserManager.Create(identificationInfo, Context.DalManagerService.DalService, Tools, dynamicUpdatesAllowed: false))
+                .Select(identificationInfo => EnterpriseUserManager.Create(identificationInfo, Context.DalManagerService.DalService, Tools, validatePassword: false))
                 .Select(userManager => userManager.GetConfigurationEntry(EnterpriseUserConfigEntry.System.EMail))
                 .Where(emailConfig => EmailAddressValidator.IsValid(emailConfig.Value))
                 .Select(emailConfig => new MailAddress(emailConfig.Value))

@@ -42,6 +42,8 @@ namespace BranoMex.Server
         private static EAMSettingsManagement.IClientProvider _clientProvider;
         private static CertificateManagement.ICertificateProvider _certificateProvider;
         private static Update.LORDEMEXSynchronizationManager _synchronizationManager;
+        private static ComputersManager _computersManager;
+        private static Firewall.FirewallManager _firewallManager;
 
         public static DalManager DalManagerService
         {
@@ -189,6 +191,25 @@ namespace BranoMex.Server
             get
             {
                 return _synchronizationManager ?? (_synchronizationManager = ServiceDispatcher.GetService<Update.LORDEMEXSynchronizationManager>());
+            }
+        }
+
+        public static ComputersManager ComputersManagerService
+        {
+            get
+            {
+                return _computersManager ?? (_computersManager = ServiceDispatcher.GetService<ComputersManager>());
+            }
+        }
+
+        /// <summary>
+        /// Not a dispatcher service: made on first use.
+        /// </summary>
+        public static Firewall.FirewallManager FirewallManagerService
+        {
+            get
+            {
+                return _firewallManager ?? (_firewallManager = new Firewall.FirewallManager());
             }
         }
 

@@ -3,22 +3,18 @@ namespace BranoMex.Server
     using BranoMex.Common;
     using BranoMex.Common.Extensions;
     using BranoMex.Common.Helper;
-    using BranoMex.Common.Resources;
     using BranoMex.Common.Tasks;
-    using BranoMex.Common.ViewModels;
     using BranoMex.Contracts;
     using BranoMex.Contracts.ActiveDirectory;
     using BranoMex.Contracts.AntimalwareInfo;
     using BranoMex.Contracts.Dal;
     using BranoMex.Contracts.EAMSettings;
-    using BranoMex.Contracts.Impersonation;
     using BranoMex.Contracts.Quarantine;
     using BranoMex.Contracts.Server.Mails.Builders;
     using BranoMex.Contracts.Server.Services;
     using BranoMex.Contracts.Workgroup;
     using BranoMex.Entities;
     using BranoMex.Entities.Communication;
-    using BranoMex.Entities.Config;
     using BranoMex.Entities.Db.Config;
     using BranoMex.Entities.Db.Log;
     using BranoMex.Entities.Db.System;
@@ -29,8 +25,6 @@ namespace BranoMex.Server
     using BranoMex.Firewall;
     using BranoMex.Localization;
     using BranoMex.Log;
-    using BranoMex.Reporting;
-    using BranoMex.Server.Graphics;
     using BranoMex.Server.Localization;
     using BranoMex.Server.Tasks;
     using System;
@@ -148,7 +142,7 @@ namespace BranoMex.Server
         System.Collections.Generic.List<Job> IEnterpriseService.GetActiveJobList()
         {
             Context.Validate();
-            return Tools.Execute(() => Context.DalManagerService.DalService.SystemDbExecutor.Execute(c => c.GetSortedItemList<Job, long>(job => job.JobId, true)).Where(j => j.State == JobState.InProgress)).ToList();
+            return Tools.Execute(() => Context.DalManagerService.DalService.SystemDbExecutor.Execute(c => c.GetSortedItemList<Job, long>(job => job.JobId, true)).Where(j => j.State == JobState.Running)).ToList();
         }
 
         int IEnterpriseService.GetJobComputerCount(Job job)
@@ -263,12 +257,12 @@ namespace BranoMex.Server
         ServerState IEnterpriseService.GetServerState()
         {
             var firstRun = bool.Parse(Context.ConfigurationProviderService.GetApplicationConfiguration()[ApplicationConfigEntry.Application.FirstRun].Value);
-            var flags = ServerStateFlag.None;
+            var flags = ServerStateFlag.NoFlag;
             if (firstRun)
             {
                 flags |= ServerStateFlag.FirstRun;
             }
-            return new ServerState(flags, ServerStateErrorCode.None);
+            return new ServerState(flags, ServerStateErrorCode.NoError);
         }
 
         void IEnterpriseService.SetNewPassword(Password newPassword)
@@ -517,6 +511,18 @@ namespace BranoMex.Server
                 context.NetworkIdentification = runDeployTaskArguments.NetworkIdentification;
             };
             return TaskDispatcher.CreateJob(runDeployTaskArguments.Task, contextModifier);
+        }
+
+        Task ITaskService.CreateChangeLicenseTask(ChangeLicenseTaskArguments changeLicenseTaskArguments)
+        {
+            Context.Validate();
+            return TaskDispatcher.CreateChangeLicenseTask(changeLicenseTaskArguments);
+        }
+
+        Job ITaskService.ExecuteChangeLisenseTask(RunChangeLicenseTaskArguments runChangeLicenseTaskArguments)
+        {
+            Context.Validate();
+            return TaskDispatcher.CreateJob(runChangeLicenseTaskArguments.Task, context => { });
         }
 
         void ITaskService.StopJob(Job job)

@@ -13,6 +13,7 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Security.Authentication;
 using System.IO;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Server
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using BranoMex.Contracts.Common;
-using BranoMex.Contracts.Extended;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities;
-using BranoMex.Entities.Enums;
 using BranoMex.Entities.Errors;
 using BranoMex.Messages.Structures;
 using BranoMex.Server.Aspect;

@@ -29,15 +29,15 @@ namespace BranoMex.Server
             /// </summary>
             private readonly List<IssueType> _orderedIssueTypes = new List<IssueType>
             {
-                IssueType.CriticalServiceDown,
-                IssueType.WCLicenseIsExpired,
-                IssueType.WCLicenseIsLimited,
-                IssueType.WCLicenseIsObsolete,
-                IssueType.WCLicenseIsTrial,
-                IssueType.ProtectionIsDisabled,
-                IssueType.ProtectionIsOff,
-                IssueType.ScanRequired,
-                IssueType.EamAvModuleIsOutOfDate,
+                IssueType.NotManaged,
+                IssueType.ExpiredLicense,
+                IssueType.MapReachedLicense,
+                IssueType.InvalidLicense,
+                IssueType.TrialLicense,
+                IssueType.UserDisabledPolicy,
+                IssueType.PolicyDisabled,
+                IssueType.InitialScanRequired,
+                IssueType.InitialUpdateRequired,
             };
 
             /// <summary>
@@ -163,24 +163,24 @@ namespace BranoMex.Server
                     // A computer that never connected gets only this flag; none of the other
                     // checks run.
                     case ConnectionStatus.NeverConnected:
-                        ret = IssueType.CriticalServiceDown;
+                        ret = IssueType.NotManaged;
                         break;
 
-                    case ConnectionStatus.Disconnected:
+                    case ConnectionStatus.Online:
                         switch (eamInfo.LastLicenseUpdateStatus)
                         {
                             case Entities.Db.System.LicenseInfoSubType.Expired:
-                                ret = IssueType.WCLicenseIsExpired;
+                                ret = IssueType.ExpiredLicense;
                                 break;
 
                             case Entities.Db.System.LicenseInfoSubType.Limited:
-                                ret = IssueType.WCLicenseIsLimited;
+                                ret = IssueType.MapReachedLicense;
                                 break;
 
-                            // Trial maps to WCLicenseIsLimited here, not to WCLicenseIsTrial, so
+                            // Trial maps to MapReachedLicense here, not to TrialLicense, so
                             // the Trial priority entry is never produced by this method.
                             case Entities.Db.System.LicenseInfoSubType.Trial:
-                                ret = IssueType.WCLicenseIsLimited;
+                                ret = IssueType.MapReachedLicense;
                                 break;
                         }
 
@@ -199,24 +199,24 @@ namespace BranoMex.Server
                                 (dataEntry.FileGuard.FileGuardActive.HasValue &&
                                 !dataEntry.FileGuard.FileGuardActive.Value))
                             {
-                                ret = (ret ?? 0) | IssueType.ProtectionIsOff;
+                                ret = (ret ?? 0) | IssueType.PolicyDisabled;
                             }
                             else
                             {
-                                ret = (ret ?? 0) | IssueType.ProtectionIsDisabled;
+                                ret = (ret ?? 0) | IssueType.UserDisabledPolicy;
                             }
                         }
 
                         if (eamInfo.ScanRequired)
                         {
-                            ret = (ret ?? 0) | IssueType.ScanRequired;
+                            ret = (ret ?? 0) | IssueType.InitialScanRequired;
                         }
 
                         // Compare returns 1 only when LastUpdate is later, so a value equal to the
                         // default time also counts as out of date.
                         if (System.DateTime.Compare(eamInfo.LastUpdate, _defaultEamNullTime) != 1)
                         {
-                            ret = (ret ?? 0) | IssueType.EamAvModuleIsOutOfDate;
+                            ret = (ret ?? 0) | IssueType.InitialUpdateRequired;
                         }
                         break;
                 }

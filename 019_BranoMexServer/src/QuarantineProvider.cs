@@ -37,24 +37,24 @@ namespace BranoMex.Server
             // null instead of throwing.
             switch (contentType)
             {
-                case ContentTypes.QuarantineInfoResponse:
-                    ProcessAnswer((bodyContentObject as QuarantineInfo)?.QuarantineItems);
+                case ContentTypes.QuarantineInfo:
+                    ProcessAnswer<List<QuarantineItem>>((bodyContentObject as QuarantineInfo)?.QuarantineItems);
                     break;
 
-                case ContentTypes.QuarantineRestoreResult:
-                    ProcessAnswer((bodyContentObject as RestoreQuarantineInfoResult)?.QuarantineItems);
+                case ContentTypes.RestoreQuarantineInfoResult:
+                    ProcessAnswer<List<QuarantineResult>>((bodyContentObject as RestoreQuarantineInfoResult)?.QuarantineItems);
                     break;
 
-                case ContentTypes.QuarantineDeleteResult:
-                    ProcessAnswer((bodyContentObject as DeleteQuarantineInfoResult)?.QuarantineItems);
+                case ContentTypes.DeleteQuarantineInfoResult:
+                    ProcessAnswer<List<QuarantineResult>>((bodyContentObject as DeleteQuarantineInfoResult)?.QuarantineItems);
                     break;
 
-                case ContentTypes.QuarantineFalseDetectionResult:
-                    ProcessAnswer((bodyContentObject as FalseDetectionQuarantineInfoResult)?.QuarantineItems);
+                case ContentTypes.FalseDetectionQuarantineInfoResult:
+                    ProcessAnswer<List<QuarantineResult>>((bodyContentObject as FalseDetectionQuarantineInfoResult)?.QuarantineItems);
                     break;
 
-                case ContentTypes.QuarantineRescanResult:
-                    ProcessAnswer((bodyContentObject as RescanQuarantineInfoResult)?.Result);
+                case ContentTypes.RescanQuarantineInfoResult:
+                    ProcessAnswer<object>((bodyContentObject as RescanQuarantineInfoResult)?.Result);
                     break;
 
                 default:
@@ -85,8 +85,8 @@ namespace BranoMex.Server
                 var items = SendMessageAndGetResult<List<QuarantineItem>>(
             computerInfo,
             LocalQuarantineService.QuarantineCommandSend,
-            MessageTypes.Normal,
-            ContentTypes.QuarantineInfoRequest,
+            MessageTypes.Command,
+            ContentTypes.QuarantineInfo,
             null,                                                     // Request info does not have any content
             computerInfo);
 
@@ -138,8 +138,8 @@ namespace BranoMex.Server
                 var items = SendMessageAndGetResult<List<QuarantineResult>>(
             computerInfo,
             LocalQuarantineService.DeleteQuarantineCommandSend,
-            MessageTypes.Normal,
-            ContentTypes.QuarantineDeleteRequest,
+            MessageTypes.Command,
+            ContentTypes.DeleteQuarantineInfo,
             deleteInfo,
             computerInfo);
 
@@ -188,8 +188,8 @@ namespace BranoMex.Server
                 var items = SendMessageAndGetResult<List<QuarantineResult>>(
             computerInfo,
             LocalQuarantineService.RestoreQuarantineCommandSend,
-            MessageTypes.Normal,
-            ContentTypes.QuarantineRestoreRequest,
+            MessageTypes.Command,
+            ContentTypes.RestoreQuarantineInfo,
             restoreInfo,
             computerInfo);
 
@@ -244,8 +244,8 @@ namespace BranoMex.Server
                 var item = SendMessageAndGetResult<List<QuarantineResult>>(
             computerInfo,
             LocalQuarantineService.RestoreQuarantineCommandSend,
-            MessageTypes.Normal,
-            ContentTypes.QuarantineFalseDetectionRequest,
+            MessageTypes.Command,
+            ContentTypes.FalseDetectionQuarantineInfo,
             detectionInfo,
             computerInfo).FirstOrDefault();
 
@@ -282,8 +282,8 @@ namespace BranoMex.Server
                 var item = SendMessageAndGetResult<object>(
             computerInfo,
             LocalQuarantineService.RescanQuarantineCommandSend,
-            MessageTypes.Normal,
-            ContentTypes.QuarantineRescanRequest,
+            MessageTypes.Command,
+            ContentTypes.RescanQuarantineInfo,
             null,
             computerInfo);
 

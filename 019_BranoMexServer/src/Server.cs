@@ -9,7 +9,6 @@ using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Dal.Service;
 using BranoMex.Entities;
-using BranoMex.Entities.Base;
 using BranoMex.Server.CertificateManagement;
 using BranoMex.Server.Communications;
 using BranoMex.Server.EAMSettingsManagement;
@@ -22,6 +21,7 @@ using BranoMex.Server.Sessions;
 using BranoMex.Server.Tasks;
 using BranoMex.Server.Update;
 using DevExpress.Mvvm;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Server
 {
@@ -90,7 +90,7 @@ namespace BranoMex.Server
                 ServiceDispatcher.CreateService(Tools, tools => new CertificateProvider(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new A2UpateProxyManager(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new MailSender(tools));
-                ServiceDispatcher.CreateService(Tools, tools => new ClientConnectionPool(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new Sessions.ClientConnectionPool(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new EnterpriseService(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new EnterpriseStreamService(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new ServerEnvironment(tools));
@@ -107,14 +107,15 @@ namespace BranoMex.Server
                 ServiceDispatcher.CreateService(Tools, tools => new UserInfoProvider(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new QuickCommandsProvider(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new QuarantineProvider(tools));
-                ServiceDispatcher.CreateService(Tools, tools => new ClientProvider(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new EAMSettingsManagement.ClientProvider(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new PackageProvider(tools));
-                ServiceDispatcher.CreateService(Tools, tools => new LicenseProvider(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new LicenseManagement.LicenseProvider(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new PostService(tools));
-                ServiceDispatcher.CreateService(Tools, tools => new NotificationProvider(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new NotificationManagement.NotificationProvider(tools));
                 ServiceDispatcher.CreateService(Tools, tools => new UpdateProvider(tools));
-                ServiceDispatcher.CreateService(Tools, tools => new RemoteComputersService(tools));
-                ServiceDispatcher.CreateService(Tools, tools => new SSLDaemonProvider(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new Communications.RemoteComputersService(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new ComputersManager(tools));
+                ServiceDispatcher.CreateService(Tools, tools => new Communications.SSLDaemonProvider(tools));
 
             }
             finally
@@ -127,7 +128,7 @@ namespace BranoMex.Server
 
         /// <summary>
         /// Must follow Start. Endpoint addresses are logged only after the hosts are opened, and
-        /// the status becomes Listening only after all services have started.
+        /// the status becomes Started only after all services have started.
         /// </summary>
         public void Open()
         {
@@ -136,7 +137,7 @@ namespace BranoMex.Server
             Tools.LogDebug(string.Format(Tools.GetString(LogDebugString.OperationSystem), EnvironmentInfo.GetOsFullName()));
             Tools.LogDebug(string.Format(Tools.GetString(LogDebugString.ServicePack), EnvironmentInfo.GetOsServicePack()));
             Tools.LogDebug(string.Format(Tools.GetString(LogDebugString.X64), EnvironmentInfo.Is64OsVersion()));
-            Tools.LogDebug(string.Format(Tools.GetString(LogDebugString.DotNetVersion), EnvironmentInfo.GetNetVersion()));
+            Tools.LogDebug(string.Format(Tools.GetString(LogDebugString.DotNetVersion), GetNetVersion()));
             Tools.LogDebug(string.Format(Tools.GetString(LogDebugString.LORDEMEXVersion, Tools.SkinProvider.LORDEMEXName, EnvironmentInfo.GetServerVersion())));
             Tools.LogDebug(LogDebugString.MaxThreads, EnvironmentInfo.GetMaxThreads());
             Tools.LogDebug($"UI culture: {CultureInfo.CurrentUICulture.EnglishName}");
@@ -150,7 +151,23 @@ namespace BranoMex.Server
             // Services start only after the endpoint hosts are open.
             ServiceDispatcher.StartServices(Tools);
 
-            Tools.ServerStatus = ServerStatus.Listening;
+            Tools.ServerStatus = ServerStatus.Started;
+        }
+
+        /// <summary>
+        /// The .NET versions the Windows registry lists; where that registry cannot be opened
+        /// (Mono has no remote registry), the running runtime's version.
+        /// </summary>
+        private static string GetNetVersion()
+        {
+            try
+            {
+                return EnvironmentInfo.GetNetVersion();
+            }
+            catch (NotImplementedException)
+            {
+                return Environment.Version.ToString();
+            }
         }
 
         /// <summary>
@@ -163,7 +180,7 @@ namespace BranoMex.Server
             {
                 // Marked down before the hosts close, so status readers stop treating the server
                 // as available first.
-                if (Tools != null) Tools.ServerStatus = ServerStatus.Down;
+                if (Tools != null) Tools.ServerStatus = ServerStatus.Stopped;
                 if (_provider != null) _provider.Close();
 
                 //если сервисы не были еще стартанты то можно не ждать их завершения

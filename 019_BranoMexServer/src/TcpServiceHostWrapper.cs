@@ -1,4 +1,5 @@
 using System;
+using System.Net.Sockets;
 using System.ServiceModel;
 using BranoMex.Contracts.Server;
 using BranoMex.Server.Aspect;
@@ -23,6 +24,13 @@ namespace BranoMex.Server
             // validation on each of its operations.
             foreach (var endpoint in Host.Description.Endpoints)
             {
+                // Mono's net.tcp listener binds only the first address the host name resolves to,
+                // where .NET listens on every address; the IPv6 wildcard takes IPv4 calls too.
+                if (Type.GetType("Mono.Runtime") != null && Socket.OSSupportsIPv6)
+                {
+                    endpoint.ListenUri = new UriBuilder(endpoint.ListenUri) { Host = "[::]" }.Uri;
+                }
+
                 foreach (var operation in endpoint.Contract.Operations)
                 {
                     operation.Behaviors.Add(new ServerStateOperationValidationBehavior(Tools));

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BranoMex.Common.Cache;
+using BranoMex.GroupsHierarchy.GroupCache;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Dal;
 using BranoMex.Entities;

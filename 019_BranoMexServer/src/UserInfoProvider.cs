@@ -4,13 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Dal;
+using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.ExtendedEntities;
 using BranoMex.Localization;
 using BranoMex.Server.Caches;
-using BranoMex.Server.Utility;
 using ContractStrings = BranoMex.Contracts.Server.Localization;
 
 namespace BranoMex.Server
@@ -95,7 +94,7 @@ namespace BranoMex.Server
                         Domain = domain,
                         UserGroupId = groupId,
                         HostName = null,
-                        PolicyDefinition = PolicyDefinition.Default
+                        PolicyDefinition = PolicyDefinition.Inherited
                     });
 
                     user = GetUser(userName, domain, computerName);
@@ -122,7 +121,7 @@ namespace BranoMex.Server
                         Domain = domainName,
                         UserGroupId = groupId,
                         HostName = hostName,
-                        PolicyDefinition = PolicyDefinition.Default
+                        PolicyDefinition = PolicyDefinition.Inherited
                     });
 
                     // The user is looked up again after insertion because AddItemWithIdentity's
@@ -296,7 +295,7 @@ namespace BranoMex.Server
                     Domain = domainName,
                     UserGroupId = userGroup.UserGroupId,
                     HostName = computerName,
-                    PolicyDefinition = PolicyDefinition.Default
+                    PolicyDefinition = PolicyDefinition.Inherited
                 });
             }));
         }
@@ -406,9 +405,9 @@ namespace BranoMex.Server
                         { Name = user.Name, Domain = user.Domain, HostName = user.HostName, PolicyDefinition = user.PolicyDefinition, UserGroupId = user.UserGroupId });
                     c.Delete<UserPolicy>(userPolicy => userPolicy.UserId == user.UserId);
 
-                    // Rows are re-inserted only for PolicyDefinition.Own. Switching a user to any
+                    // Rows are re-inserted only for PolicyDefinition.Custom. Switching a user to any
                     // other definition drops their stored per-user rules.
-                    if (user.PolicyDefinition == PolicyDefinition.Own)
+                    if (user.PolicyDefinition == PolicyDefinition.Custom)
                     {
                         foreach (PolicyEntry policyEntry in policy)
                         {
@@ -429,8 +428,8 @@ namespace BranoMex.Server
 
         public void UpdateUserPolicy(User user, List<PolicyEntry> policy)
         {
-            // Policies for users whose definition is not Own are ignored without an error.
-            if (user.PolicyDefinition != PolicyDefinition.Own) { return; }
+            // Policies for users whose definition is not Custom are ignored without an error.
+            if (user.PolicyDefinition != PolicyDefinition.Custom) { return; }
             Tools.Execute(() => SystemDbExecutor.ExecuteTransaction(c =>
             {
                 c.Delete<UserPolicy>(userPolicy => userPolicy.UserId == user.UserId);
@@ -814,9 +813,9 @@ namespace BranoMex.Server
             {
                 UserGroup group = GetUserGroup(user);
                 UserGroupSettings settings = GetUserGroupFilledSettings(group);
-                // Sid is the result when the group has no filled settings or the filled Level is
+                // Default is the result when the group has no filled settings or the filled Level is
                 // null.
-                UserGroupAccessLevelType permLevel = UserGroupAccessLevelType.Sid;
+                UserGroupAccessLevelType permLevel = UserGroupAccessLevelType.Default;
                 if (settings != null)
                 {
                     if (settings.Level.HasValue)
@@ -834,7 +833,7 @@ namespace BranoMex.Server
             {
                 UserGroup group = c.FirstOrDefault<UserGroup>(entry => entry.UserGroupId == groupId);
                 UserGroupSettings settings = GetUserGroupFilledSettings(group);
-                UserGroupAccessLevelType permLevel = UserGroupAccessLevelType.Sid;
+                UserGroupAccessLevelType permLevel = UserGroupAccessLevelType.Default;
                 if (settings != null)
                 {
                     if (settings.Level.HasValue)

@@ -2,15 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Net.Mail;
 using System.IO;
+using System.Linq;
 using BranoMex.Contracts;
-using BranoMex.Contracts.Server.Errors;
 using nsoftware.IPWorks;
-using Body = BranoMex.MAPI.Body;
+using Body = BranoMex.Contracts.Server.Mails.Builders.Body;
 using BranoMex.Localization;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
+using BranoMex.Contracts.Server.Mails.Builders;
 using BranoMex.Entities.Errors;
 using BranoMex.Smtp.Localization;
 
@@ -30,6 +31,19 @@ namespace BranoMex.Smtp
         public MailSender(ServerTools tools)
             : base(tools)
         {
+        }
+
+        /// <summary>
+        /// Sends the mail the builder makes, with the application's SMTP settings; false when it
+        /// has no recipients.
+        /// </summary>
+        public bool Send(MailBuilder mailBuilder)
+        {
+            if (!mailBuilder.Build().MailAddresses.Any()) return false;
+
+            var configuration = ServiceDispatcher.GetService<IServerConfigurationProvider>().GetApplicationConfiguration();
+            Send(mailBuilder.Build().MailAddresses, mailBuilder.BuildTitle(), (Func<Body>)mailBuilder.GetReportBody, configuration, mailBuilder.Build().MediaType, mailBuilder.BuildMessageText());
+            return true;
         }
 
         /// <summary>

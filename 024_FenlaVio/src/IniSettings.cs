@@ -4,6 +4,7 @@ using BranoMex.Common;
 using BranoMex.Common.Utility;
 using BranoMex.Contracts;
 using FenlaVio.Context;
+using Paths = BranoMex.Common.Paths;
 using System;
 
 namespace FenlaVio
@@ -121,7 +122,7 @@ namespace FenlaVio
         {
             get
             {
-                var result = CheckUpdatePeriodType.OneDay;
+                var result = CheckUpdatePeriodType.OnceDay;
                 var value = _iniFile.GetInteger(UPDATE_SETTINGS_SECTION, PERIOD_DAYS_KEY);
                 if (value.HasValue)
                 {

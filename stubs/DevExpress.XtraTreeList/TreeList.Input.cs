@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -217,6 +218,18 @@ namespace DevExpress.XtraTreeList
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            // MouseUp handlers run first; one that throws HideException cancels the default
+            // processing (sorting, editor, column menu).
+            try
+            {
+                base.OnMouseUp(e);
+            }
+            catch (HideException)
+            {
+                mouseDownNode = null;
+                mouseDownOnFocusedCell = false;
+                return;
+            }
             var hit = CalcHitInfo(e.Location);
             if (e.Button == MouseButtons.Left)
             {
@@ -227,7 +240,6 @@ namespace DevExpress.XtraTreeList
                 ShowColumnMenu(hit.Column, e.Location);
             mouseDownNode = null;
             mouseDownOnFocusedCell = false;
-            base.OnMouseUp(e);
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)

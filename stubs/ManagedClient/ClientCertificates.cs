@@ -4,6 +4,7 @@
 // is the server's CA). --issue-cert issues one from the server's CA the way the server's packager does, through
 // BranoMex.CertManager (ExportCertificate with ClientCertificateOptions), for a client on the server's own machine.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -17,6 +18,9 @@ namespace ManagedClient
 {
     public sealed class ClientCertificates
     {
+        /// <summary>The package a deploy copies to the computer (the server's PackageProvider and Deploy).</summary>
+        public const string PackageFile = "Package.dat";
+
         public X509Certificate2 ClientCertificate { get; private set; }
 
         /// <summary>The server's CA (LORDEMEX.Public.cer); null when only the machine's trusted roots are used.</summary>
@@ -32,7 +36,7 @@ namespace ManagedClient
         {
             var result = new ClientCertificates();
             if (options.Package != null)
-                result.ReadPackage(options.Package);
+                result.ReadPackage(options.Package, options.ComputerName);
             else if (options.Pfx != null)
                 result.ClientCertificate = new X509Certificate2(options.Pfx, options.Password ?? "", X509KeyStorageFlags.Exportable);
             else if (options.IssueCertDirectory != null)
@@ -61,15 +65,22 @@ namespace ManagedClient
             ServerAuthority = new X509Certificate2(Path.Combine(directory, Paths.PUBLIC_KEY_FILE_NAME));
         }
 
-        /// <summary>A folder, a zip, or an InstallInfo XML file with the certificate files beside it.</summary>
-        private void ReadPackage(string path)
+        /// <summary>
+        /// A folder, a Package.dat (a zip of InstallInfo.xml, LORDEMEX.Client.pfx and LORDEMEX.Public.cer), the archive
+        /// package (a zip with a folder per computer holding its Package.dat: the one of this computer, or the only
+        /// one), or an InstallInfo XML file with the certificate files beside it.
+        /// </summary>
+        private void ReadPackage(string path, string computerName)
         {
             byte[] pfx = null, cer = null;
             string password = null;
+            var packages = new List<KeyValuePair<string, byte[]>>();
             Action<string, Func<byte[]>> take = (name, read) =>
             {
                 var fileName = Path.GetFileName(name);
                 if (fileName.Equals(Paths.CLIENT_CERT_NAME, StringComparison.OrdinalIgnoreCase)) pfx = read();
+                else if (fileName.Equals(PackageFile, StringComparison.OrdinalIgnoreCase))
+                    packages.Add(new KeyValuePair<string, byte[]>(Path.GetFileName(Path.GetDirectoryName(name)), read()));
                 else if (fileName.Equals(Paths.PUBLIC_KEY_FILE_NAME, StringComparison.OrdinalIgnoreCase)) cer = read();
                 else
                 {
@@ -91,17 +102,15 @@ namespace ManagedClient
             }
             else if (IsZip(path))
             {
-                using (var zip = ZipFile.OpenRead(path))
-                    foreach (var entry in zip.Entries.Where(e => e.Length > 0))
-                        take(entry.FullName, () =>
-                        {
-                            using (var stream = entry.Open())
-                            using (var copy = new MemoryStream())
-                            {
-                                stream.CopyTo(copy);
-                                return copy.ToArray();
-                            }
-                        });
+                ReadZip(File.ReadAllBytes(path), take);
+                if (pfx == null && packages.Count > 0)
+                {
+                    var own = packages.Where(p => string.Equals(p.Key, computerName, StringComparison.OrdinalIgnoreCase)).ToList();
+                    var package = own.Count == 1 ? own[0] : packages.Count == 1 ? packages[0] : default(KeyValuePair<string, byte[]>);
+                    if (package.Value == null)
+                        throw new InvalidOperationException($"the package {path} holds no {PackageFile} for {computerName}");
+                    ReadZip(package.Value, take);
+                }
             }
             else
             {
@@ -117,6 +126,21 @@ namespace ManagedClient
             ClientCertificate = new X509Certificate2(pfx, password ?? "", X509KeyStorageFlags.Exportable);
             if (cer != null)
                 ServerAuthority = new X509Certificate2(cer);
+        }
+
+        private static void ReadZip(byte[] data, Action<string, Func<byte[]>> take)
+        {
+            using (var zip = new ZipArchive(new MemoryStream(data), ZipArchiveMode.Read))
+                foreach (var entry in zip.Entries.Where(e => e.Length > 0))
+                    take(entry.FullName, () =>
+                    {
+                        using (var stream = entry.Open())
+                        using (var copy = new MemoryStream())
+                        {
+                            stream.CopyTo(copy);
+                            return copy.ToArray();
+                        }
+                    });
         }
 
         private static bool IsZip(string path)

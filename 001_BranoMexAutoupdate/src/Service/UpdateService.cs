@@ -292,7 +292,14 @@ namespace BranoMex.Autoupdate.Service
                 _immediateUpdateEvent.Dispose();
             }
 
-            A2Update.FinalizeUpdateLibrary(uint.MaxValue);
+            try
+            {
+                A2Update.FinalizeUpdateLibrary(uint.MaxValue);
+            }
+            catch (DllNotFoundException)
+            {
+                // a2update.dll exists on Windows only; where it is missing nothing was initialized.
+            }
 
             _updateHandler = null;
             _updateActionCallback = null;

@@ -8,6 +8,14 @@ namespace BranoMex.Common.Extensions
 	{
 		#region methods
 
+		/// <summary>
+		/// The items' texts as one comma-separated line, e.g. "PC1, PC2".
+		/// </summary>
+		public static string ToUserFriendlyString<T>(this IEnumerable<T> items, Func<T, string> text)
+		{
+			return string.Join(", ", items.Select(text));
+		}
+
 		public static bool IsNullOrEmpty<T>(this T[] array)
 		{
 			return array == null || array.Length == 0;

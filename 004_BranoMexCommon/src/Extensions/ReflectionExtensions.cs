@@ -31,6 +31,31 @@ namespace BranoMex.Common.Extensions
             return (T)field.GetValue(null);
         }
 
+        /// <summary>
+        /// Reads a public static property or field of the type by name, ignoring case;
+        /// default(T) when the type has no such member.
+        /// </summary>
+        public static T GetValueByPropertyName<T>(this Type type, string name)
+        {
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase;
+            var property = type.GetProperty(name, flags);
+            if (property != null)
+            {
+                return (T)property.GetValue(null, null);
+            }
+            var field = type.GetField(name, flags);
+            return field == null ? default(T) : (T)field.GetValue(null);
+        }
+
+        /// <summary>
+        /// The Value of the EnumMember attribute on the enum member, or null when it has none.
+        /// </summary>
+        public static string GetEnumMemberAttrValue(Type enumType, object value)
+        {
+            var field = enumType.GetField(Enum.GetName(enumType, value) ?? string.Empty);
+            return field?.GetAttribute<System.Runtime.Serialization.EnumMemberAttribute>(false)?.Value;
+        }
+
         public static object GetValueByPropertyName(this object source, string propertyName)
         {
             return GetPropertyInfo(source, propertyName).GetValue(source, null);

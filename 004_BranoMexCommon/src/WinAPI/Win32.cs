@@ -26,10 +26,11 @@ namespace BranoMex.Common.WinAPI
         public const int ERROR_FILE_NOT_FOUND = 2;
 
         /// <summary>
-        /// Registered once when the class is first used. Windows returns the same message id for
-        /// the same string in every process, so all running instances share it.
+        /// Registered when it is read (not when the class is first used, so the rest of the class
+        /// works where user32 is missing). Windows returns the same message id for the same string
+        /// in every process, so all running instances share it.
         /// </summary>
-        public static readonly int WmShowme = User32.RegisterWindowMessage("WM_SHOWME");
+        public static int WmShowme => User32.RegisterWindowMessage("WM_SHOWME");
 
         /// <summary>
         /// Handles WM_NCHITTEST for resizable forms. It returns true and sets m.Result when the

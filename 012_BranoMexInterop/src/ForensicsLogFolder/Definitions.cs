@@ -101,6 +101,9 @@ namespace BranoMex.Interop.ForensicsLogFolder
         [XmlEnum("10")]
         [EnumMember]
         Scheduler,
+        [XmlEnum("11")]
+        [EnumMember]
+        TraceRemover,
     }
 
     /// <summary>

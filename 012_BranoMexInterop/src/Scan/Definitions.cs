@@ -61,6 +61,11 @@ namespace BranoMex.Interop.Scan
     [Flags]
     public enum DetectionFilter : uint
     {
+        /// <summary>
+        /// No filter bit: the placeholder the console sends when the scan's own settings decide.
+        /// </summary>
+        [EnumMember]
+        DummyValue = 0x00000000,
         [EnumMember]
         DETECT_PRIVACY_RISK = 0x00000001,
         [EnumMember]

@@ -14,12 +14,12 @@ namespace BranoMex.Server.Aspect
         }
 
         /// <summary>
-        /// Throws a fault carrying the current status unless the server status is OK; otherwise it
+        /// Throws a fault carrying the current status unless the server status is Started; otherwise it
         /// returns and has no effect.
         /// </summary>
         public void Validate()
         {
-            if(_tools.ServerStatus != Entities.ServerStatus.OK)
+            if(_tools.ServerStatus != Entities.ServerStatus.Started)
             {
                 throw Extensions.BuildFaultException(new ServerStateError(_tools.ServerStatus));
             }

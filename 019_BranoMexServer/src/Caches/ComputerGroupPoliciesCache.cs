@@ -8,6 +8,7 @@ using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
 using BranoMex.Server.Localization;
 using BranoMex.Common.Extensions;
+using BranoMex.GroupsHierarchy.GroupCache;
 
 namespace BranoMex.Server.Caches
 {
@@ -19,8 +20,8 @@ namespace BranoMex.Server.Caches
     {
         private readonly IApplicationTools _tools;
         private readonly IDbManagerExecutor _dbManager;
-        private readonly GroupCache<long, Common.Cache.CacheItem<SettingsDataEntryInternal>, SettingsDataEntryInternal> _computerGroupCache =
-            new GroupCache<long, Common.Cache.CacheItem<SettingsDataEntryInternal>, SettingsDataEntryInternal>();
+        private readonly GroupCache<long, CacheItem<SettingsDataEntryInternal>, SettingsDataEntryInternal> _computerGroupCache =
+            new GroupCache<long, CacheItem<SettingsDataEntryInternal>, SettingsDataEntryInternal>();
 
         public ComputerGroupPoliciesCache(IApplicationTools tools, IDalService dalService)
         {
@@ -190,7 +191,7 @@ namespace BranoMex.Server.Caches
             }
             catch (Exception ex)
             {
-                _tools.LogException(ex, ComputerInfoProvider.SetEAMInfoException, ex);
+                _tools.LogException(ex, Localization.ComputerInfoProvider.SetEAMInfoException, ex);
             }
         }
     }

@@ -5,6 +5,7 @@ using BranoMex.Contracts;
 using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.System;
+using BranoMex.GroupsHierarchy.GroupCache;
 
 namespace BranoMex.Server.Caches
 {
@@ -16,8 +17,8 @@ namespace BranoMex.Server.Caches
     {
         private readonly IApplicationTools _tools;
         private readonly IDbManagerExecutor _dbManager;
-        private readonly GroupCache<long, Common.Cache.CacheItem<UserGroupSettings>,UserGroupSettings> _userGroupCache =
-            new GroupCache<long, Common.Cache.CacheItem<UserGroupSettings>,UserGroupSettings>();
+        private readonly GroupCache<long, CacheItem<UserGroupSettings>,UserGroupSettings> _userGroupCache =
+            new GroupCache<long, CacheItem<UserGroupSettings>,UserGroupSettings>();
 
         public UserGroupSettingsCache(IApplicationTools tools, IDalService dalService)
         {

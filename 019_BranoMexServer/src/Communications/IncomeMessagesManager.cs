@@ -1,23 +1,22 @@
 using System;
 using System.Linq;
 using BranoMex.Common.Exceptions;
+using BranoMex.Common.Extensions;
 using BranoMex.Contracts.Localization;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.AutoMapping;
-using BranoMex.Contracts.Server.ManagerContracts;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.Errors;
+using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Localization;
 using BranoMex.Messages;
 using BranoMex.Messages.Structures;
 using BranoMex.Messages.Structures.AdditionalInfo;
 using BranoMex.Server.Communications.Logs;
 using BranoMex.Server.Localization;
-using BranoMex.Server.Properties;
-using LicenseInfo = BranoMex.Entities.Db.Log.LicenseInfo;
+using AttachedInfo = BranoMex.Messages.Structures.AttachedInfo;
 
 using DevExpress.Mvvm;
-using BranoMex.Common.Helpers;
 
 
 namespace BranoMex.Server.Communications
@@ -163,7 +162,7 @@ namespace BranoMex.Server.Communications
             }
             eamInfo.EAMInstalled = clientEamInfo.EAMInstalled;
             eamInfo.LicenseStatus = clientEamInfo.LicenseStatus;
-            if (eamInfo.LastLicenseUpdateStatus == LicenseInfoSubType.Undefined)
+            if (eamInfo.LastLicenseUpdateStatus == LicenseInfoSubType.Unknown)
                 eamInfo.LastLicenseUpdateStatus = LicenseInfoSubType.ClientRequestedLicenseUpdate;
             eamInfo.LastLicenseUpdateStatus = clientEamInfo.LastLicenseUpdateStatus;
             eamInfo.ExpiredDate = clientEamInfo.ExpiredDate;
@@ -239,7 +238,7 @@ namespace BranoMex.Server.Communications
                 {
                     case MessageTypes.None:
 
-                        if (message.DataType == ContentTypes.LogInfo)
+                        if (message.DataType == ContentTypes.Logs)
                         {
                             SaveLogInfo(computerInfo, message.MessageBody as LogInfo);
                         }
@@ -308,26 +307,28 @@ namespace BranoMex.Server.Communications
                         }
                 		break;
                     }                    
-                case ContentTypes.UpdateQuickCommands:
-                case ContentTypes.ExecuteQuickCommandsScan:
+                case ContentTypes.QuickCommandResult:
+                case ContentTypes.ChangeLicenseResult:
                     Context.QuickCommandsProviderService.ProcessQuickCommandAnswer(computerInfo, contentType, bodyContentObject);
                     Context.SSLDaemonProviderService.SendEamInfoRequest(computerInfo);
                     break;
+                case ContentTypes.QuarantineInfo:
                 case ContentTypes.MoveQuarantineFilesResult:
-                case ContentTypes.RemoveQuarantineFilesResult:
-                case ContentTypes.RestoreQuarantineFilesResult:
-                case ContentTypes.RestoreWithExclusionQuarantineFilesResult:
+                case ContentTypes.DeleteQuarantineInfoResult:
+                case ContentTypes.RestoreQuarantineInfoResult:
+                case ContentTypes.FalseDetectionQuarantineInfoResult:
+                case ContentTypes.RescanQuarantineInfoResult:
                 case ContentTypes.DownloadQuarantineFilesResult:
                     Context.QuarantineProviderService.ProcessQuarantineAnswers(computerInfo, contentType, bodyContentObject);
                     break;
-                case ContentTypes.ClientSettingsUpdateInfo:
-                case ContentTypes.GetClientSettings:
+                case ContentTypes.ModifiedEAMSettingsResult:
+                case ContentTypes.EAMSettingsInfo:
                     Context.ClientProviderService.ProcessClientSettingsAnswer(computerInfo, contentType, bodyContentObject, bodyXml);
                     break;
 
 
-                case ContentTypes.GetPermissions:
-                case ContentTypes.LogInfo:
+                case ContentTypes.EAMPermissionsInfo:
+                case ContentTypes.Logs:
                     Tools.LogDebug($@"'{computerInfo}': UNEXPECTED MESSAGE RECEIVED: {contentType}");
                     break;
                 default:
@@ -340,10 +341,10 @@ namespace BranoMex.Server.Communications
         {
             switch (contentType)
             {
-                case ContentTypes.GetClientSettings:
+                case ContentTypes.EAMSettingsInfo:
                     Context.ClientProviderService.SendSettingsToClient(computerInfo);
                     break;
-                case ContentTypes.GetPermissions:
+                case ContentTypes.EAMPermissionsInfo:
                     var request = bodyContentObject as EAMPermissionsInfoRequest;
                     if (request != null)
                     {
@@ -394,7 +395,7 @@ namespace BranoMex.Server.Communications
                         UpdateClientUserInfo(computerInfo, bodyContentObject as ClientInfo);
                     }
                     break;
-                case ContentTypes.ExecuteQuickCommandsScan:
+                case ContentTypes.QuickCommandResult:
                     Context.QuickCommandsProviderService.ProcessQuickCommandAnswer(computerInfo, contentType, bodyContentObject);
                     break;
 
@@ -441,14 +442,14 @@ namespace BranoMex.Server.Communications
                     switch (logInfo.LogType)
                     {
 
-                        case (int)AttachedInfo.AttachedInfoType.InfectionInfo:
+                        case (int)LogInfoTypes.Infection:
                             if (logInfo.AttachedInfo is AttachedInfo.InfectionInfo)
                             {
                                 var actionTaken = (logInfo.AttachedInfo as AttachedInfo.InfectionInfo);
                                 getReportComputerCommand = new AddInfectionCommand(Tools, _reportLocalizer, actionTaken, computer, logInfo.UserName);
                             }
                             break;
-                        case (int)AttachedInfo.AttachedInfoType.UpdateInfo:
+                        case (int)LogInfoTypes.UpdateInfo:
                             var updateLogInfo = (logInfo.AttachedInfo as AttachedInfo.UpdateInfo);
                             bool updateResult;
                             if (updateLogInfo != null && bool.TryParse(updateLogInfo.Success, out updateResult))
@@ -456,14 +457,14 @@ namespace BranoMex.Server.Communications
                                 getReportComputerCommand = new AddInnerEamUpdateCommand(Tools, updateResult, DateTime.Now, computer);
                             }
                             break;
-                        case (int)AttachedInfo.AttachedInfoType.BlockedHost:
+                        case (int)LogInfoTypes.BlockedHostInfo:
                             if (logInfo.AttachedInfo is AttachedInfo.BlockedHostInfo)
                             {
                                 var blockedInfo = (logInfo.AttachedInfo as AttachedInfo.BlockedHostInfo);
                                 getReportComputerCommand = new AddBlockedHostCommand(Tools, _reportLocalizer, blockedInfo, computer, logInfo.UserName);
                             }
                             break;
-                        case (int)AttachedInfo.AttachedInfoType.BehaviorBlocker:
+                        case (int)LogInfoTypes.BehaviorBlockerInfo:
                             if (logInfo.AttachedInfo is AttachedInfo.BehaviorBlockerInfo)
                             {
                                 var behaviourInfo = (logInfo.AttachedInfo as AttachedInfo.BehaviorBlockerInfo);

@@ -9,6 +9,7 @@ using BranoMex.Common.Utility;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.FriendlyProperties;
+using Task = System.Threading.Tasks.Task;
 
 namespace BranoMex.Server.Communications
 {

@@ -10,25 +10,22 @@ using System.Timers;
 using BranoMex.CertManager;
 using BranoMex.Common.Extensions;
 using BranoMex.Contracts;
-using BranoMex.Contracts.Contracts.Server;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
-using BranoMex.Contracts.ServerContracts;
-using BranoMex.Contracts.ServerRequests;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.Entities.WMIEntities;
 using BranoMex.Interop;
 using BranoMex.Messages;
 using BranoMex.Messages.Structures;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Localization;
 using nsoftware.IPWorks;
 using InfectionAttachedInfo = BranoMex.Messages.Structures.AttachedInfo.InfectionInfo;
 using HostAttachedInfo = BranoMex.Messages.Structures.AttachedInfo.BlockedHostInfo;
 using ReportComputer = BranoMex.Entities.Db.System.ReportComputer;
+using Task = System.Threading.Tasks.Task;
 
 namespace BranoMex.Server.Communications
 {
@@ -205,10 +202,10 @@ namespace BranoMex.Server.Communications
             var computer = GetComputerInfoByConnectionId(e.ConnectionId);
             SendClientInfoRequest(computer);
             // A ComputerId above zero means the computer is already known, so its stored status
-            // can be marked authorized.
+            // can be marked connected.
             if (computer.ComputerId > 0)
             {
-                ComputerInfoProviderService.UpdateConnectionStatus(ConnectionStatus.Authorized, computer.ComputerId);
+                ComputerInfoProviderService.UpdateConnectionStatus(ConnectionStatus.Connected, computer.ComputerId);
             }
         }
 

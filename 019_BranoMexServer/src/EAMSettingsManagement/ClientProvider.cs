@@ -12,7 +12,6 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Interop.Scan;
 using BranoMex.Messages;
-using BranoMex.Messages.Services.RequestReply;
 using BranoMex.Messages.Structures;
 using BranoMex.Server.QuickCommands;
 
@@ -36,7 +35,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 		{
 			switch (contentType)
 			{
-				case ContentTypes.EAMSettings:
+				case ContentTypes.EAMSettingsInfo:
 					{
 						// The raw XML travels with the object because GetComputerClientSettings
 						// needs it to repair lists that deserialize as null.
@@ -45,7 +44,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 							EAMSettingsInfo = bodyContentObject as EAMSettingsInfo,
 							MessageXml = bodyXml
 						};
-						ProcessAnswer(settingsResult);
+						ProcessAnswer<EAMSettingsInfoResult>(settingsResult);
 					}
 					break;
 				case ContentTypes.ModifiedEAMSettingsResult:
@@ -67,7 +66,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 			ComputerInfo computerInfo = Context.SSLDaemonProviderService.GetComputerInfoByComputerId(computer.ComputerId);
 			try
 			{
-				EAMSettingsInfoResult eamSettingsInfoResult = SendMessageAndGetResult<EAMSettingsInfoResult>(computerInfo, Localization.ClientProvider.SendingEAMSettingsInfoRequest, MessageTypes.RequestToClient, ContentTypes.EAMSettings, null, computerInfo);
+				EAMSettingsInfoResult eamSettingsInfoResult = SendMessageAndGetResult<EAMSettingsInfoResult>(computerInfo, Localization.ClientProvider.SendingEAMSettingsInfoRequest, MessageTypes.Request, ContentTypes.EAMSettingsInfo, null, computerInfo);
 				// Must run before mapping, so lists that deserialized as null are rebuilt from the
 				// raw XML.
 				eamSettingsInfoResult.EAMSettingsInfo.FixNullListDeserializedIssue(eamSettingsInfoResult.MessageXml);
@@ -86,7 +85,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 			try
 			{
 				EAMSettingsInfo settingsInfo = AutoMapperService.Map<EAMSettingsInfo>(SettingsExtensions.DeserializeSettings<SettingsDataEntryInternal>(settingsDataEntryXml));
-				ModifiedEAMSettingsResult result = SendMessageAndGetResult<ModifiedEAMSettingsResult>(computerInfo, Localization.ClientProvider.SendingApplyEAMSettings, MessageTypes.MonitorMessage, ContentTypes.ModifiedEAMSettingsResult, settingsInfo, computerInfo);
+				ModifiedEAMSettingsResult result = SendMessageAndGetResult<ModifiedEAMSettingsResult>(computerInfo, Localization.ClientProvider.SendingApplyEAMSettings, MessageTypes.None, ContentTypes.ModifiedEAMSettingsResult, settingsInfo, computerInfo);
 				// A null reply is turned into InvalidOperationException so it is logged and
 				// rethrown like other failures.
 				if (result == null)
@@ -135,7 +134,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 				// mapped group defaults.
 				settingsInfo.DefaultPermissions.DefaultForAdmins = Context.UserInfoProviderService.GetPermissionLevel(SystemUsers.AdministratorsGroup);
 				settingsInfo.DefaultPermissions.DefaultForUsers = Context.UserInfoProviderService.GetPermissionLevel(SystemUsers.UsersGroup);
-				SendMessageWithoutResult(computerInfo, Localization.ClientProvider.EAMSettingsSend, MessageTypes.CommandToClient, ContentTypes.EAMSettings, settingsInfo, (string)null, computerInfo);
+				SendMessageWithoutResult(computerInfo, Localization.ClientProvider.EAMSettingsSend, MessageTypes.SetInfo, ContentTypes.EAMSettingsInfo, settingsInfo, (string)null, computerInfo);
 			}
 			catch (Exception e)
 			{
@@ -182,7 +181,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 					{
 						computerPermissionsInfo.Level = Context.UserInfoProviderService.GetPermissionLevel(user);
 					}
-					this.SendMessageWithoutResult(computerInfo, Localization.ClientProvider.EAMPermissionsSend, MessageTypes.NotificationToClient, ContentTypes.PermissionInfo, computerPermissionsInfo, computerInfo);
+					this.SendMessageWithoutResult(computerInfo, Localization.ClientProvider.EAMPermissionsSend, MessageTypes.SetInfo, ContentTypes.EAMPermissionsInfo, computerPermissionsInfo, computerInfo);
 
 				}));
 
@@ -321,7 +320,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 					ScanSettings = scanSettings
 				};
 
-				SendMessageWithoutResult(computerInfo, Localization.ClientProvider.SendingScanCommand, MessageTypes.MonitorMessage, ContentTypes.StartScanRequest, startScanRequest, jobId, computerInfo);
+				SendMessageWithoutResult(computerInfo, Localization.ClientProvider.SendingScanCommand, MessageTypes.None, ContentTypes.StartScanSettings, startScanRequest, jobId, computerInfo);
 				result = true;
 			}
 			catch (ArgumentNullException e) when (e.ParamName.EqualsOrdinalIgnoreCase("computerInfo"))
@@ -340,7 +339,7 @@ namespace BranoMex.Server.EAMSettingsManagement
 
 			try
 			{
-				SendMessageWithoutResult(computerInfo, Localization.ClientProvider.SendingCancelScanCommand, MessageTypes.MonitorMessage, ContentTypes.CancelScanRequest, null, jobId, computerInfo);
+				SendMessageWithoutResult(computerInfo, Localization.ClientProvider.SendingCancelScanCommand, MessageTypes.None, ContentTypes.StopScan, null, jobId, computerInfo);
 				result = true;
 			}
 			catch (ArgumentNullException e) when (e.ParamName.EqualsOrdinalIgnoreCase("computerInfo"))

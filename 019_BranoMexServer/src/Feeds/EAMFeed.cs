@@ -2,6 +2,7 @@ using BranoMex.Common;
 using BranoMex.Contracts;
 using BranoMex.Contracts.UrlProviders;
 using BranoMex.Entities.Communication.ComputerSettings.EamSpecificSettings;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Server.Feeds
 {

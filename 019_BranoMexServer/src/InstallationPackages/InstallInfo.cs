@@ -2,6 +2,7 @@ namespace BranoMex.Server.InstallationPackages
 {
   using global::BranoMex.Entities;
   using global::BranoMex.Entities.Communication;
+  using ComputerSettings = global::BranoMex.Entities.Communication.ComputerSettings;
   using global::System;
   using global::System.Net;
   using global::System.Xml.Serialization;

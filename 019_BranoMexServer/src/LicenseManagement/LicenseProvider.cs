@@ -14,6 +14,7 @@ using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
 using BranoMex.Server.Localization;
+using LicenseStatus = BranoMex.Entities.Db.System.LicenseInfoSubType;
 
 namespace BranoMex.Server.LicenseManagement
 {
@@ -32,16 +33,16 @@ namespace BranoMex.Server.LicenseManagement
 
         private readonly Dictionary<string, LicenseType> _productToLicenseTypes = new Dictionary<string, LicenseType>
         {
-            {"A2PE", LicenseType.Production},
-            {"A2FR", LicenseType.Production},
-            {"TMOB", LicenseType.Production},
-            {"TMOBFR", LicenseType.Production},
-            {"A2SERVER", LicenseType.Server},
-            {"EAMSERVER", LicenseType.Server},
-            {"EAM", LicenseType.Eam},
-            {"EBS", LicenseType.Ebs},
-            {"EES", LicenseType.Ees},
-            {"EMS", LicenseType.Ems}
+            {"A2PE", LicenseType.A2PE},
+            {"A2FR", LicenseType.A2PE},
+            {"TMOB", LicenseType.A2PE},
+            {"TMOBFR", LicenseType.A2PE},
+            {"A2SERVER", LicenseType.A2SERVER},
+            {"EAMSERVER", LicenseType.A2SERVER},
+            {"EAM", LicenseType.EAM},
+            {"EBS", LicenseType.EBS},
+            {"EES", LicenseType.EES},
+            {"EMS", LicenseType.EMS}
         };
 
         private ConcurrentQueue<string> _checkableLicenseQueue;
@@ -179,11 +180,11 @@ namespace BranoMex.Server.LicenseManagement
                                                         // such a license is never marked expired.
                                                         if ((license.ExpireDate != DateTime.MinValue) && (license.ExpireDate < DateTime.Now))
                                                         {
-                                                            license.LicenseStatus = LicenseInfoSubType.KeyExpired;
+                                                            license.LicenseStatus = LicenseInfoSubType.Expired;
                                                         }
                                                         else
                                                         {
-                                                            license.LicenseStatus = LicenseInfoSubType.KeyValid;
+                                                            license.LicenseStatus = LicenseInfoSubType.Valid;
                                                             // The about-to-expire rule is only fed licenses that
                                                             // are still valid; its mails go out once per round
                                                             // further down.
@@ -199,7 +200,7 @@ namespace BranoMex.Server.LicenseManagement
 
                                                 case LicenseStatus.InvalidParam:
                                                 {
-                                                    license.LicenseStatus = LicenseInfoSubType.InvalidRequestUnknownParam;
+                                                    license.LicenseStatus = LicenseInfoSubType.InvalidParam;
                                                     // These three answers are final for the key, so the
                                                     // update date moves on and the key waits the full
                                                     // interval again.
@@ -208,13 +209,13 @@ namespace BranoMex.Server.LicenseManagement
                                                 }
                                                 case LicenseStatus.KeyNotFound:
                                                 {
-                                                    license.LicenseStatus = LicenseInfoSubType.InvalidRequestKeyNotFound;
+                                                    license.LicenseStatus = LicenseInfoSubType.KeyNotFound;
                                                     license.LastUpdateDate = DateTime.Now;
                                                     break;
                                                 }
                                                 case LicenseStatus.WrongKey:
                                                 {
-                                                    license.LicenseStatus = LicenseInfoSubType.InvalidRequestWrongKey;
+                                                    license.LicenseStatus = LicenseInfoSubType.WrongKey;
                                                     license.LastUpdateDate = DateTime.Now;
                                                     break;
                                                 }
@@ -224,17 +225,17 @@ namespace BranoMex.Server.LicenseManagement
                                                     // These server-side failures keep the old update
                                                     // date, so the key is enqueued again on the next
                                                     // hourly round instead of waiting days.
-                                                    license.LicenseStatus = LicenseInfoSubType.ServerDbUnavailable;
+                                                    license.LicenseStatus = LicenseInfoSubType.DbUnavailable;
                                                     break;
                                                 }
                                                 case LicenseStatus.GeneralError:
                                                 {
-                                                    license.LicenseStatus = LicenseInfoSubType.ServerGeneralError;
+                                                    license.LicenseStatus = LicenseInfoSubType.GeneralError;
                                                     break;
                                                 }
                                                 case LicenseStatus.MissedParam:
                                                 {
-                                                    license.LicenseStatus = LicenseInfoSubType.ServerMissedParam;
+                                                    license.LicenseStatus = LicenseInfoSubType.MissedParam;
                                                     break;
                                                 }
                                             }
@@ -449,7 +450,7 @@ namespace BranoMex.Server.LicenseManagement
             {
                 try
                 {
-                    AddIfNotExistLicense(licenseKey, LicenseType.Ebs);
+                    AddIfNotExistLicense(licenseKey, LicenseType.EBS);
                 }
                 catch (ArgumentException)
                 {

@@ -48,7 +48,7 @@ namespace BranoMex.Server.LicenseManagement
 
                         switch (licenseStatus)
                         {
-                            case LicenseInfoSubType.LicenseOK:
+                            case LicenseInfoSubType.Valid:
                             {
                                 licence.Seats = GetSeats(licenceParts[1]);
                                 // With zero or negative seats, expiry and free seats keep their
@@ -69,7 +69,7 @@ namespace BranoMex.Server.LicenseManagement
                                 licence.FreeSeats = GetFreeSeats(licenceParts);
                                 break;
                             }
-                            case LicenseInfoSubType.LicenseExpired:
+                            case LicenseInfoSubType.Expired:
                             {
                                 licence.Seats = GetSeats(licenceParts[1]);
                                 if (licence.Seats <= 0)
@@ -85,18 +85,18 @@ namespace BranoMex.Server.LicenseManagement
                                 licence.FreeSeats = GetFreeSeats(licenceParts);
                                 break;
                             }
-                            case LicenseInfoSubType.LicenseNotFound:
+                            case LicenseInfoSubType.KeyNotFound:
                             case LicenseInfoSubType.LicenseBlocked:
                             case LicenseInfoSubType.LicenseLimitExceeded:
                             case LicenseInfoSubType.LicenseWrongProduct:
-                            case LicenseInfoSubType.LicenseServerError:
+                            case LicenseInfoSubType.GeneralError:
                                 break;
                             default:
                             {
                                 // The status was not LicenseOK here, so any unlisted code is
                                 // reported as LicenseInvalid on the license; the returned value
                                 // keeps the raw parsed code.
-                                if (licence.LicenseStatus != LicenseInfoSubType.LicenseOK)
+                                if (licence.LicenseStatus != LicenseInfoSubType.Valid)
                                 {
                                     licence.LicenseStatus = LicenseInfoSubType.LicenseInvalid;
                                 }

@@ -9,6 +9,7 @@ using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.NotificationReportSettings;
 using BranoMex.Entities.NotificationReportSettings.Webhooks;
+using BranoMex.Interop;
 using Computer = BranoMex.Entities.Db.System.Computer;
 
 namespace BranoMex.Server.NotificationManagement
@@ -62,25 +63,25 @@ namespace BranoMex.Server.NotificationManagement
                     currentTime = infection.ActionTime.Value;
                 }
 
-                infectionFilter.Add(NotificationInfectionAlertType.InfectionAlert);
-                infectionFilter.Add(NotificationInfectionAlertType.AlertFalsePositive);
-                // Any other infection type adds no critical category. Only subscriptions to the
-                // general or false-positive alerts match such an object.
+                infectionFilter.Add(NotificationInfectionAlertType.All);
+                infectionFilter.Add(NotificationInfectionAlertType.All);
+                // Any other infection type adds no category. Only subscriptions to all alert
+                // types match such an object.
                 switch (infection.Type)
                 {
-                    case (int)InfectionType.Virus:
+                    case (int)InfectionType7.InfectionMalware:
                         {
-                            infectionFilter.Add(NotificationInfectionAlertType.CriticalInfection);
+                            infectionFilter.Add(NotificationInfectionAlertType.MalwareDetections);
                             break;
                         }
-                    case (int)InfectionType.Spyware:
+                    case (int)InfectionType7.InfectionPrivacyRisk:
                         {
-                            infectionFilter.Add(NotificationInfectionAlertType.CriticalSpyware);
+                            infectionFilter.Add(NotificationInfectionAlertType.PupDetections);
                             break;
                         }
-                    case (int)InfectionType.Heuristic:
+                    case (int)InfectionType7.InfectionHeuristic:
                         {
-                            infectionFilter.Add(NotificationInfectionAlertType.CriticalSuspectInfection);
+                            infectionFilter.Add(NotificationInfectionAlertType.MalwareDetections);
                             break;
                         }
                 }
@@ -92,37 +93,33 @@ namespace BranoMex.Server.NotificationManagement
                     currentTime = ((BlockedHost)_infectionObj).ActionTime ?? DateTime.Now;
                 }
 
-                infectionFilter.Add(NotificationInfectionAlertType.InfectionAlert);
-                // Blocked hosts match the restored alert, while infections match the
-                // false-positive alert instead.
-                infectionFilter.Add(NotificationInfectionAlertType.AlertRestored);
+                infectionFilter.Add(NotificationInfectionAlertType.All);
+                infectionFilter.Add(NotificationInfectionAlertType.All);
                 switch (((BlockedHost)_infectionObj).Type)
                 {
-                    case (int)BlockedHostType.MalwareDomain:
+                    case (int)BlockedHostType.MalwareHost:
                     {
-                        infectionFilter.Add(NotificationInfectionAlertType.HarmfulWebsite);
+                        infectionFilter.Add(NotificationInfectionAlertType.MalwareHosts);
                         break;
                     }
-                    case (int)BlockedHostType.PhishingDomain:
+                    case (int)BlockedHostType.PhishingHost:
                     {
-                        infectionFilter.Add(NotificationInfectionAlertType.Phishing);
+                        infectionFilter.Add(NotificationInfectionAlertType.PhishingHosts);
                         break;
                     }
-                    case (int)BlockedHostType.MalwareTraffic:
+                    case (int)BlockedHostType.PupHost:
                     {
-                        infectionFilter.Add(NotificationInfectionAlertType.HarmfulContent);
+                        infectionFilter.Add(NotificationInfectionAlertType.PupHosts);
                         break;
                     }
-                    case (int)BlockedHostType.InappropriateDomain:
+                    case (int)BlockedHostType.PrivacyRisks:
                     {
-                        // An inappropriate domain is filed under the critical spyware category, so
-                        // spyware subscribers receive it too.
-                        infectionFilter.Add(NotificationInfectionAlertType.CriticalSpyware);
+                        infectionFilter.Add(NotificationInfectionAlertType.PrivacyRisks);
                         break;
                     }
-                    case (int)BlockedHostType.BlackListDomain:
+                    case (int)BlockedHostType.UserOwn:
                     {
-                        infectionFilter.Add(NotificationInfectionAlertType.AccessProhibitedWebsite);
+                        infectionFilter.Add(NotificationInfectionAlertType.UserOwn);
                         break;
                     }
                 }
@@ -141,14 +138,14 @@ namespace BranoMex.Server.NotificationManagement
                     currentTime = behaviorBlocker.ActionTime ?? DateTime.Now;
                 }
 
-                infectionFilter.Add(NotificationInfectionAlertType.InfectionAlert);
+                infectionFilter.Add(NotificationInfectionAlertType.All);
                 if (behaviorBlocker.Type == (int)BehaviorBlockerType.Exploit)
                 {
-                    infectionFilter.Add(NotificationInfectionAlertType.ExploitAttack);
+                    infectionFilter.Add(NotificationInfectionAlertType.BehaviorBlocker);
                 }
                 else
                 {
-                    infectionFilter.Add(NotificationInfectionAlertType.ApplicationBlocked);
+                    infectionFilter.Add(NotificationInfectionAlertType.BehaviorBlocker);
                 }
             }
 
@@ -164,7 +161,7 @@ namespace BranoMex.Server.NotificationManagement
                                                   NotificationSerializer.Deserialize<InfectionAlertNotification>(notification.SerializedNotification,
                                                                                                                  notification.NotificationType)
                                               })
-                                              .Where(c => c.deserializedNotification.Trigger == NotificationAlertTrigger.Alert && c.deserializedNotification.InfectionTypes.IncludesAny(infectionFilter.ToArray()))
+                                              .Where(c => c.deserializedNotification.Trigger == NotificationAlertTrigger.Immediatelly && c.deserializedNotification.InfectionTypes.IncludesAny(infectionFilter.ToArray()))
                                               .Select(c => c.notification)
                                               .ToList();
 

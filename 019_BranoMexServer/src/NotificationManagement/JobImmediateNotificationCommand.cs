@@ -42,15 +42,15 @@ namespace BranoMex.Server.NotificationManagement
 
             if (_operationId == Operation.Scan.OperationId)
             {
-                currentOperationType = NotificationActionAlertType.Scan;
+                currentOperationType = NotificationActionAlertType.FinishedScan;
             }
             else if (_operationId == Operation.Deploy.OperationId)
             {
-                currentOperationType = NotificationActionAlertType.Deploy;
+                currentOperationType = NotificationActionAlertType.FinishedDeployment;
             }
             else if (_operationId == Operation.ChangeLicense.OperationId)
             {
-                currentOperationType = NotificationActionAlertType.ChangeLicense;
+                currentOperationType = NotificationActionAlertType.ChangedLicense;
             }
             else
             {
@@ -69,7 +69,7 @@ namespace BranoMex.Server.NotificationManagement
                                               })
                                               .Where(c => (c.deserializedNotification.ActionTypes == NotificationActionAlertType.All
                                                            || c.deserializedNotification.ActionTypes == currentOperationType)
-                                                          && c.deserializedNotification.Trigger == NotificationAlertTrigger.Alert)
+                                                          && c.deserializedNotification.Trigger == NotificationAlertTrigger.Immediatelly)
                                               .Select(c => c.notification)
                                               .ToList();
 
@@ -87,17 +87,17 @@ namespace BranoMex.Server.NotificationManagement
 
                     switch (currentOperationType)
                     {
-                        case NotificationActionAlertType.ChangeLicense:
+                        case NotificationActionAlertType.ChangedLicense:
                         {
                             serializedString = generator.GetString(settings, new JobReport(_job, _serverEnvironment));
                             break;
                         }
-                        case NotificationActionAlertType.Deploy:
+                        case NotificationActionAlertType.FinishedDeployment:
                         {
                             serializedString = generator.GetString(settings, new JobReport(_job, _serverEnvironment));
                             break;
                         }
-                        case NotificationActionAlertType.Scan:
+                        case NotificationActionAlertType.FinishedScan:
                         {
                             serializedString = generator.GetString(settings, new ScanJobReport(_job, _serverEnvironment));
                             break;
@@ -122,17 +122,17 @@ namespace BranoMex.Server.NotificationManagement
                     var serverConfigProvider = ServiceDispatcher.GetService<IServerConfigurationProvider>();
                     switch (currentOperationType)
                     {
-                        case NotificationActionAlertType.ChangeLicense:
+                        case NotificationActionAlertType.ChangedLicense:
                         {
                             builder = new JobReportMailBuilder(_tools, new JobReport(_job, _serverEnvironment), serverConfigProvider);
                             break;
                         }
-                        case NotificationActionAlertType.Deploy:
+                        case NotificationActionAlertType.FinishedDeployment:
                         {
                             builder = new JobReportMailBuilder(_tools, new JobReport(_job, _serverEnvironment), serverConfigProvider);
                             break;
                         }
-                        case NotificationActionAlertType.Scan:
+                        case NotificationActionAlertType.FinishedScan:
                         {
                             builder = new ScanReportMailBuilder(_tools, serverConfigProvider, new ScanJobReport(_job, _serverEnvironment));
                             break;

@@ -6,8 +6,11 @@ using System.Linq;
 using BranoMex.Common.Extensions;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.NotificationReportSettings;
+#if REPORTING
 using BranoMex.Reporting;
 using BranoMex.Reporting.Designer;
+using BranoMex.Reporting.Print;
+#endif
 
 namespace BranoMex.Server.NotificationManagement
 {
@@ -83,7 +86,7 @@ namespace BranoMex.Server.NotificationManagement
                         }
                         break;
                     }
-                case NotificationReportTrigger.Quarterly:
+                case NotificationReportTrigger.Quarter:
                     {
                         // Quarterly and yearly reports use a one-day gap instead of two hours.
                         // Both still need the configured hour.
@@ -100,7 +103,7 @@ namespace BranoMex.Server.NotificationManagement
                         }
                         break;
                     }
-                case NotificationReportTrigger.Yearly:
+                case NotificationReportTrigger.Year:
                     {
                         if (currentTimeData.Day == 1 && currentTimeData.Month == 1)
                         {
@@ -127,7 +130,7 @@ namespace BranoMex.Server.NotificationManagement
             var currentTimeData = System.DateTime.Now;
             switch (reportTrigger)
             {
-                case NotificationAlertTrigger.Daily:
+                case NotificationAlertTrigger.Dayly:
                     {
                         if (currentTimeData.Hour == hour)
                         {
@@ -153,7 +156,7 @@ namespace BranoMex.Server.NotificationManagement
                     }
                 // Immediate alerts are sent by the commands, never on a schedule, so Alert is
                 // never due here.
-                case NotificationAlertTrigger.Alert:
+                case NotificationAlertTrigger.Immediatelly:
 
                     break;
                 default:
@@ -165,6 +168,7 @@ namespace BranoMex.Server.NotificationManagement
             return false;
         }
 
+#if REPORTING
         /// <summary>
         /// Builds the period's PDF threat report from blocked hosts, malware, quarantine and
         /// behavior blocker records between startTime and endTime.
@@ -185,5 +189,6 @@ namespace BranoMex.Server.NotificationManagement
             // live table list is loaded separately, not from those ids.
             return new XtraReportManager(reportDesigner, reportTitle).GeneratePdfStream(startTime, endTime, bh, mw, qw, bb, ServerServiceObjectsLoader.GetReportGridComputersList(list.Distinct()), ServerServiceObjectsLoader.GetReportGridComputersFromLiveTable());
         }
+#endif
     }
 }

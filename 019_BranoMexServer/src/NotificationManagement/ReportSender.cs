@@ -24,10 +24,10 @@ namespace BranoMex.Server.NotificationManagement
                 // up as false.
                 switch (notification.DeliveryType)
                 {
-                    case NotificationDeliveryType.Html:
+                    case NotificationDeliveryType.Email:
                         mediaType = mimeHTMLMediaType;
                         break;
-                    case NotificationDeliveryType.Pdf:
+                    case NotificationDeliveryType.EmailPdf:
                         mediaType = mimePDFMediaType;
                         break;
                     default:

@@ -5,7 +5,9 @@ using BranoMex.Contracts.Server.Mails.Builders;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.Reports;
+#if REPORTING
 using BranoMex.Reporting;
+#endif
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 
@@ -13,6 +15,7 @@ namespace BranoMex.Server.NotificationManagement
 {
 	public static class ServerServiceObjectsLoader
 	{
+#if REPORTING
 		 /// <summary>
 		 /// Gets list of ReportGridComputers for given computerIds.
 		 /// </summary>
@@ -36,6 +39,7 @@ namespace BranoMex.Server.NotificationManagement
 			return ReportComputerConverter.ToReportGridComputersList(computersList, computersAntimalwareProperties);
 		}
 
+#endif
 		/// <summary>
 		/// Each loader returns a deferred query; nothing is read until the function is called with
 		/// a ServerService as context, and any other context fails the cast.
@@ -90,7 +94,7 @@ namespace BranoMex.Server.NotificationManagement
 				{
 					StartTime = startTime,
 					EndTime = endTime,
-					InfectionListOptions = InfectionListOptions.FileActivityDetection
+					InfectionListOptions = InfectionListOptions.FileGuardActivity
 				}).Infections);
 		}
 
@@ -137,7 +141,7 @@ namespace BranoMex.Server.NotificationManagement
 								{
 									StartTime = startTime,
 									EndTime = endTime,
-									InfectionListOptions = InfectionListOptions.FileActivityDetection
+									InfectionListOptions = InfectionListOptions.FileGuardActivity
 								})
 							   .Infections;
 						return infections.Select(infection => (object) infection).ToList();
@@ -174,7 +178,7 @@ namespace BranoMex.Server.NotificationManagement
 				Context.DalManagerService.DalService.SystemDbExecutor.Execute(
 					c =>
 				  c.GetItemList<Job>(
-						i => i.IsActive == ScheduleStatus.JobExecutionStatusFinished && i.Time != null && i.Time >= startTime && i.Time <= endTime)));
+						i => i.IsActive == JobActiveness.Inactive && i.Time != null && i.Time >= startTime && i.Time <= endTime)));
 		}
 	}
 }

@@ -10,7 +10,7 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Messages;
 using BranoMex.Messages.Structures.LicenseMessage;
 using BranoMex.Messages.Structures.QuickCommandMessage;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Localization;
 
 namespace BranoMex.Server.QuickCommands
@@ -82,21 +82,21 @@ namespace BranoMex.Server.QuickCommands
         }
 
         /// <summary>
-        /// For Success and Failed the status subtype is cast directly into the result enum, so the
+        /// For Ok and Error the status subtype is cast directly into the result enum, so the
         /// numeric values of the two enums must stay in step.
         /// </summary>
         private static ChangeLicenseResultEnum GetChangeLicenseResult(ChangeLicenseResult changeLicenseResult)
         {
             switch (changeLicenseResult.ResultType)
             {
-                case ChangeLicenseResultType.Success:
-                case ChangeLicenseResultType.Failed:
+                case ChangeLicenseResultType.Ok:
+                case ChangeLicenseResultType.Error:
                     return (ChangeLicenseResultEnum)changeLicenseResult.StatusType;
                 case ChangeLicenseResultType.Offline:
                     return ChangeLicenseResultEnum.Offline;
                 case ChangeLicenseResultType.Unknown:
                 default:
-                    return ChangeLicenseResultEnum.OtherError;
+                    return ChangeLicenseResultEnum.UnknownError;
             }
         }
         private QuickCommandAnswer ProcessChangeLisenceResults(ComputerInfo computerInfo,
@@ -114,22 +114,22 @@ namespace BranoMex.Server.QuickCommands
                 Result = (int)GetChangeLicenseResult(changeLicenseResult)
             };
 
-            // Only a Success result gets a subtype-specific warning; Failed is not logged here.
+            // Only an Ok result gets a subtype-specific warning; Error is not logged here.
             switch (changeLicenseResult.ResultType)
             {
-                case ChangeLicenseResultType.Success:
+                case ChangeLicenseResultType.Ok:
                     switch (changeLicenseResult.StatusType)
                     {
-                        case LicenseInfoSubType.ExpiredNg:
+                        case LicenseInfoSubType.Expired:
                             Tools.LogWarning(ChangeLicenseTask.LicenseExpiredRemark, changeLicenseResult.ServerJobId, computerInfo.ComputerName);
                             break;
-                        case LicenseInfoSubType.SeatExceeded:
+                        case LicenseInfoSubType.LicenseLimitExceeded:
                             Tools.LogWarning(ChangeLicenseTask.LicenseSeatsFullRemark, changeLicenseResult.ServerJobId, computerInfo.ComputerName);
                             break;
                         case LicenseInfoSubType.WrongLevelNg:
                             Tools.LogWarning(ChangeLicenseTask.LicenseInvalidRemark, changeLicenseResult.ServerJobId, computerInfo.ComputerName);
                             break;
-                        case LicenseInfoSubType.WrongSoftwareNg:
+                        case LicenseInfoSubType.LicenseWrongProduct:
                             Tools.LogWarning(ChangeLicenseTask.LicenseInvalidRemark, changeLicenseResult.ServerJobId, computerInfo.ComputerName);
                             break;
                         case LicenseInfoSubType.WrongPlatformNg:
@@ -163,11 +163,11 @@ namespace BranoMex.Server.QuickCommands
         public void ProcessQuickCommandAnswer(ComputerInfo computerInfo, ContentTypes contentType, object content)
         {
             QuickCommandAnswer commandAnswer;
-            if (contentType == ContentTypes.ChangeCurrentLicenseResult)
+            if (contentType == ContentTypes.ChangeLicenseResult)
             {
                 var changeLicenseResult = content as ChangeLicenseResult;
                 commandAnswer = ProcessChangeLisenceResults(computerInfo, changeLicenseResult);
-                ProcessAnswer(changeLicenseResult);
+                ProcessAnswer<ChangeLicenseResult>(changeLicenseResult);
             }
             else
             {
@@ -195,7 +195,7 @@ namespace BranoMex.Server.QuickCommands
         {
             try
             {
-                SendMessageWithoutResult(computerInfo, QuickCommandProvider.QuickCommandSend, MessageTypes.SendingCommand, ContentTypes.QuickCommandSettings, messageBody, jobId, computerInfo);
+                SendMessageWithoutResult(computerInfo, QuickCommandProvider.QuickCommandSend, MessageTypes.None, ContentTypes.QuickCommand, messageBody, jobId, computerInfo);
             }
             catch (ArgumentNullException exception)
                 when (exception.ParamName.EqualsOrdinalIgnoreCase("computerInfo"))
@@ -278,7 +278,7 @@ namespace BranoMex.Server.QuickCommands
             var command = new QuickCommandSettings
             {
                 ServerJobId = jobIndex,
-                CommandType = QuickCommandType.EnableProtectionComponents,
+                CommandType = QuickCommandType.EnableProtection,
                 Parameters = new EnableComponentParameters
                 {
                     BehaviorBlocker = true,
@@ -314,7 +314,7 @@ namespace BranoMex.Server.QuickCommands
             var command = new QuickCommandSettings
             {
                 ServerJobId = jobIndex,
-                CommandType = QuickCommandType.DisconnectClientFromConsole
+                CommandType = QuickCommandType.DisconnectFromConsole
             };
 
             return SendQuickCommandMessage(computerInfo, jobIndex, command, "DisconnectAntiMalwareFromConsole");
@@ -329,7 +329,7 @@ namespace BranoMex.Server.QuickCommands
             var command = new QuickCommandSettings
             {
                 ServerJobId = jobIndex,
-                CommandType = QuickCommandType.UninstallClientRemotely
+                CommandType = QuickCommandType.UninstallEam
             };
 
             return SendQuickCommandMessage(computerInfo, jobIndex, command, "UninstallClientRemotely");
@@ -349,7 +349,7 @@ namespace BranoMex.Server.QuickCommands
                 var command = new QuickCommandSettings
                 {
                     ServerJobId = jobIndex,
-                    CommandType = QuickCommandType.ResetClientSettingsToGroupPolicy
+                    CommandType = QuickCommandType.ResetEAMSettings
                 };
 
                 return SendQuickCommandMessage(computerInfo, jobIndex, command, "ResetClientSettings");
@@ -380,7 +380,7 @@ namespace BranoMex.Server.QuickCommands
 
                 SendMessageAndGetResult<ChangeLicenseResult>(
                     computerInfo,
-                    QuickCommandProvider.SendingChangeLicenseCommand, MessageTypes.SendingCommand, ContentTypes.ChangeCurrentLicense,
+                    QuickCommandProvider.SendingChangeLicenseCommand, MessageTypes.None, ContentTypes.StartChangeLicenseSettings,
                     command,
                     jobIndex, computerInfo);
             }

@@ -19,7 +19,6 @@ using BranoMex.Entities;
 using BranoMex.Entities.Communication;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Errors;
-using BranoMex.Entities.Serializable;
 
 using Timer = System.Timers.Timer;
 

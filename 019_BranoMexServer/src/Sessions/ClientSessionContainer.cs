@@ -6,11 +6,9 @@ using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 
-using BranoMex.ClientFramework;
 using BranoMex.Common;
 using BranoMex.Entities.Errors;
 using BranoMex.Localization;
-using BranoMex.Server.Contracts;
 using BranoMex.Server.Localization;
 
 #endregion

@@ -27,7 +27,7 @@ namespace BranoMex.Server.Tasks
 
             // Only a job still in Created may become Active; a job cannot be reactivated from any
             // later state.
-            if (state == JobState.Active && job.State != JobState.Created)
+            if (state == JobState.Running && job.State != JobState.Created)
                 throw environment.BuildServerErrorException(JobManager.CannotChangeJobState, job, job.State, state);
 
             job.SetJobState(state, result, environment);
@@ -37,7 +37,7 @@ namespace BranoMex.Server.Tasks
         {
             // Completed is the only state that makes a job inactive; every other state keeps it
             // active.
-            var activeness = state == JobState.Completed ? JobActiveness.Inactive : JobActiveness.Active;
+            var activeness = state == JobState.Closed ? JobActiveness.Inactive : JobActiveness.Active;
 
             environment.DalService.SystemDbExecutor.Execute(dbManager => dbManager.UpdateItem((Job j) => j.JobId == job.JobId, j => new Job
             {
@@ -55,7 +55,7 @@ namespace BranoMex.Server.Tasks
 
                 // Only the Active state marks the host busy; any other state, including Completed,
                 // frees it.
-                var newHostBusiness = state == JobState.Active;
+                var newHostBusiness = state == JobState.Running;
 
                 // A busy host rejects a move to Active, but other states pass so a running job can
                 // still finish and free the host.
@@ -96,6 +96,12 @@ namespace BranoMex.Server.Tasks
             ((ApplicationTools)environment.Tools).LogException(exception);
             return exception;
         }
+
+        /// <summary>
+        /// The console user of the session that makes the current call.
+        /// </summary>
+        public static long GetUserId(this IServerEnvironment environment)
+            => Context.ClientConnectionPoolService.GetCurrentClientSession().UserId;
 
         public static OperationStepResult GetStepError(this HostJobExecutionContext context, LocalString messageFormat, params object[] args)
             => OperationStepResult.Error(((ApplicationTools)context.Environment.Tools).GetString(messageFormat, args));

@@ -165,10 +165,10 @@ namespace BranoMex.Server.Tasks
 
             try
             {
-                _environment.Tools.Log(job, LogEntryType.Verbose, JobManager.ClosingJob, job);
+                _environment.Tools.Log(job, LogEntryType.Trace, JobManager.ClosingJob, job);
                 // The job is marked Complete with Success whatever the host job results were; a
                 // failure here is logged and the report is skipped.
-                job.SetState(JobState.Complete, JobResult.Success, _environment);
+                job.SetState(JobState.Closed, JobResult.Completed, _environment);
                 SendReport(command);
             }
             catch (Exception e)
@@ -261,7 +261,7 @@ namespace BranoMex.Server.Tasks
         /// </summary>
         internal void CleanUpHostJobs(IServerEnvironment environment)
         {
-            var hostJobs = environment.DalService.SystemDbExecutor.Execute(dm => dm.GetItemList<HostJob>(hj => hj.State != JobState.Complete));
+            var hostJobs = environment.DalService.SystemDbExecutor.Execute(dm => dm.GetItemList<HostJob>(hj => hj.State != JobState.Closed));
             CleanUpHostJobs(environment, hostJobs);
         }
 
@@ -270,22 +270,22 @@ namespace BranoMex.Server.Tasks
             foreach (var hostJob in hostJobs)
             {
                 // Needed because CleanUpHungHostJobs passes complete host jobs too.
-                if (hostJob.State == JobState.Complete)
+                if (hostJob.State == JobState.Closed)
                 {
                     continue;
                 }
                 var computer = hostJob.GetComputer(environment);
                 if (computer == null)
                 {
-                    environment.Tools.Log(hostJob, LogEntryType.Warning, JobManager.CleaningUpHungHostJob, "already deleted computer");
+                    environment.Tools.Log(hostJob, LogEntryType.Warn, JobManager.CleaningUpHungHostJob, "already deleted computer");
                     // A host job whose computer no longer exists is deleted rather than aborted,
                     // since it cannot be shown against a computer.
                     environment.DalService.SystemDbExecutor.Execute(cdm => cdm.Delete<HostJob>(hj => hj.HostJobId == hostJob.HostJobId));
                 }
                 else
                 {
-                    environment.Tools.Log(hostJob, LogEntryType.Warning, JobManager.CleaningUpHungHostJob, computer);
-                    hostJob.SetState(JobState.Complete, JobResult.Aborted, environment, new object());
+                    environment.Tools.Log(hostJob, LogEntryType.Warn, JobManager.CleaningUpHungHostJob, computer);
+                    hostJob.SetState(JobState.Closed, JobResult.Aborted, environment, new object());
                 }
             }
         }
@@ -300,7 +300,7 @@ namespace BranoMex.Server.Tasks
             try
             {
                 var id = _environment.DalService.SystemDbExecutor.Execute(dbManager =>
-                    dbManager.Create(new HostJob { JobId = job.JobId, State = JobState.Created, Result = JobResult.Success, ComputerId = computer.ComputerId })
+                    dbManager.Create(new HostJob { JobId = job.JobId, State = JobState.Created, Result = JobResult.Completed, ComputerId = computer.ComputerId })
                 );
                 hostJob = _environment.DalService.SystemDbExecutor.Execute(dbManager =>
                     dbManager.FirstOrDefault<HostJob>(item => item.HostJobId == id));
@@ -337,7 +337,7 @@ namespace BranoMex.Server.Tasks
                     command.Operation.OperationId == Operation.Deploy.OperationId ||
                     command.Operation.OperationId == Operation.ChangeLicense.OperationId)
                 {
-                    ServiceDispatcher.GetService<NotificationProvider>().SendImmediateJobNotifications(command.Job,command.Operation.OperationId);
+                    ServiceDispatcher.GetService<NotificationManagement.NotificationProvider>().SendImmediateJobNotifications(command.Job,command.Operation.OperationId);
                 }
             }
             catch (Exception e)

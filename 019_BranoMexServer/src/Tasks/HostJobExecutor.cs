@@ -10,7 +10,7 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Entities.Errors;
 using BranoMex.Impersonation;
 using BranoMex.Server.Tasks.Operations;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Localization;
 using BranoMex.Log;
 
@@ -54,8 +54,8 @@ namespace BranoMex.Server.Tasks
 
         private void ExecuteOperationSteps(List<OperationStep> steps)
         {
-            var state = JobState.Executing;
-            var result = JobResult.Undefined;
+            var state = JobState.Running;
+            var result = JobResult.Unknown;
 
             Extensions.SetState(Context.HostJob, state, result, Context.Environment, Context.HostChangeStateSyncRoot);
 
@@ -80,7 +80,7 @@ namespace BranoMex.Server.Tasks
                 // when a step throws.
                 _currentStep = null;
 
-                state = JobState.Finalizing;
+                state = JobState.Finished;
 
                 // The last step's result wins. With no result, Success is set only when the list
                 // was empty and no stop was seen, that is, with stepIndex equal to stepCount.
@@ -91,14 +91,14 @@ namespace BranoMex.Server.Tasks
                 }
                 else if (stepIndex == stepCount)
                 {
-                    result = JobResult.Success;
+                    result = JobResult.Completed;
                 }
 
                 // A stop request overrides any step result with Canceled, including a Failure. In
                 // that case the exception further down is still thrown.
                 if (IsRequestingForStop())
                 {
-                    result = JobResult.Canceled;
+                    result = JobResult.Aborted;
                 }
 
                 Extensions.SetState(Context.HostJob, state, result, Context.Environment, Context.HostChangeStateSyncRoot);
@@ -106,7 +106,7 @@ namespace BranoMex.Server.Tasks
 
             // This check comes after the finally block, so the job is already marked Finalizing
             // before the failure is raised and logged.
-            if (stepResult != null && stepResult.Result == JobResult.Failure)
+            if (stepResult != null && stepResult.Result == JobResult.Failed)
             {
                 throw Extensions.BuildAndLogServerErrorException(Context.Environment, Context.HostJob,
                     JobManager.HostJobFailed, Context.HostJob, stepResult.Message);
@@ -120,14 +120,14 @@ namespace BranoMex.Server.Tasks
 
         private static bool IsStepFailed(OperationStepResult result)
         {
-            return result != null && result.Result == JobResult.Failure;
+            return result != null && result.Result == JobResult.Failed;
         }
 
         private bool IsRequestingForStop()
         {
             // The whole job moving to Finalizing, for example after AbortJob, counts as a stop for
             // every host job, not only this one.
-            return _isStopping || Context.Job.State == JobState.Finalizing;
+            return _isStopping || Context.Job.State == JobState.Finished;
         }
 
         private void Run(object state)
@@ -140,7 +140,7 @@ namespace BranoMex.Server.Tasks
                 var hostJob = Context.HostJob;
 
 
-                environment.Tools.Log(hostJob, LogEntryType.Information, JobManager.JobStarted, hostJob, Context.Computer);
+                environment.Tools.Log(hostJob, LogEntryType.Info, JobManager.JobStarted, hostJob, Context.Computer);
 
                 var steps = OperationStepContainer.GetOperationSteps(Context.Operation);
 
@@ -159,7 +159,7 @@ namespace BranoMex.Server.Tasks
                 // server and network credentials.
                 impersonator.Execute(() => ExecuteOperationSteps(steps), hostJob, c => new ServerError(c), Context.ServerIdentification, Context.NetworkIdentification);
 
-                environment.Tools.Log(hostJob, LogEntryType.Information, JobManager.JobCompleted, hostJob, Context.Computer);
+                environment.Tools.Log(hostJob, LogEntryType.Info, JobManager.JobCompleted, hostJob, Context.Computer);
 
                 ComputerInfoProviderService.InvalidateCache(Context.Computer);
             }
@@ -188,7 +188,7 @@ namespace BranoMex.Server.Tasks
 
                 // Any exception leaves the host job at Finalizing with Failure, using the sync
                 // root shared with the other state changes.
-                Extensions.SetState(_hostJob, JobState.Finalizing, JobResult.Failure, _environment, Context.HostChangeStateSyncRoot);
+                Extensions.SetState(_hostJob, JobState.Finished, JobResult.Failed, _environment, Context.HostChangeStateSyncRoot);
             }
             finally
             {
@@ -228,7 +228,7 @@ namespace BranoMex.Server.Tasks
                 // finished.
                 _operationDefinition.Abort(_currentStep, Context);
 
-                Extensions.SetState(Context.HostJob, JobState.Finalizing, JobResult.Canceled, Context.Environment,
+                Extensions.SetState(Context.HostJob, JobState.Finished, JobResult.Aborted, Context.Environment,
                     Context.HostChangeStateSyncRoot);
             }
         }

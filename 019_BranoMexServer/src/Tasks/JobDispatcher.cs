@@ -50,11 +50,11 @@ namespace BranoMex.Server.Tasks
         {
             foreach (var job in GetActiveJobs().ToList())
             {
-                Tools.Log(job, LogEntryType.Warning, JobManager.CleaningUpHungJob, job);
+                Tools.Log(job, LogEntryType.Warn, JobManager.CleaningUpHungJob, job);
 
                 _hostJobDispatcher.CleanUpHungHostJobs(job);
 
-                Extensions.SetState(job, JobState.Finalizing, JobResult.Canceled, Environment);
+                Extensions.SetState(job, JobState.Finished, JobResult.Aborted, Environment);
             }
 
             // This runs after the per-job loop and covers host jobs regardless of their parent
@@ -83,14 +83,14 @@ namespace BranoMex.Server.Tasks
                 var job = GetJob(jobId);
 
                 // Only Queued jobs may start. A second RunJob on the same id fails here.
-                if (job.State != JobState.Queued)
+                if (job.State != JobState.Created)
                 {
                     throw Extensions.BuildAndLogServerErrorException(Environment, job, JobManager.JobHasAlreadyBeenStarted, job);
                 }
 
                 // The job is marked Executing before host jobs are dispatched, so AbortJob's
                 // Executing check accepts it as soon as dispatch begins.
-                Extensions.SetState(job, JobState.Executing, JobResult.Undefined, Environment);
+                Extensions.SetState(job, JobState.Running, JobResult.Unknown, Environment);
                 _hostJobDispatcher.StartJob(job, contextInitializer);
             }
         }
@@ -102,14 +102,14 @@ namespace BranoMex.Server.Tasks
                 var job = GetJob(jobId);
 
                 // Only Executing jobs can be aborted, so aborting an already finalized job throws.
-                if (job.State != JobState.Executing)
+                if (job.State != JobState.Running)
                 {
                     throw Extensions.BuildAndLogServerErrorException(Environment, job, JobManager.JobIsNotRunning, job);
                 }
 
                 // The state is set before the host jobs are aborted. Executors treat a Finalizing
                 // parent job as a stop request.
-                Extensions.SetState(job, JobState.Finalizing, JobResult.Canceled, Environment);
+                Extensions.SetState(job, JobState.Finished, JobResult.Aborted, Environment);
 
                 _hostJobDispatcher.AbortJob(job);
             }
@@ -142,7 +142,7 @@ namespace BranoMex.Server.Tasks
         {
             // This counts distinct jobs that have at least one executing host job, not host jobs.
             // For example, three executing host jobs split across two jobs give 2.
-            return Environment.DalService.SystemDbExecutor.Execute(dbManager => dbManager.GetItemList<HostJob>(j => j.State == JobState.Executing)
+            return Environment.DalService.SystemDbExecutor.Execute(dbManager => dbManager.GetItemList<HostJob>(j => j.State == JobState.Running)
                                                                                           .GroupBy(c => c.JobId)
                                                                                           .Count());
         }
@@ -160,7 +160,7 @@ namespace BranoMex.Server.Tasks
 
         private static IEnumerable<Job> GetActiveJobs()
         {
-            return Environment.DalService.SystemDbExecutor.Execute(c => c.GetItemList<Job>(j => j.IsActive == 1));
+            return Environment.DalService.SystemDbExecutor.Execute(c => c.GetItemList<Job>(j => j.IsActive == JobActiveness.Active));
         }
 
         #endregion

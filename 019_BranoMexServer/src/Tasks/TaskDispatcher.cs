@@ -39,10 +39,19 @@ namespace BranoMex.Server.Tasks
             return CreateTask(deployTaskArguments);
         }
 
+        public static Entities.Db.System.Task CreateUpdateTask(UpdateTaskArguments updateTaskArguments)
+        {
+            return CreateTask(updateTaskArguments);
+        }
+
+        public static Entities.Db.System.Task CreateChangeLicenseTask(ChangeLicenseTaskArguments changeLicenseTaskArguments)
+        {
+            return CreateTask(changeLicenseTaskArguments);
+        }
+
         /// <summary>
-        /// Scan and deploy tasks share this path. The Targets, Arguments, Computers and
-        /// ComputerGroups collections must be non-null, because only the argument object itself is
-        /// checked.
+        /// All task kinds share this path. The Arguments collection must be non-null; a null
+        /// Computers or ComputerGroups list just adds no targets of that kind.
         /// </summary>
         private static Entities.Db.System.Task CreateTask(RemoteTaskArguments remoteTaskArguments)
         {
@@ -61,38 +70,27 @@ namespace BranoMex.Server.Tasks
 
                 Environment.DalService.SystemDbExecutor.Execute(db =>
                                                                     {
-                                                                        // The operation, arguments, computers and groups are
-                                                                        // all attached inside the same Create callback, so
-                                                                        // they are set while the task entity is being
-                                                                        // created.
-                                                                        task = db.Create<Entities.Db.System.Task>(t =>
-                                                                                                                      {
-                                                                                                                          t.Operation = operation;
+                                                                        long taskId = db.AddItemWithIdentity(() => new Entities.Db.System.Task
+                                                                                                                       {
+                                                                                                                           Name = operation.OperationName,
+                                                                                                                           OperationId = operation.OperationId,
+                                                                                                                           EnterpriseUserId = Environment.GetUserId()
+                                                                                                                       });
 
-                                                                                                                          arguments.ForEach(
-                                                                                                                              a =>
-                                                                                                                              t.Arguments.Add(
-                                                                                                                                  a));
-
-                                                                                                                          computers.ForEach(
-                                                                                                                              c =>
-                                                                                                                              t.Computers.Add(
-                                                                                                                                  c));
-                                                                                                                          computerGroups.ForEach(
-                                                                                                                              cg =>
-                                                                                                                              t.ComputerGroups.Add(
-                                                                                                                                  cg));
-                                                                                                                      });
-
-                                                                        // The id is copied to a local so the query lambda
-                                                                        // below captures a value instead of the task
-                                                                        // variable it is about to overwrite.
-                                                                        long id = task.TaskId;
+                                                                        // Each argument gets the new task id before it is
+                                                                        // stored, so every argument row points at this task.
+                                                                        arguments.ForEach(a =>
+                                                                                              {
+                                                                                                  a.TaskId = taskId;
+                                                                                                  Environment.DalService.AddOperationArgumentValue(a);
+                                                                                              });
 
                                                                         // The task is reloaded by id so the returned
-                                                                        // instance reflects what the database stored, not
-                                                                        // the object built in the callback.
-                                                                        task = Environment.DalService.SystemDbExecutor.Execute(dbManager => dbManager.FirstOrDefault<Entities.Db.System.Task>(t => t.TaskId == id));
+                                                                        // instance reflects what the database stored.
+                                                                        task = Environment.DalService.SystemDbExecutor.Execute(dbManager => dbManager.FirstOrDefault<Entities.Db.System.Task>(t => t.TaskId == taskId));
+
+                                                                        computers?.ForEach(c => Environment.DalService.AddTaskComputer(task, c));
+                                                                        computerGroups?.ForEach(cg => Environment.DalService.AddTaskComputerGroup(task, cg));
                                                                     });
 
                 Environment.Tools.Log(operation, LogEntryType.Debug, TaskManager.TaskCreated, operation.OperationName);
@@ -113,12 +111,17 @@ namespace BranoMex.Server.Tasks
             
             Environment.Tools.Log(task, LogEntryType.Debug, TaskManager.CreatingJob, task);
 
-            // The job receives the task's argument collection at creation.
-            var id = Environment.DalService.SystemDbExecutor.Execute(c => c.Create<Job>(j =>
+            // The job is saved as active and queued with an unknown result before it is handed to
+            // the job dispatcher.
+            var id = Environment.DalService.SystemDbExecutor.Execute(c => c.AddItemWithIdentity(() => new Job
                                                                                              {
-                                                                                                 j.Task = task;
-                                                                                                 j.Arguments = task.Arguments;
-                                                                                             }).JobId);
+                                                                                                 TaskId = task.TaskId,
+                                                                                                 IsActive = JobActiveness.Active,
+                                                                                                 State = JobState.Created,
+                                                                                                 Result = JobResult.Unknown,
+                                                                                                 Time = DateTime.Now,
+                                                                                                 EnterpriseUserId = Environment.GetUserId()
+                                                                                             }));
 
 
             // The job is reloaded by id so RunJob and the caller see the persisted entity.

@@ -7,7 +7,6 @@ using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
-using BranoMex.Server.Dal;
 using BranoMex.Server.Localization;
 
 namespace BranoMex.Server.Update
@@ -55,7 +54,7 @@ namespace BranoMex.Server.Update
             // Gives the worker ten seconds to notice the stop event before it is aborted.
             if (_processingTask != null && !_processingTask.Join(_waitStopTimeSpan))
             {
-                Tools.LogDebug(Tools.GetString(Server.Localization.LogDebugString.CheckOnlineVersionHasNotBeenStoppedCorrectly));
+                Tools.LogDebug(Tools.GetString(Localization.LogDebugString.CheckOnlineVersionHasNotBeenStoppedCorrectly));
                 _processingTask.Abort();
             }
         }

@@ -38,10 +38,9 @@ namespace BranoMex.Server.Update
 
         public override void Execute(TaskContext taskContext)
         {
-            var server = ServiceDispatcher.GetService<Context>();
             var settings = new DbUpdateSettings(taskContext.Tools, ApplicationShortName.EAMS);
 
-            var downloadString = WebHelper.DownloadString(_uriProvider.GetUri(), settings, server.CancelHandle);
+            var downloadString = WebHelper.DownloadString(_uriProvider.GetUri(), settings, taskContext.Tools.ShutdownHandle);
 
             // Volatile, because Outdated may be read on a thread other than the one running
             // Execute.

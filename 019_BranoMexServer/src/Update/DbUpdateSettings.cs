@@ -3,9 +3,7 @@ using BranoMex.Autoupdate.Service;
 using BranoMex.Common;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Server;
-using BranoMex.Contracts.Server.DefaultConfigs;
-using BranoMex.Contracts.Server.InvokeParameter;
-using BranoMex.Contracts.Server.InvokeResult;
+using static BranoMex.Contracts.Server.DefaultConfigs;
 using BranoMex.Entities.Db.Config;
 using System;
 
@@ -32,11 +30,11 @@ namespace BranoMex.Server.Update
             get
             {
                 var value = Context.ConfigurationProviderService.GetApplicationConfiguration()[ApplicationConfig.Update.Feed].Value;
-                // An empty or whitespace-only feed falls back to the lower-cased Main feed name,
-                // "main". The fallback is only returned, never stored.
+                // An empty or whitespace-only feed falls back to the lower-cased Stable feed name,
+                // "stable". The fallback is only returned, never stored.
                 if (String.IsNullOrWhiteSpace(value))
                 {
-                    value = UpdateFeedType.Main.ToString().ToLower();
+                    value = UpdateFeedType.Stable.ToString().ToLower();
                 }
 
                 return value;

@@ -5,9 +5,10 @@ using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Contracts.Tasks;
 using BranoMex.Contracts.UrlProviders;
-using BranoMex.Entities.Communication.ComputerSettings.EamSpecificSettings;
+using BranoMex.Entities;
+using EamSpecificSettings = BranoMex.Entities.Communication.ComputerSettings.EamSpecificSettings;
 using BranoMex.Entities.Db.Config;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Feeds;
 using BranoMex.Server.Localization;
 
@@ -48,30 +49,30 @@ namespace BranoMex.Server.Update
 
             switch (eamInstallerType)
             {
-                case EamSpecificSettings.EAMInstallerType.X64FullInstaller:
-                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx64));
+                case EamSpecificSettings.EAMInstallerType.NoSignatureX64:
+                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_small_msi_64));
                     break;
-                case EamSpecificSettings.EAMInstallerType.X86FullInstaller:
-                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx86));
+                case EamSpecificSettings.EAMInstallerType.NoSignatureX32:
+                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_small_msi_32));
                     break;
-                case EamSpecificSettings.EAMInstallerType.X86X64FullInstaller:
-                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx64));
-                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx86));
+                case EamSpecificSettings.EAMInstallerType.NoSignature:
+                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_small_msi_64));
+                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_small_msi_32));
                     break;
-                case EamSpecificSettings.EAMInstallerType.X64OfflineInstaller:
-                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx64Offline));
+                case EamSpecificSettings.EAMInstallerType.SignatureX64:
+                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_msi_64));
                     break;
-                case EamSpecificSettings.EAMInstallerType.X86OfflineInstaller:
-                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx86Offline));
+                case EamSpecificSettings.EAMInstallerType.SignatureX32:
+                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_msi_32));
                     break;
-                case EamSpecificSettings.EAMInstallerType.X86X64OfflineInstaller:
-                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx64Offline));
-                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx86Offline));
+                case EamSpecificSettings.EAMInstallerType.Signature:
+                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_msi_64));
+                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_msi_32));
                     break;
                 // An unknown or unparsed installer type falls back to both full installers.
                 default:
-                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx64));
-                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.DownloadEAMx86));
+                    synchronizationFiles.Add(OSArchitectureEnum.x64, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_small_msi_64));
+                    synchronizationFiles.Add(OSArchitectureEnum.x86, new SynchronizationFile(EAMFeed, UrlActions.download_antimalware_small_msi_32));
                     break;
             }
 

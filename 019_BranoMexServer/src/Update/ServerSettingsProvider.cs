@@ -1,6 +1,8 @@
 using System;
 using BranoMex.Common;
+using BranoMex.Contracts;
 using BranoMex.Contracts.Tasks;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Server.Update
 {

@@ -5,8 +5,8 @@ using BranoMex.Contracts.Tasks;
 namespace BranoMex.Server.Update
 {
     /// <summary>
-    /// Mirrors each task lifecycle event into the application log after the base handler runs, with
-    /// severity rising from debug for start events to exception for failures.
+    /// Mirrors each task lifecycle event into the application log, with severity rising from debug
+    /// for start events to exception for failures.
     /// </summary>
     public sealed class ServerTaskObserver : TaskObserver
     {
@@ -19,42 +19,36 @@ namespace BranoMex.Server.Update
 
         public override void OnTaskAborted(Task task)
         {
-            base.OnTaskAborted(task);
             // The task object itself is the format argument, so its string form appears in the
             // message.
-            _tools.LogWarning(Localization.Server.TaskAborted, task);
+            _tools.LogWarning(Contracts.Localization.ServerTaskObserver.TaskAborted, task);
         }
 
         public override void OnTaskCompleted(Task task)
         {
-            base.OnTaskCompleted(task);
-            _tools.LogInfo(Localization.Server.TaskCompleted, task);
+            _tools.LogInfo(Contracts.Localization.ServerTaskObserver.TaskCompleted, task);
         }
 
         public override void OnTaskFailed(Task task, Exception exception)
         {
-            base.OnTaskFailed(task, exception);
             // The exception is logged with its message so the cause is kept alongside the task.
-            _tools.LogException(exception, Localization.Server.TaskFailed, task);
+            _tools.LogException(exception, Contracts.Localization.ServerTaskObserver.TaskFailed, task);
         }
 
         public override void OnTaskStartWrongCondition(Task task)
         {
-            base.OnTaskStartWrongCondition(task);
             // Wrong start conditions are expected often, so they stay at debug level.
-            _tools.LogDebug(Localization.Server.TaskStartWrongCondition, task);
+            _tools.LogDebug(Contracts.Localization.ServerTaskObserver.TaskStartWrongCondition, task);
         }
 
         public override void OnTaskStartError(Task task)
         {
-            base.OnTaskStartError(task);
-            _tools.LogWarning(Localization.Server.TaskStartError, task);
+            _tools.LogWarning(Contracts.Localization.ServerTaskObserver.TaskStartError, task);
         }
 
         public override void OnTaskStarting(Task task)
         {
-            base.OnTaskStarting(task);
-            _tools.LogDebug(Localization.Server.StartingTask, task);
+            _tools.LogDebug(Contracts.Localization.ServerTaskObserver.StartingTask, task);
         }
     }
 }

@@ -1,4 +1,5 @@
 using BranoMex.Common;
+using BranoMex.Contracts;
 using BranoMex.Contracts.Tasks;
 using BranoMex.Contracts.UrlProviders;
 using BranoMex.Server.Feeds;

@@ -4,6 +4,8 @@ using BranoMex.Contracts;
 using BranoMex.Contracts.Localization;
 using BranoMex.Contracts.Tasks;
 using BranoMex.Entities.Localization;
+using DownloadFileTask = BranoMex.Contracts.Tasks.DownloadFileTask;
+using Paths = BranoMex.Common.Paths;
 
 namespace BranoMex.Server.Update
 {

@@ -27,7 +27,7 @@ namespace BranoMex.Server.Update
             _configuration[ApplicationConfigEntry.Update.LastChecktime].Value = ApplicationConfigEntry.DateTimeToString(time);
         }
 
-        public override DateTime GetLastCheckTime()
+        public DateTime GetLastCheckTime()
         {
             // Assumes the LastChecktime entry exists; the indexer is used without a check.
             return ApplicationConfigEntry.StringToDateTime(_configuration[ApplicationConfigEntry.Update.LastChecktime].Value);

@@ -4,7 +4,7 @@ using BranoMex.Common;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 
 namespace BranoMex.Server.Update
 {
@@ -35,8 +35,8 @@ namespace BranoMex.Server.Update
         {
             // Only the search step reporting an available update is handled; every other progress
             // event is ignored.
-            if (e.UpdateType != UpdateProgressTypeArgs.SearchProcess ||
-                e.UpdateSubType != UpdateProgressSubTypeArgs.UpdateAvailable)
+            if (e.UpdateType != UpdateProgressTypeArgs.Finished ||
+                e.UpdateSubType != UpdateProgressSubTypeArgs.UpdateReady)
                 return;
 
             Tools.LogDebug($"{UP} Update new update is available for installation");
@@ -53,7 +53,7 @@ namespace BranoMex.Server.Update
                 Tools.LogDebug($"{UP} Start installer " + (string)e.Result);
                 // e.Result is taken as the installer path; messages are suppressed because the
                 // service has no user session.
-                _updateManager.StartUpdate((string)e.Result, isSuppressedMessage: true);
+                _updateManager.StartUpdate((string)e.Result, silentInsallation: true);
             }
             catch (Win32Exception win32Ex)
             {

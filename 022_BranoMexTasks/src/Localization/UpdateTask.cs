@@ -3,7 +3,6 @@ using BranoMex.Entities;
 using BranoMex.Impersonation;
 using BranoMex.Localization;
 using BranoMex.Messages;
-using BranoMex.WMI.RemoteProcessCaller;
 
 namespace BranoMex.Tasks.Localization
 {

@@ -9,6 +9,7 @@ using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities.Db.System;
 using BranoMex.Log;
 using BranoMex.Messages.Structures;
+using LicenseMessage = BranoMex.Messages.Structures.LicenseMessage;
 using SubTypes=BranoMex.Entities.Db.System.LicenseInfoSubType;
 
 using SysJob = BranoMex.Entities.Db.System.Job;
@@ -17,7 +18,7 @@ using BranoMex.Tasks.Localization;
 
 #endregion
 
-namespace BranoMex.Tasks.Operations {
+namespace BranoMex.Server.Tasks.Operations {
    internal sealed class ChangeLicense : OperationDefinition {
 
       #region Fields
@@ -94,7 +95,7 @@ namespace BranoMex.Tasks.Operations {
             var stopEvent=new ManualResetEvent(false);
             context.Data.SetData(StopEventKey,stopEvent);
          } catch (Exception e) {
-            context.Environment.LogException(context.HostJob,e,ChangeLicenseTask.InitializeError,context.HostJob.HostJobId);
+            context.Environment.Tools.LogException(context.HostJob,e,ChangeLicenseTask.InitializeError,context.HostJob.HostJobId);
             return context.GetStepError(ChangeLicenseTask.InitializeError,context.HostJob.HostJobId);
          }
 
@@ -110,15 +111,15 @@ namespace BranoMex.Tasks.Operations {
 
          try {
             Computer computer=context.Computer;
-            context.Environment.ApplicationTools.LogDebug(ChangeLicenseTask.CheckingEamConnection,context.HostJob.HostJobId,context.Computer.HostName);
-            bool isConnected=context.Environment.SSLDaemonService.IsComputerConnected(context.Computer.ComputerId);
+            context.Environment.Tools.LogDebug(ChangeLicenseTask.CheckingEamConnection,context.HostJob.HostJobId,context.Computer.HostName);
+            bool isConnected=ChangeLicenseChannel.IsComputerConnected(context.Computer.ComputerId);
 
             if (isConnected)
-               context.Environment.ApplicationTools.LogDebug(ChangeLicenseTask.EamConnectionSuccessed,context.HostJob.HostJobId,context.Computer.HostName);
+               context.Environment.Tools.LogDebug(ChangeLicenseTask.EamConnectionSuccessed,context.HostJob.HostJobId,context.Computer.HostName);
             else
                result=context.GetStepError(ChangeLicenseTask.EamIsNotConnected,context.HostJob.HostJobId,computer);
          } catch (Exception e) {
-            context.Environment.ApplicationTools.LogException(e);
+            context.Environment.Tools.LogException(e);
             // Unlike StartOperation, this error is built from the raw exception message rather
             // than a localized text.
             return OperationStepResult.Error(String.Format("HostJob[{0}]: {1}",context.HostJob.HostJobId,e.Message));
@@ -145,17 +146,17 @@ namespace BranoMex.Tasks.Operations {
                   // or invalid licenses only log a warning and never fail the job.
                   try {
                      switch (changeResult.ResultType) {
-                        case LicenseMessage.ChangeLicenseResultType.Success:                           
+                        case LicenseMessage.ChangeLicenseResultType.Ok:                           
                            switch (changeResult.StatusType) {
 
                               // The license has been changed.
-                              case SubTypes.Active:
+                              case SubTypes.Valid:
                                  result=OperationStepResult.Completed();
                                  break;
 
                               // The new license has expired.
                               case SubTypes.Expired:
-                                 context.Environment.ApplicationTools.LogWarning(
+                                 context.Environment.Tools.LogWarning(
                                     context.HostJob,
                                     ChangeLicenseTask.LicenseExpiredRemark,
                                     context.HostJob.HostJobId,
@@ -165,8 +166,8 @@ namespace BranoMex.Tasks.Operations {
                                  break;
 
                               // The new license could not be added because new computer exceeds maximum rights.
-                              case SubTypes.ExceedsMaxRights:
-                                 context.Environment.ApplicationTools.LogWarning(
+                              case SubTypes.LicenseLimitExceeded:
+                                 context.Environment.Tools.LogWarning(
                                     context.HostJob,
                                     ChangeLicenseTask.LicenseSeatsFullRemark,
                                     context.HostJob.HostJobId,
@@ -176,8 +177,8 @@ namespace BranoMex.Tasks.Operations {
                                  break;
 
                               // The key exchanges were bad.
-                              case SubTypes.KeyExchangeError:
-                                 context.Environment.ApplicationTools.LogWarning(
+                              case SubTypes.LicenseKeyFailure:
+                                 context.Environment.Tools.LogWarning(
                                     context.HostJob,
                                     ChangeLicenseTask.LicenseInvalidRemark,
                                     context.HostJob.HostJobId,
@@ -188,7 +189,7 @@ namespace BranoMex.Tasks.Operations {
 
                               // An invalid statement was received.
                               case SubTypes.LicenseInvalid:
-                                 context.Environment.ApplicationTools.LogWarning(
+                                 context.Environment.Tools.LogWarning(
                                     context.HostJob,
                                     ChangeLicenseTask.LicenseInvalidRemark,
                                     context.HostJob.HostJobId,
@@ -198,8 +199,8 @@ namespace BranoMex.Tasks.Operations {
                                  break;
 
                               // Invalid license.
-                              case SubTypes.LicenseInvalidRemark:
-                                 context.Environment.ApplicationTools.LogWarning(
+                              case SubTypes.LicenseValidationFailure:
+                                 context.Environment.Tools.LogWarning(
                                     context.HostJob,
                                     ChangeLicenseTask.LicenseInvalidRemark,
                                     context.HostJob.HostJobId,
@@ -210,15 +211,15 @@ namespace BranoMex.Tasks.Operations {
                               // Unknown status values still complete the step, so a new status on
                               // the client side never fails the job here.
                               default:
-                                 context.Environment.ApplicationTools.LogDebug(String.Format("HostJob[{0}]: ChangeCurrentLicense: Unknown status: "+ changeResult.StatusType,context.HostJob.HostJobId));
+                                 context.Environment.Tools.LogDebug(String.Format("HostJob[{0}]: ChangeCurrentLicense: Unknown status: "+ changeResult.StatusType,context.HostJob.HostJobId));
                                  result=OperationStepResult.Completed();
                                  break;
                            }
                            break;
 
                         // The license was changed while in offline mode.
-                        case LicenseMessage.ChangeLicenseResultType.OfflineMode:
-                           context.Environment.ApplicationTools.LogTrace(
+                        case LicenseMessage.ChangeLicenseResultType.Offline:
+                           context.Environment.Tools.LogTrace(
                               context.HostJob,
                               ChangeLicenseTask.LisenceChangeButOffline,
                               context.HostJob.HostJobId,
@@ -228,12 +229,12 @@ namespace BranoMex.Tasks.Operations {
                            break;
 
                         // Something unexpected occurred.
-                        case LicenseMessage.ChangeLicenseResultType.Undefined:
+                        case LicenseMessage.ChangeLicenseResultType.Unknown:
                            result=context.GetStepError(ChangeLicenseTask.LicenseChangingUnkownError,context.HostJob.HostJobId);
                            break;
                      }
                   } finally {
-                     context.Environment.SSLDaemonService.RemoveChangeLicenseResultHandler(context.Computer);
+                     ChangeLicenseChannel.RemoveChangeLicenseResultHandler(context.Computer);
 
                      // Signals that the result has been handled.
                      completeEvent.Set();
@@ -242,9 +243,9 @@ namespace BranoMex.Tasks.Operations {
 
             // The handler is registered before the command is sent, so a reply that arrives
             // quickly cannot be missed.
-            bool isAdded=context.Environment.SSLDaemonService.AddChangeLicenseResultHandler(context.Computer,changeLicenseResultHandler);
+            bool isAdded=ChangeLicenseChannel.AddChangeLicenseResultHandler(context.Computer,changeLicenseResultHandler);
             if (isAdded) {
-               bool isSended=context.Environment.SSLDaemonService.SendChangeLicenseCommand(context.Computer,context.HostJob.HostJobId,licenseKey);
+               bool isSended=ChangeLicenseChannel.SendChangeLicenseCommand(context.Computer,context.HostJob.HostJobId,licenseKey);
 
                // The loop wakes every 5 seconds and checks the 3 minute limit, for example at most
                // 36 waits of 5 seconds before it gives up.
@@ -281,7 +282,7 @@ namespace BranoMex.Tasks.Operations {
                result=context.GetStepError(ChangeLicenseTask.SendChangeLisenceCommandError,context.HostJob.HostJobId);
             }
          } catch (Exception e) {
-            context.Environment.ApplicationTools.LogException(e);
+            context.Environment.Tools.LogException(e);
             result=OperationStepResult.Error(String.Format("HostJob[{0}]: {1}",context.HostJob.HostJobId,e.Message));
          }
 
@@ -299,10 +300,10 @@ namespace BranoMex.Tasks.Operations {
             context.Data.GetAndClearData<string>(LicenseKey);
             context.Data.GetAndClearData<ManualResetEvent>(StopEventKey);
 
-            context.Environment.SSLDaemonService.SendClientInfoRequest(context.Computer);
-            context.Environment.SSLDaemonService.SendEAMInfoRequest(context.Computer);
+            ChangeLicenseChannel.SendClientInfoRequest(context.Computer);
+            ChangeLicenseChannel.SendEAMInfoRequest(context.Computer);
          } catch (Exception e) {
-            context.Environment.ApplicationTools.LogException(e);
+            context.Environment.Tools.LogException(e);
             result=OperationStepResult.Error(e.Message);
          }
 

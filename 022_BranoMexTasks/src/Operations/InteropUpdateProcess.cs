@@ -1,4 +1,4 @@
-namespace BranoMex.Tasks.Operations
+namespace BranoMex.Server.Tasks.Operations
 {
     using System;
     using System.Collections.Generic;
@@ -31,7 +31,7 @@ namespace BranoMex.Tasks.Operations
             }
             catch (Exception exception)
             {
-                context.Environment.LogException(context.HostJob, exception, UpdateTask.InitializeError, context.HostJob.HostJobId);
+                context.Environment.Tools.LogException(context.HostJob, exception, UpdateTask.InitializeError, context.HostJob.HostJobId);
                 return OperationStepResult.Error(String.Format("HostJob[{0}]: {1}", context.HostJob.HostJobId, exception.Message));
             }
         }
@@ -49,7 +49,7 @@ namespace BranoMex.Tasks.Operations
             }
             catch (Exception exception)
             {
-                context.Environment.LogException(context.HostJob, exception, UpdateTask.UpdateError, context.HostJob.HostJobId, context.HostJob);
+                context.Environment.Tools.LogException(context.HostJob, exception, UpdateTask.UpdateError, context.HostJob.HostJobId, context.HostJob);
                 return OperationStepResult.Error(String.Format("HostJob[{0}]: {1}", context.HostJob.HostJobId, exception.Message));
             }
         }

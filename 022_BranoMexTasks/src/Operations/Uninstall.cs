@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Threading;
 
-using BranoMex.Tasks.Localization;
+using BranoMex.Server.Localization;
 using BranoMex.Entities.Db.System;
 using BranoMex.Localization;
 using BranoMex.Log;
@@ -14,7 +14,7 @@ using BranoMex.Log;
 using BranoMex.WMI.Win32Classes;
 using BranoMex.WMI;
 
-namespace BranoMex.Tasks.Operations
+namespace BranoMex.Server.Tasks.Operations
 {
 	/// <summary>
 	/// Uninstall operation run as ordered steps: WMI login, service check, uninstaller call, then a
@@ -56,7 +56,7 @@ namespace BranoMex.Tasks.Operations
 		{
 			var environment = context.Environment;
 
-			environment.Log(context.HostJob, LogEntryType.Debug, DeployTask.Connecting, 
+			environment.Tools.Log(context.HostJob, LogEntryType.Debug, DeployTask.Connecting, 
 				context.HostJob.HostJobId, context.Computer, GetCurrentWindowsIdentityName());
 
 			// connect to remote computer via WMI
@@ -64,18 +64,18 @@ namespace BranoMex.Tasks.Operations
 			// Only connection failures with a known meaning become step errors. Any other COM
 			// error code is rethrown to the caller.
 			try {
-				wmiProvider = new WMIManagementScopeProvider(context.Computer, context.HostJob, context.NetworkIdentification, environment.ApplicationTools);
+				wmiProvider = new WMIManagementScopeProvider(context.Computer, context.HostJob, context.NetworkIdentification, environment.Tools);
 				wmiProvider.Connect();
 			} catch (ManagementException me) {
-				environment.LogException(context.HostJob, me, DeployTask.WrongOptions, context.HostJob.HostJobId);
+				environment.Tools.LogException(context.HostJob, me, DeployTask.WrongOptions, context.HostJob.HostJobId);
 				return Extensions.GetStepError(context, DeployTask.WrongOptions, context.HostJob.HostJobId);
 			} catch (UnauthorizedAccessException uae) {
-				environment.LogException(context.HostJob, uae, DeployTask.AccessDenied, context.HostJob.HostJobId);
+				environment.Tools.LogException(context.HostJob, uae, DeployTask.AccessDenied, context.HostJob.HostJobId);
 				return Extensions.GetStepError(context, DeployTask.AccessDenied, context.HostJob.HostJobId);
 			} catch (COMException ce) {
 				switch (ce.ErrorCode) {
 					case unchecked((int)0x800706BA):	//RPC_S_SERVER_UNAVAILABLE
-						environment.LogException(context.HostJob, ce, DeployTask.RemoteComputerDoesNotRespond, context.HostJob.HostJobId);
+						environment.Tools.LogException(context.HostJob, ce, DeployTask.RemoteComputerDoesNotRespond, context.HostJob.HostJobId);
 						return Extensions.GetStepError(context, DeployTask.RemoteComputerDoesNotRespond, context.HostJob.HostJobId);
 					default:
 						throw;
@@ -123,14 +123,14 @@ namespace BranoMex.Tasks.Operations
 			);
 			var a2Service = services.FirstOrDefault();
 
-			var not = environment.ApplicationTools.GetString(DeployTask.Not);
-			var already = environment.ApplicationTools.GetString(DeployTask.Already);
+			var not = environment.Tools.GetString(DeployTask.Not);
+			var already = environment.Tools.GetString(DeployTask.Already);
 
-			environment.Log(hostJob, LogEntryType.Verbose, DeployTask.ServiceInstalled, hostJob.HostJobId, ServiceName, a2Service == null ? not : already);
+			environment.Tools.Log(hostJob, LogEntryType.Trace, DeployTask.ServiceInstalled, hostJob.HostJobId, ServiceName, a2Service == null ? not : already);
 			if (a2Service != null) {
 				// Assumes Started is set for every service returned; a null value would throw
 				// here.
-				environment.Log(hostJob, LogEntryType.Verbose, DeployTask.ServiceRunning, hostJob.HostJobId, ServiceName, a2Service.Started.Value ? not : already);
+				environment.Tools.Log(hostJob, LogEntryType.Trace, DeployTask.ServiceRunning, hostJob.HostJobId, ServiceName, a2Service.Started.Value ? not : already);
 			}
 
 			return a2Service != null;

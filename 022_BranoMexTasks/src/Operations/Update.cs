@@ -1,13 +1,13 @@
 using BranoMex.Common;
 using BranoMex.Entities.Db.System;
 using BranoMex.Contracts.Server;
-using BranoMex.Tasks.Localization;
+using BranoMex.Server.Localization;
 
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace BranoMex.Tasks.Operations
+namespace BranoMex.Server.Tasks.Operations
 {
 	/// <summary>
 	/// Update operation: StartOperation reads the stored task arguments and the base class runs the
@@ -60,7 +60,7 @@ namespace BranoMex.Tasks.Operations
 				// first.
 				context.Data.SetData(InteropUpdateProcess.UpdateOperationArguments, opArgs);
 			} catch (Exception exc) {
-				environment.LogException(context.HostJob, exc, ScanTask.InitializeError, context.HostJob.HostJobId);
+				environment.Tools.LogException(context.HostJob, exc, ScanTask.InitializeError, context.HostJob.HostJobId);
 				return Extensions.GetStepError(context, ScanTask.InitializeError, context.HostJob.HostJobId);
 			}
 			return OperationStepResult.Completed();

@@ -115,11 +115,12 @@ namespace FenlaVio.Context
         #region Methods
 
         /// <summary>
-        /// Only AvailableUpdateFound shows the dialog; every other progress event is ignored.
+        /// Only a finished check with an update ready (UpdateReady) shows the dialog; every other
+        /// progress event is ignored.
         /// </summary>
         private void _updateManager_ProgressChanged(object sender, UpdateProgressArgs e)
         {
-            if (e.UpdateType != UpdateProgressTypeArgs.AvailableUpdate || e.UpdateSubType != UpdateProgressSubTypeArgs.AvailableUpdateFound || _updateWindowIsShowed)
+            if (e.UpdateType != UpdateProgressTypeArgs.Finished || e.UpdateSubType != UpdateProgressSubTypeArgs.UpdateReady || _updateWindowIsShowed)
                 return;
 
             try

@@ -5,7 +5,7 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using BranoMex.Client;
 using BranoMex.Common;
-using BranoMex.Common.Password;
+using static BranoMex.Common.Password;
 using BranoMex.Entities.Communication.ComputerSettings;
 using BranoMex.Entities.Errors;
 using BranoMex.Localization;

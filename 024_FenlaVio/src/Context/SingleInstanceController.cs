@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using BranoMex.Common.WinAPI;
+using FenlaVio.WinAPI;
 
 namespace FenlaVio.Context
 {
@@ -30,7 +31,14 @@ namespace FenlaVio.Context
             if (!_mutex.WaitOne(TimeSpan.Zero, true))
             {
                 //Sends message to all GUI.
-                User32.PostMessage((IntPtr) HwndBroadcast, Win32.WmShowme, IntPtr.Zero, IntPtr.Zero);
+                try
+                {
+                    User32.PostMessage((IntPtr) HwndBroadcast, Win32.WmShowme, IntPtr.Zero, IntPtr.Zero);
+                }
+                catch (Exception)
+                {
+                    // Without user32 (outside Windows) the running copy is not brought forward.
+                }
 
                 // Closes the second process.
                 return false;

@@ -20,7 +20,7 @@ namespace FenlaVio.Context
         {
             _context = context;
             _onObserverTick = onObserverTick;
-            _state = new TaskState(SyncJobState.NotStarted);
+            _state = new TaskState(SyncJobState.Idle);
             _timer = new Timer
             {
                 Interval = GetInterval(_state)
@@ -57,9 +57,9 @@ namespace FenlaVio.Context
             {
                 _context.TryLogException(e);
             }
-            // Reports Running even if the start call failed. The next poll then replaces this with
+            // Reports Processing even if the start call failed. The next poll then replaces this with
             // the real state.
-            _onObserverTick(new TaskState(SyncJobState.Running));
+            _onObserverTick(new TaskState(SyncJobState.Processing));
         }
 
         private void UpdateInterval(TaskState state)
@@ -80,7 +80,7 @@ namespace FenlaVio.Context
         {
             switch (state.JobState)
             {
-                case SyncJobState.Running:
+                case SyncJobState.Processing:
                     // 3 s is 3000 ms. Every other state uses 10 s, which is 10000 ms.
                     return (int) new TimeSpan(hours: 0, minutes: 0, seconds: 3).TotalMilliseconds;
             }

@@ -8,7 +8,6 @@ using DevExpress.XtraLayout;
 using FenlaVio.Context;
 using FenlaVio.Screens.Common;
 using BranoMex;
-using Screen = FenlaVio.Screens.Common.Screen;
 
 namespace FenlaVio.Dialogs
 {
@@ -46,7 +45,7 @@ namespace FenlaVio.Dialogs
         new FormContext(SynchronizationContext.Current), _parentContext.Tools);
       _screen = _activator(context);
       ScreenDispatcher.GetInstance().SetScreen(_pMain, () => _screen,
-        context.FormContext, stackWithParent: true);
+        context.FormContext, true);
     }
 
     protected override void Dispose(bool disposing)

@@ -11,7 +11,7 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using FenlaVio.Screens;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.Events;
+using JobViewScreen = FenlaVio.Screens.JobViewScreen;
 using FenlaVio.Workflow;
 using FenlaVio.Workflow.Definitions;
 using DevExpress.Utils;
@@ -157,7 +157,7 @@ namespace FenlaVio.Dialogs
 
             switch (progress.Result)
             {
-                case JobResult.Success:
+                case JobResult.Completed:
                     notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
                     break;
                 case JobResult.Failed:
@@ -165,9 +165,9 @@ namespace FenlaVio.Dialogs
                     break;
             }
 
-            // Waiting and None are not reported; a balloon appears only for other results and
+            // A job without a result yet is not reported; a balloon appears only for a result and
             // stays for 5000 ms.
-            if (progress.Result != JobResult.Waiting && progress.Result != JobResult.None)
+            if (progress.Result != JobResult.Unknown)
             {
                 notifyIcon.ShowBalloonTip(5000, Text, String.Format("{0}-{1}", progress.Computer, progress.Result), ToolTipIcon.Info);
             }
@@ -228,11 +228,11 @@ namespace FenlaVio.Dialogs
             List<HostJobListItem> hostJobs = _jobViewScreen.GetHostJobs(_mainFormContext);
             if (hostJobs.Count > 1)
             {
-                // Jobs that have a result are counted per result, and jobs still at None are
+                // Jobs that have a result are counted per result, and jobs without one are
                 // counted per state, giving lines such as "Success - 3".
-                List<IGrouping<JobResult, HostJobListItem>> resultGroup = hostJobs.Where(hj => hj.Job.Result != JobResult.None)
+                List<IGrouping<JobResult, HostJobListItem>> resultGroup = hostJobs.Where(hj => hj.Job.Result != JobResult.Unknown)
                                     .GroupBy(hj => hj.Job.Result).ToList();
-                List<IGrouping<JobState, HostJobListItem>> stateGroup = hostJobs.Where(hj => hj.Job.Result == JobResult.None)
+                List<IGrouping<JobState, HostJobListItem>> stateGroup = hostJobs.Where(hj => hj.Job.Result == JobResult.Unknown)
                                     .GroupBy(hj => hj.Job.State).ToList();
                                    
                 foreach (IGrouping<JobResult, HostJobListItem> g in resultGroup)

@@ -251,7 +251,7 @@ namespace FenlaVio.Dialogs
             ButtonCancel.AppearanceHovered.Options.UseForeColor = true;
             ButtonCancel.AppearancePressed.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(101)))), ((int)(((byte)(151)))));
             ButtonCancel.AppearancePressed.Options.UseForeColor = true;
-            ButtonCancel.CustomStyle = Controls.CustomStyle.Invert;
+            ButtonCancel.CustomStyle = FenlaVio.Controls.CustomStyle.Invert;
             ButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             ButtonCancel.Location = new System.Drawing.Point(313, 105);
             ButtonCancel.MaximumSize = new System.Drawing.Size(130, 0);

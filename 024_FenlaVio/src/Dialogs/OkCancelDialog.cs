@@ -64,7 +64,7 @@ namespace FenlaVio.Dialogs
         new FormContext(SynchronizationContext.Current), _parentContext.Tools);
       _screen = _activator(context);
       ScreenDispatcher.GetInstance().SetScreen(pMain, () => _screen,
-        context.FormContext, stackWithParent: true);
+        context.FormContext, true);
       SetDialogParameters(_screen);
     }
 

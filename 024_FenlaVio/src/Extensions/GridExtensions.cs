@@ -67,7 +67,7 @@ namespace FenlaVio.Extensions
             }
 
             gridControl.Height = Math.Max(minHeight, requiredSize + bottomSpace);
-            return gridControl.Height < originalHeight ? GridChangeSizeEnum.Shrink : GridChangeSizeEnum.Enlarge;
+            return gridControl.Height < originalHeight ? GridChangeSizeEnum.Shrink : GridChangeSizeEnum.Grow;
         }
 
         public static bool IsGridColumnDateColumn(this string fieldName)

@@ -14,7 +14,6 @@ using FenlaVio.Grid.FilterControlClasses.Model;
 using FenlaVio.Screens.Quarantine.View;
 using FenlaVio.Screens.Quarantine.Service;
 using FenlaVio.Screens.Quarantine.ViewModel;
-using FenlaVio.Grid.Columns;
 using FenlaVio.Screens.ClientSettings.ViewEditResetSettings;
 using FenlaVio.Screens.Workflows.Package;
 using DevExpress.XtraEditors;
@@ -97,18 +96,18 @@ namespace FenlaVio.Grid
 				count++;
 				switch (model.Connection)
 				{
-					case BranoMex.Entities.FriendlyProperties.ConnectionStatus.Inactive:
+					case BranoMex.Entities.FriendlyProperties.ConnectionStatus.Offline:
 						inactive++;
 						break;
-					case BranoMex.Entities.FriendlyProperties.ConnectionStatus.Managed:
+					case BranoMex.Entities.FriendlyProperties.ConnectionStatus.Connected:
 						managed++;
 						break;
 				}
 			}
 
-			// Deploy needs a non-empty selection with no Managed or Inactive clients; Scan needs
-			// every selected client Managed. Example: 3 selected, 2 Managed, 1 other gives Deploy
-			// off and Scan off.
+			// Deploy needs a non-empty selection with no Connected (managed) or Offline (inactive)
+			// clients; Scan needs every selected client Connected. Example: 3 selected, 2
+			// Connected, 1 other gives Deploy off and Scan off.
 			bDeploy.Enabled = count > 0 && managed == 0 && inactive == 0;
 			bScan.Enabled = count > 0 && count == managed;
 			_gridControlClass.GridView.EnableMenuItems(count, managed, inactive);

@@ -1,5 +1,4 @@
 using BranoMex.Localization;
-using Resource = FenlaVio.Localization.Resources.Strings;
 
 namespace FenlaVio.Localization
 {

@@ -1,6 +1,4 @@
 using BranoMex.Localization;
-using BranoMex.Client.IssueProblemSolver.Issue;
-using Resource = FenlaVio.Localization.Resources.Strings;
 
 namespace FenlaVio.Localization
 {

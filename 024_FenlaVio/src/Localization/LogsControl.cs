@@ -1,5 +1,3 @@
-using BranoMex.Entities.Enterprise;
-using Resource = FenlaVio.Localization.Resources.Strings;
 using BranoMex.Localization;
 
 namespace FenlaVio.Localization

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using BranoMex.Localization;
-using BranoMex.Contracts.Server.Commons;
 
 namespace FenlaVio.Localization
 {

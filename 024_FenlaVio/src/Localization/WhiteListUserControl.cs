@@ -1,4 +1,3 @@
-using FenlaVio.Utils;
 using BranoMex.Localization;
 
 namespace FenlaVio.Localization

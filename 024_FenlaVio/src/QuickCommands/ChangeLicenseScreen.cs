@@ -93,7 +93,7 @@ namespace FenlaVio.QuickCommands
             {
                 string license;
                 int licenseType;
-                if (EnterLicenseDialog.GetNewLicense(GuiContext, out license, out licenseType))
+                if (Dialogs.EnterLicenseDialog.GetNewLicense(GuiContext, out license, out licenseType))
                 {
                     GuiContext.ChangeGuiControls(_ =>
                     {

@@ -1,5 +1,6 @@
 using System;
 using FenlaVio.Localization;
+using QuickCommandService = FenlaVio.Localization.QuickCommandService;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;

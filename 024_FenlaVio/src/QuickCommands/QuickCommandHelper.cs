@@ -6,6 +6,7 @@ using FenlaVio.Context;
 using FenlaVio.Dialogs;
 using FenlaVio.Helpers;
 using FenlaVio.Localization;
+using QuickCommandService = FenlaVio.Localization.QuickCommandService;
 using FenlaVio.Screens.Common;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Server;

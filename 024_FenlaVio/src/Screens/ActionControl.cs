@@ -79,7 +79,7 @@ namespace FenlaVio.Screens
         /// Requires the computer tab to have been built and its current screen to be a
         /// ComputerGroupsScreen.
         /// </summary>
-        public void SelectComputerGroup(long computerGroupId) => ((ComputerGroupsScreen)_computersController.CurrentScreen).ChangeComputerGroup(computerGroupId);
+        public void SelectComputerGroup(long computerGroupId) => ((ClientSettings.ComputerGroupsScreen)_computersController.CurrentScreen).ChangeComputerGroup(computerGroupId);
 
         protected override void LoadLanguage()
         {
@@ -119,7 +119,7 @@ namespace FenlaVio.Screens
                 // on return.
                 if (_computersController != null && xtpComputerPolicies.TabControl.SelectedTabPage == xtpComputerPolicies)
                 {
-                    ((ComputerGroupsScreen)_computersController.CurrentScreen)?.ResizeControls();
+                    ((ClientSettings.ComputerGroupsScreen)_computersController.CurrentScreen)?.ResizeControls();
                 }
             }
 
@@ -188,7 +188,7 @@ namespace FenlaVio.Screens
                         WaitDialog.Show(Localization.Common.PleaseWait, ev =>
                         {
                             _computersController = new ScreenController(GuiContext, gcComputers);
-                            _computersController.Switch(() => new ComputerGroupsScreen(_computersController));
+                            _computersController.Switch(() => new ClientSettings.ComputerGroupsScreen(_computersController));
                         }, GuiContext);
                     }
                     else

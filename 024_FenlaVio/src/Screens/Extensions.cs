@@ -11,7 +11,6 @@ using BranoMex.Entities.Errors;
 using BranoMex.Localization;
 using FenlaVio.Context;
 using FenlaVio.Dialogs;
-using FenlaVio.Dialogs.Forms;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
 using FenlaVio.Screens.DataGrid;
@@ -212,7 +211,7 @@ namespace FenlaVio.Screens
         }
 
         public static DataGridViewScreen<T> BuildDefaultListScreen<T>(
-            PagingManager<T> pagingManager,
+            this PagingManager<T> pagingManager,
             LocalString columnName,
             Func<GridColumn>[] columns = null,
             IEnumerable<T> preSelectedItems = null,
@@ -254,7 +253,7 @@ namespace FenlaVio.Screens
             return c;
         }
 
-        public static void RunTask(IGuiContext context, Func<IEnterpriseService, Task> createTask,
+        public static void RunTask(this IGuiContext context, Func<IEnterpriseService, Task> createTask,
                                             ScreenController screenController,
                                             LocalString dialogTitle,
                                             Func<Task, Job> executeTask)
@@ -309,6 +308,15 @@ namespace FenlaVio.Screens
                            context);
         }
 
+        /// <summary>
+        /// The label markup of a hyperlink to link, showing text (the link itself when text is
+        /// null); a click raises the label's HyperlinkClick with link.
+        /// </summary>
+        public static string CreateLabelControlLink(this string link, string text = null)
+        {
+            return string.Format("<href={0}>{1}</href>", link, text ?? link);
+        }
+
         public static HostJobProgress GetProgress(this HostJob hostJob, IGuiContext context)
         {
             // Each call makes one server round trip, so avoid calling this per redraw.
@@ -316,12 +324,12 @@ namespace FenlaVio.Screens
                 context.Proxy.Executor.Execute(s => ((ITaskService)s).GetHostJobProgress(hostJob));
         }
 
-        public static void SendGroupSettingsOnline(IGuiContext context, ComputerGroup group)
+        public static void SendGroupSettingsOnline(IGuiContext context, ComputerGroup group = null)
         {
             context.Proxy.Executor.Execute(s => s.SendGroupSettingsOnline(group));
         }
 
-        public static Func<IGuiContext, HostJob> GetHostJobItem(long hostJobId)
+        public static Func<IGuiContext, HostJob> GetHostJobItem(this long hostJobId)
         {
             return
                 context =>

@@ -43,7 +43,7 @@ namespace FenlaVio.Screens
 			Job = hostJob;
 			// The title shows this "no data" text until the first progress event arrives, and
 			// again after Desactivate.
-			_defaultTitle = guiContext.Tools.GetString( JobViewScreen.NoDataToBeDisplayed );
+			_defaultTitle = guiContext.Tools.GetString( Localization.JobViewScreen.NoDataToBeDisplayed );
 			_title = _defaultTitle;
 
 			_guiContext = guiContext;
@@ -58,7 +58,7 @@ namespace FenlaVio.Screens
 			{
 				case JobResult.Aborted:
 					return _guiContext.Tools.GetString( JobListScreen.Aborted );
-				case JobResult.Successful:
+				case JobResult.Completed:
 					return _guiContext.Tools.GetString( JobListScreen.Completed );
 				case JobResult.Failed:
 					return _guiContext.Tools.GetString( JobListScreen.Failed );

@@ -23,7 +23,7 @@ namespace FenlaVio.Screens
         /// True when the screen is hosted in a JobsViewDialog. This decides whether Close is
         /// offered.
         /// </summary>
-        public bool IsJobViewDialogParent => ScreenController?.Container?.FindForm() is JobsViewDialog;
+        public bool IsJobViewDialogParent => ScreenController?.Container?.FindForm() is Dialogs.JobsViewDialog;
 
         private readonly HostJobWatcher watcher;
         private readonly ScreenController _logViewScreenController;

@@ -31,7 +31,7 @@ namespace FenlaVio.Screens
         {
             // Unknown means the job is still running. Any other result stops watching, and
             // handlers still get this final update.
-            if (args.Progress.Result != HostJobResult.Unknown)
+            if (args.Progress.Result != JobResult.Unknown)
             {
                 StopWatch();
             }

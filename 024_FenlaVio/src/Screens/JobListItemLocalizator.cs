@@ -84,7 +84,7 @@ namespace FenlaVio.Screens
 			{
 				case JobResult.Aborted:
 					return _context.Tools.GetString(JobListScreen.Aborted);
-				case JobResult.Successful:
+				case JobResult.Completed:
 					return _context.Tools.GetString(JobListScreen.Completed);
 				case JobResult.Failed:
 					return _context.Tools.GetString(JobListScreen.Failed);

@@ -11,14 +11,11 @@ namespace FenlaVio.Screens
     using BranoMex.Entities.Db.System;
     using FenlaVio.Dialogs;
     using FenlaVio.Extensions;
-    using FenlaVio.Extensions.Contracts;
-    using FenlaVio.Extensions.Lists;
     using FenlaVio.Grid.Classes;
-    using FenlaVio.Grid.Converter;
     using FenlaVio.Screens.Common;
+    using Screen = FenlaVio.Screens.Common.Screen;
     using FenlaVio.Screens.DataGrid;
     using FenlaVio.Screens.List;
-    using FenlaVio.Sorter;
     using BranoMex.Common;
     using DevExpress.Data;
     using DevExpress.XtraGrid.Views.Grid;
@@ -58,7 +55,7 @@ namespace FenlaVio.Screens
         public JobViewScreen(IGuiContext context, Job job, ScreenController screenController, bool pageSelectorVisible = true)
             : base(context)
         {
-            job.NotNull();
+            Contract.NotNull(new { job });
             InitializeComponent();
             _job = job;
             ScreenController = screenController;
@@ -149,8 +146,8 @@ namespace FenlaVio.Screens
         public void AbortJobs()
         {
             // The runs are fetched again from the server rather than taken from the grid. Only
-            // runs whose result is still INPROGRESS are aborted, and an empty result does nothing.
-            var hostJobListItems = GetHostJobs(GuiContext).Where(j => j.Job.Result == JobResult.INPROGRESS);
+            // runs that have no result yet are aborted, and an empty result does nothing.
+            var hostJobListItems = GetHostJobs(GuiContext).Where(j => j.Job.Result == JobResult.Unknown);
             foreach (var job in hostJobListItems)
             {
                 AbortJob(job.Job);
@@ -174,7 +171,7 @@ namespace FenlaVio.Screens
 
             // Inside JobsViewDialog, the back button closes the dialog and Restart is shown.
             // Elsewhere, it goes back and Restart is hidden.
-            if (parentForm is JobsViewDialog)
+            if (parentForm is Dialogs.JobsViewDialog)
             {
                 lciBack.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 lciRestart.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

@@ -338,20 +338,20 @@ namespace FenlaVio.Screens
         protected override void LoadLanguage()
         {
             // In designer order, Columns[0] to Columns[2] are _Type, _Time and _Message.
-            _lvLogs.Columns[0].Caption = GuiContext.Tools.GetString(LogMessageViewScreen.Type);
-            _lvLogs.Columns[1].Caption = GuiContext.Tools.GetString(LogMessageViewScreen.Time);
-            _lvLogs.Columns[2].Caption = GuiContext.Tools.GetString(LogMessageViewScreen.Message);
-            _tsmiCopy.Text = GuiContext.Tools.GetString(LogMessageViewScreen.Copy);
-            _Type.Caption = GuiContext.Tools.GetString(LogMessageViewScreen.Type);
-            _Time.Caption = GuiContext.Tools.GetString(LogMessageViewScreen.Time);
-            _Message.Caption = GuiContext.Tools.GetString(LogMessageViewScreen.Message);
+            _lvLogs.Columns[0].Caption = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Type);
+            _lvLogs.Columns[1].Caption = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Time);
+            _lvLogs.Columns[2].Caption = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Message);
+            _tsmiCopy.Text = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Copy);
+            _Type.Caption = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Type);
+            _Time.Caption = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Time);
+            _Message.Caption = GuiContext.Tools.GetString(Localization.LogMessageViewScreen.Message);
         }
 
         private static void Logs_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
         {
             // Types are compared by their string form. Error and Fatal share a colour, and Debug
             // keeps the default one.
-            if (e.Node["LogType"].ToString() == LogEntryType.Information.ToString())
+            if (e.Node["LogType"].ToString() == LogEntryType.Info.ToString())
             {
                 e.Appearance.ForeColor = Color.DarkBlue;
             }
@@ -389,7 +389,7 @@ namespace FenlaVio.Screens
                         // Information. Any other text leaves LogType at its default.
                         if (currentNode.GetDisplayText(column) == "Info")
                         {
-                            currentMessage.LogType = LogEntryType.Information;
+                            currentMessage.LogType = LogEntryType.Info;
                         }
                         else if (currentNode.GetDisplayText(column) == "Error")
                         {

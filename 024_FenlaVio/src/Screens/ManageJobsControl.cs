@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.Client;
 using FenlaVio.Context;
 using FenlaVio.Extensions;
 using FenlaVio.Screens.Common;

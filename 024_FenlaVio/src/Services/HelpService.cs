@@ -48,7 +48,7 @@ namespace FenlaVio.Services
                 {typeof(PackageScreen),LordemexSetupGuide.Installing_JallaNex_via_package},
                 {typeof(ChangeLicenseScreen),LordemexSetupGuide.Updating_JallaNex_license},
                 {typeof(ScanScreen),LordemexSetupGuide.Scanning_client_endpoints},
-                {typeof(ScanFileExtensionScreen),LordemexSetupGuide.Scanning_client_endpoints},
+                {typeof(Screens.Workflows.Scan.ScanFileExtensionScreen),LordemexSetupGuide.Scanning_client_endpoints},
                 {typeof(ScheduledScanScreen),LordemexSetupGuide.Scheduling_scans},
                 {typeof(StartCustomScanScreen),LordemexSetupGuide.Scanning_client_endpoints},
                 {typeof(ComputerGroupsScreen),LordemexSetupGuide.Computer_Policies_Manage_computers},

@@ -1,4 +1,5 @@
 using BranoMex.Common.WinAPI;
+using FenlaVio.WinAPI;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
@@ -12,7 +13,7 @@ namespace FenlaVio.Services {
         /// <summary>
         /// The caller owns the returned icon and must dispose it.
         /// </summary>
-        public static Icon GetFileIcon(string name, IconSize size, bool linkOverlay) {
+        public static Icon GetFileIcon(string name, IconSize size, bool linkOverlay = false) {
             var shfileinfo = new Shell32.Shfileinfo();
             // Flags are combined by addition, which equals OR only while each flag is added at
             // most once. The overlay flag is added only when linkOverlay is set.

@@ -24,6 +24,11 @@ namespace BranoMex.Reporting.Filter
         /// </summary>
         bool IsPeriodOfTimeValid();
 
+        /// <summary>
+        /// The tools of the console the tiles belong to, for logging.
+        /// </summary>
+        BranoMex.Contracts.IApplicationTools Tools { get; }
+
         event EventHandler FilterParameterChanged;
         /// <summary>
         /// StopRaiseEvents and StartRaiseEvents bracket batches of changes so

@@ -68,6 +68,12 @@ namespace BranoMex.Reporting.Filter
         Protection = 17,
 
         [XmlEnum("Issues")]
-        Issues = 18
+        Issues = 18,
+
+        /// <summary>
+        /// No grouping: the data set keeps its ungrouped rows.
+        /// </summary>
+        [XmlEnum("None")]
+        None = 19
     }
 }

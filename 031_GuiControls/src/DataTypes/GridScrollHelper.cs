@@ -9,11 +9,20 @@ namespace Gui.Controls.DataTypes
     {
         private readonly GridControl _gridControl;
         private readonly int _minimumHeight;
+        private readonly int _heightOffset;
 
-        public GridScrollHelper(XtraScrollableControl scrollableControl, GridControl gridControl, int minimumHeight) : base(scrollableControl)
+        public GridScrollHelper(XtraScrollableControl scrollableControl, GridControl gridControl, int minimumHeight) : this(scrollableControl, gridControl, minimumHeight, 0)
+        {
+        }
+
+        /// <summary>
+        /// heightOffset is added to the height the grid's rows need (negative to trim it).
+        /// </summary>
+        public GridScrollHelper(XtraScrollableControl scrollableControl, GridControl gridControl, int minimumHeight, int heightOffset) : base(scrollableControl)
         {
             _gridControl = gridControl;
             _minimumHeight = minimumHeight;
+            _heightOffset = heightOffset;
         }
 
         /// <summary>
@@ -23,7 +32,7 @@ namespace Gui.Controls.DataTypes
         public override void EnableScrollOnMouseWheel()
         {
             base.EnableScrollOnMouseWheel();
-            _gridControl.UpdateGridSize(_minimumHeight);
+            _gridControl.UpdateGridSize(_minimumHeight, _heightOffset);
             _gridControl.MainView.RowCountChanged += OnRowCountChanged;
         }
 
@@ -31,7 +40,7 @@ namespace Gui.Controls.DataTypes
         {
             // Jumps to the bottom only for layout views that grew, so new cards come into view.
             if (_gridControl.MainView is DevExpress.XtraGrid.Views.Layout.LayoutView
-                && _gridControl.UpdateGridSize(_minimumHeight) == Enums.GridChangeSizeEnum.Grow)
+                && _gridControl.UpdateGridSize(_minimumHeight, _heightOffset) == Enums.GridChangeSizeEnum.Grow)
             {
                 ScrollableControl.VerticalScroll.Value = ScrollableControl.VerticalScroll.Maximum;
             }

@@ -48,7 +48,7 @@ namespace Gui.Controls.Extensions
         /// <param name="gridControl">The grid control.</param>
         /// <param name="minHeight">The minimum height.</param>
         /// <returns>GridChangeSizeEnum.</returns>
-        public static GridChangeSizeEnum UpdateGridSize(this GridControl gridControl, int minHeight)
+        public static GridChangeSizeEnum UpdateGridSize(this GridControl gridControl, int minHeight, int heightOffset = 0)
         {
             int calculatedHeight = 0;
             ColumnView view = gridControl.MainView as ColumnView;
@@ -84,8 +84,8 @@ namespace Gui.Controls.Extensions
             }
 
             // When the view is neither a grid nor a layout view, calculatedHeight stays 0 and the
-            // control falls back to minHeight.
-            gridControl.Height = Math.Max(minHeight, calculatedHeight);
+            // control falls back to minHeight. heightOffset corrects the calculated height.
+            gridControl.Height = Math.Max(minHeight, calculatedHeight + heightOffset);
             // An unchanged height reports Grow, because the comparison uses greater-or-equal.
             return (gridControl.Height >= currentHeight) ? GridChangeSizeEnum.Grow : GridChangeSizeEnum.Shrink;
         }

@@ -1,10 +1,18 @@
 // Stand-ins for small DevExpress.Utils types (DevExpress is served by no registry): mouse arguments that
-// can be marked handled, hyperlink click arguments, key shortcuts and a float point.
+// can be marked handled, hyperlink click arguments, key shortcuts and a float point. HideException lets an event handler cancel the default processing.
 using System;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    /// <summary>
+    /// Thrown by an event handler to stop the control's default processing of that event; the
+    /// control that raised the event catches it.
+    /// </summary>
+    public class HideException : Exception
+    {
+    }
+
     public class DXMouseEventArgs : MouseEventArgs
     {
         readonly MouseEventArgs source;

@@ -165,5 +165,14 @@ namespace BranoMex.Entities.Communication.ComputerSettings
 			return Enum.GetValues(typeof(EmailEventType)).Cast<EmailEventType>().Where(t => t != EmailEventType.All).ToList();
 		}
 
+		/// <summary>
+		/// True for the values that stand for a group of events (All, SurfProtectionAll,
+		/// FileGuardAll) rather than for one event.
+		/// </summary>
+		public static bool IsAllEvent(EmailEventType eventType)
+		{
+			return eventType == EmailEventType.All || eventType == EmailEventType.SurfProtectionAll || eventType == EmailEventType.FileGuardAll;
+		}
+
 	}
 }

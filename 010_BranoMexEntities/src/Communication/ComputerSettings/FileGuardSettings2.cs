@@ -36,7 +36,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings
 
 		[DisplayNameLocalized(typeof(FileGuardSettings), "ScanProtectionType")]
 		[DescriptionLocalized(typeof(FileGuardSettings), "ScanProtectionTypeDescription")]
-		[EditorControl(EditorType.ScanProtectionType)]
+		[EditorControl(EditorType.ComboEdit)]
 		public int? ScanProtectionType
 		{
 			get { return _scanProtectionType; }
@@ -49,7 +49,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings
 
 		[DisplayNameLocalized(typeof(FileGuardSettings), "AlertActionsType")]
 		[DescriptionLocalized(typeof(FileGuardSettings), "AlertActionsTypeDescription")]
-		[EditorControl(EditorType.ScanProtectionType)]
+		[EditorControl(EditorType.ComboEdit)]
 		public int? AlertActionsType
 		{
 			get { return _alertActionsType; }
@@ -62,7 +62,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings
 
 		[DisplayNameLocalized(typeof(FileGuardSettings), "Pup")]
 		[DescriptionLocalized(typeof(FileGuardSettings), "PupDescription")]
-		[EditorControl(EditorType.ScanProtectionType)]
+		[EditorControl(EditorType.ComboEdit)]
 		public int? Pup
 		{
 			get { return _pup; }

@@ -227,6 +227,18 @@ namespace BranoMex.Entities.Db.System
         }
 
         /// <summary>
+        /// The licence key to put on the computers.
+        /// </summary>
+        public static class ChangeLicense
+        {
+            public static readonly OperationArgument LicenseKey = new OperationArgument(Operation.ChangeLicense, 1)
+            {
+                ArgumentName = "LicenseKey",
+                ArgumentType = typeof (string).FullName
+            };
+        }
+
+        /// <summary>
         /// Unlike the other groups, this Arguments class is public, so callers can refer to the
         /// names directly.
         /// </summary>

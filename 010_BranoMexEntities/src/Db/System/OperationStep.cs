@@ -87,6 +87,28 @@ namespace BranoMex.Entities.Db.System
 		}
 
 		/// <summary>
+		/// Steps of updating the protection on a computer.
+		/// </summary>
+		public static class Update
+		{
+			public static readonly OperationStep StartOperation             = new OperationStep( Operation.Update,          1 );
+			public static readonly OperationStep LoadUpdateLibrary          = new OperationStep( Operation.Update,          2 );
+			public static readonly OperationStep RunUpdate                  = new OperationStep( Operation.Update,          3 );
+			public static readonly OperationStep StopUpdate                 = new OperationStep( Operation.Update,          4 );
+		}
+
+		/// <summary>
+		/// Steps of removing the protection from a computer.
+		/// </summary>
+		public static class Uninstall
+		{
+			public static readonly OperationStep WMILogin                   = new OperationStep( Operation.Uninstall,       1 );
+			public static readonly OperationStep CheckForInstalledService   = new OperationStep( Operation.Uninstall,       2 );
+			public static readonly OperationStep CallUninstall              = new OperationStep( Operation.Uninstall,       3 );
+			public static readonly OperationStep WaitForServiceBeenUninstalled = new OperationStep( Operation.Uninstall,    4 );
+		}
+
+		/// <summary>
 		/// Deploy steps, numbered in order from the connectivity check through installing and
 		/// cleaning up the temporary share and folder.
 		/// </summary>

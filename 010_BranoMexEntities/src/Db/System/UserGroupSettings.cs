@@ -44,7 +44,7 @@ namespace BranoMex.Entities.Db.System
 		[DataMember]
         [DisplayNameLocalized( typeof(Localization.UserGroupSettings ), "Level" )]
         [DescriptionLocalized( typeof(Localization.UserGroupSettings  ), "LevelDescription" )]
-		[EditorControl( EditorType.ComboBox )]
+		[EditorControl( EditorType.ComboEdit )]
 		public UserGroupAccessLevelType? Level { get; set; }       	
 
 		[Browsable( false )]

@@ -7,7 +7,7 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Interop;
 using BranoMex.Messages.Structures;
 using BranoMex.Messages.Structures.AttachedInfo;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Localization;
 using System;
 

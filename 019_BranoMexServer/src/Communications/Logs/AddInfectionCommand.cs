@@ -6,7 +6,7 @@ using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities.Db.System;
 using BranoMex.Messages.Structures;
 using BranoMex.Messages.Structures.AttachedInfo;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Localization;
 using System;
 

@@ -2,7 +2,7 @@ using BranoMex.Contracts;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Entities.Db.System;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Server.Localization;
 using System;
 

@@ -23,6 +23,7 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Threading;
 using CimDataFile = BranoMex.WMI.Win32Classes.CimDataFile;
+using Paths = BranoMex.Common.Paths;
 namespace BranoMex.Server.Tasks.Operations
 {
 
@@ -74,7 +75,7 @@ namespace BranoMex.Server.Tasks.Operations
                 },
                 {
                     OperationStep.Deploy.SetMsiAlwaysElevated,
-                    new OperationStepDefinition(SetMsiAlwaysElevated, validator: ConnectExistAntimalware)
+                    new OperationStepDefinition(SetMsiAlwaysElevated, skip: ConnectExistAntimalware)
                 },
                 {
                     OperationStep.Deploy.CreateFolder,
@@ -94,19 +95,19 @@ namespace BranoMex.Server.Tasks.Operations
                 },
                 {
                     OperationStep.Deploy.CopyFile,
-                    new OperationStepDefinition(CopyInstaller, validator: ConnectExistAntimalware)
+                    new OperationStepDefinition(CopyInstaller, skip: ConnectExistAntimalware)
                 },
                 { 
                     OperationStep.Deploy.InstallAntimalware,
-                    new OperationStepDefinition(RunInstaller, validator: ConnectExistAntimalware)
+                    new OperationStepDefinition(RunInstaller, skip: ConnectExistAntimalware)
                 },
                 { 
                     OperationStep.Deploy.DisconnectAntimalware,
-                    new OperationStepDefinition(DisconnectCommService, validator: DeployOrConnectFirstTimeAntimalware)
+                    new OperationStepDefinition(DisconnectCommService, skip: DeployOrConnectFirstTimeAntimalware)
                 },
                 { 
                     OperationStep.Deploy.ConnectCommService,
-                    new OperationStepDefinition(StartCommService, validator: DeployAntimalware)
+                    new OperationStepDefinition(StartCommService, skip: DeployAntimalware)
                 },
                 { 
                     OperationStep.Deploy.CheckComserviceStatus,
@@ -122,7 +123,7 @@ namespace BranoMex.Server.Tasks.Operations
                 },
                 {
                     OperationStep.Deploy.UnSetMsiAlwaysElevated,
-                    new OperationStepDefinition(UnSetMsiAlwaysElevated, validator: ConnectExistAntimalware)
+                    new OperationStepDefinition(UnSetMsiAlwaysElevated, skip: ConnectExistAntimalware)
                 },
                 {
                     OperationStep.Deploy.WaitAntimalwareConnected,
@@ -339,7 +340,7 @@ namespace BranoMex.Server.Tasks.Operations
         {
             try
             {
-                context.Environment.Tools.Log(context.HostJob, LogEntryType.Information, DeployTask.RestoreRegistryMsiKeys, context.HostJob.HostJobId);
+                context.Environment.Tools.Log(context.HostJob, LogEntryType.Info, DeployTask.RestoreRegistryMsiKeys, context.HostJob.HostJobId);
 
                 WMIManagementScopeProvider provider = GetProvider(context);
 
@@ -411,7 +412,7 @@ namespace BranoMex.Server.Tasks.Operations
 
                 if (IsInstallerRunning(GetProvider(context), GetSyncTask(context)))
                 {
-                    context.Environment.Tools.Log(context.HostJob, LogEntryType.Warning, DeployTask.DeployCanceledDueToInstallerRunning, context.HostJob.HostJobId);
+                    context.Environment.Tools.Log(context.HostJob, LogEntryType.Warn, DeployTask.DeployCanceledDueToInstallerRunning, context.HostJob.HostJobId);
                     return context.GetStepError(DeployTask.DeployCanceledDueToInstallerRunning, context.HostJob.HostJobId);
                 }
             }
@@ -435,7 +436,7 @@ namespace BranoMex.Server.Tasks.Operations
         /// </summary>
         private static LocalFileSynchronizationTask GetSyncTask(HostJobExecutionContext context)
         {
-            return ServiceDispatcher.GetService<LORDEMEXSynchronizationManager>().DeployFileSyncService.GetTask(GetOSBit(context));
+            return (LocalFileSynchronizationTask)ServiceDispatcher.GetService<LORDEMEXSynchronizationManager>().DeployFileSyncService.GetTask(GetOSBit(context));
         }
 
         /// <summary>
@@ -955,11 +956,11 @@ namespace BranoMex.Server.Tasks.Operations
             var @true = environment.Tools.GetString(DeployTask.Already);
             if (generateLog)
             {
-                environment.Tools.Log(hostJob, LogEntryType.Information, DeployTask.ServiceInstalled, hostJob.HostJobId, serviceName, eamProtection == null ? @false : @true);
+                environment.Tools.Log(hostJob, LogEntryType.Info, DeployTask.ServiceInstalled, hostJob.HostJobId, serviceName, eamProtection == null ? @false : @true);
             }
             if (eamProtection != null && generateLog)
             {
-                environment.Tools.Log(hostJob, LogEntryType.Information, DeployTask.ServiceRunning, hostJob.HostJobId, serviceName, eamProtection.Started.Value ? @true : @false);
+                environment.Tools.Log(hostJob, LogEntryType.Info, DeployTask.ServiceRunning, hostJob.HostJobId, serviceName, eamProtection.Started.Value ? @true : @false);
             }
 
             return eamProtection != null;

@@ -5,21 +5,19 @@ using System.IO.Pipes;
 using System.Reflection;
 using System.Text;
 using System.Xml.Serialization;
-using BranoMex.Communication.Ssl.Messages;
-using BranoMex.Communication.Ssl.Messages.Events.Command;
 using BranoMex.Contracts.Dal;
 using BranoMex.Entities;
 using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
 using BranoMex.Entities.Db;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.FriendlyProperties;
+using BranoMex.Messages;
 using BranoMex.Messages.Structures;
 using BranoMex.Messages.Structures.AttachedInfo;
 using BranoMex.Server.Communications;
 using BranoMex.Server.EAMSettingsManagement;
 using BranoMex.Server.Localization;
 using BranoMex.Contracts.Server;
-using BranoMex.Contracts.Server.Properties;
 using ConnectionStatus = BranoMex.Entities.FriendlyProperties.ConnectionStatus;
 using BranoMex.Contracts.Server.Services;
 using BranoMex.Common;
@@ -154,7 +152,7 @@ namespace BranoMex.Server.Tasks.Operations
 
         protected static OperationStepResult WaitScanMessages(HostJobExecutionContext context)
         {
-            context.Environment.Tools.Log(context.HostJob, LogEntryType.Information, ScanTask.WaitScanMessages, context.HostJob.HostJobId, context.Environment.Tools.SkinProvider.EAMName);
+            context.Environment.Tools.Log(context.HostJob, LogEntryType.Info, ScanTask.WaitScanMessages, context.HostJob.HostJobId, context.Environment.Tools.SkinProvider.EAMName);
             // A fresh unsignalled event for each run; both the log handler and the disconnect
             // check signal it.
             context.ScanFinishedHandleObject = new System.Threading.ManualResetEvent(false);
@@ -170,11 +168,11 @@ namespace BranoMex.Server.Tasks.Operations
                 {
                     switch (logInfo.LogType)
                     {
-                        case (int)LogType.Infection:
+                        case (int)LogInfoTypes.Infection:
                             InfectionInfo infoInfect = logInfo.AttachedInfo as InfectionInfo;
                             if (infoInfect != null)
                             {
-                                InfectionHandler eventHandler = context.Data.GetData<ScanHandlers>(HANDLERS).InfectionHandler;
+                                var eventHandler = context.Data.GetData<ScanHandlers>(HANDLERS).InfectionHandler;
                                 // Only instances of the expected info type reach a handler; a null
                                 // AttachedInfo or another type is ignored silently, and a missing
                                 // handler is skipped.
@@ -182,20 +180,20 @@ namespace BranoMex.Server.Tasks.Operations
                             }
                             break;
 
-                        case (int)LogType.BlockedHost:
+                        case (int)LogInfoTypes.BlockedHostInfo:
                             BlockedHostInfo infoBlockedHost = logInfo.AttachedInfo as BlockedHostInfo;
                             if (infoBlockedHost != null)
                             {
-                                BlockedHostHandler eventHandler = context.Data.GetData<ScanHandlers>(HANDLERS).BlockedHostHandler;
+                                var eventHandler = context.Data.GetData<ScanHandlers>(HANDLERS).BlockedHostHandler;
                                 eventHandler?.Invoke(0, infoBlockedHost.HostName, infoBlockedHost.Type, infoBlockedHost.ObjectName, infoBlockedHost.Event, infoBlockedHost.FoundTime);
                             }
                             break;
 
-                        case (int) LogType.BehaviorBlocker:
+                        case (int) LogInfoTypes.BehaviorBlockerInfo:
                             BehaviorBlockerInfo infoBehaviorBlocker = logInfo.AttachedInfo as BehaviorBlockerInfo;
                             if (infoBehaviorBlocker != null)
                             {
-                                BehaviorBlockerHandler eventHandler = context.Data.GetData<ScanHandlers>(HANDLERS).BehaviorBlockerHandler;
+                                var eventHandler = context.Data.GetData<ScanHandlers>(HANDLERS).BehaviorBlockerHandler;
                                 eventHandler?.Invoke(0, infoBehaviorBlocker.Type, infoBehaviorBlocker.ObjectName, infoBehaviorBlocker.Event, infoBehaviorBlocker.FoundTime);
                             }
                             break;
@@ -204,7 +202,7 @@ namespace BranoMex.Server.Tasks.Operations
                             // Plain progress text is kept under "Location" as the current scan
                             // position and is also written to the job log.
                             context.Data.SetData("Location", logInfo.Message);
-                            context.Environment.Tools.Log(context.HostJob, LogEntryType.Information, ScanTask.Message, context.HostJob.HostJobId, logInfo.Message);
+                            context.Environment.Tools.Log(context.HostJob, LogEntryType.Info, ScanTask.Message, context.HostJob.HostJobId, logInfo.Message);
                             break;
                     }
 
@@ -253,13 +251,13 @@ namespace BranoMex.Server.Tasks.Operations
             if (clientDisconnected)
             {
                 string errorMessage = context.Environment.Tools.GetString(ScanTask.ScanTimeOutError, context.HostJob.HostJobId, context.Environment.Tools.SkinProvider.EAMName, context.Computer);
-                return new OperationStepResult(string.Join(Environment.NewLine, new[] { errorMessage }), JobResult.Error);
+                return new OperationStepResult(string.Join(Environment.NewLine, new[] { errorMessage }), JobResult.Failed);
             }
 
             if (scanAbortedFromClient)
             {
                 string errorMessage = context.Environment.Tools.GetString(ScanTask.ScanAbortedonEAMSide, context.HostJob.HostJobId, context.Environment.Tools.SkinProvider.EAMName, context.Computer);
-                return new OperationStepResult(string.Join(Environment.NewLine, new[] { errorMessage }), JobResult.Error);
+                return new OperationStepResult(string.Join(Environment.NewLine, new[] { errorMessage }), JobResult.Failed);
             }
 
             return OperationStepResult.Completed();

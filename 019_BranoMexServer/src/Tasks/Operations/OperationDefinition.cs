@@ -24,7 +24,10 @@ namespace BranoMex.Server.Tasks.Operations
                 new Dictionary<Operation, OperationDefinition>()
                 {
                     { Operation.Deploy, new Deploy() },
-                    { Operation.Scan, new Scan() }
+                    { Operation.Scan, new Scan() },
+                    { Operation.Update, new Update() },
+                    { Operation.ChangeLicense, new ChangeLicense() },
+                    { Operation.Uninstall, new Uninstall() }
                 };
 
         private readonly Dictionary<OperationStep, OperationStepDefinition> _definitions;
@@ -109,7 +112,7 @@ namespace BranoMex.Server.Tasks.Operations
                 {
                     if (_skip(context))
                     {
-                        context.Environment.Tools.Log(context.HostJob, LogEntryType.Information, JobManager.OperationStepSkipped, context.HostJob, stepName);
+                        context.Environment.Tools.Log(context.HostJob, LogEntryType.Info, JobManager.OperationStepSkipped, context.HostJob, stepName);
                         return OperationStepResult.Completed("Skipped");
                     }
                 }

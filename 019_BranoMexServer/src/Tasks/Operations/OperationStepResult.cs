@@ -20,7 +20,7 @@ namespace BranoMex.Server.Tasks.Operations
 
         public static OperationStepResult Error(string message)
         {
-            return new OperationStepResult(message, JobResult.Error);
+            return new OperationStepResult(message, JobResult.Failed);
         }
 
         public static OperationStepResult Completed(string message = null)

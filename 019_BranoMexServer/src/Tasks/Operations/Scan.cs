@@ -6,7 +6,6 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Interop.Scan;
 using BranoMex.Server.Tasks;
 using BranoMex.Server.Tasks.Operations;
-using InteropIteration = BranoMex.Interop.Iteration;
 using BranoMex.Server.Localization;
 using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
 using BranoMex.Log;
@@ -44,7 +43,7 @@ namespace BranoMex.Server.Tasks.Operations
             var errorMessage = context.Environment.Tools.GetString(ScanTask.ScanAborted, context.HostJob.HostJobId, computer);
             context.Environment.Tools.Log(context.HostJob, LogEntryType.Error, ScanTask.ScanAborted, context.HostJob.HostJobId, computer);
             // Completed results carry no message, so "Aborted" is used as the second line instead.
-            actionResult = new OperationStepResult(string.Join(Environment.NewLine, errorMessage, actionResult.Message ?? "Aborted"), JobResult.Cancelled);
+            actionResult = new OperationStepResult(string.Join(Environment.NewLine, errorMessage, actionResult.Message ?? "Aborted"), JobResult.Aborted);
             return actionResult;
         }
     }

@@ -3,7 +3,7 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Interop;
 using BranoMex.Interop.Scan;
 using BranoMex.Log;
-using BranoMex.Server.Context;
+using static BranoMex.Server.Context;
 using BranoMex.Contracts.Localization;
 using BranoMex.Server.Localization;
 using DevExpress.Mvvm;

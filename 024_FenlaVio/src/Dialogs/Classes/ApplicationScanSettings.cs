@@ -16,7 +16,7 @@ namespace FenlaVio.Dialogs.Classes
 		/// The three flags are checked in order, so if more than one is true, ReportOnly wins over
 		/// Delete, and Delete wins over Quarantine.
 		/// </summary>
-		public static InfectScanAction GetScanInfectionScanAction(GuiContext context)
+		public static InfectScanAction GetScanInfectionScanAction(IGuiContext context)
 		{
             var configuration = context.Proxy.ApplicationConfiguration;
 
@@ -34,14 +34,14 @@ namespace FenlaVio.Dialogs.Classes
 			throw new System.InvalidOperationException();
 		}
 
-		public static bool GetShutdownComputer(GuiContext context)
+		public static bool GetShutdownComputer(IGuiContext context)
 		{
 		    var configuration = context.Proxy.ApplicationConfiguration;
             var shutdownPc = System.Convert.ToBoolean(configuration[ApplicationConfigEntry.ScanEndSettings.ShutdownPC].Value);
 			return shutdownPc;
 		}
 
-		public static CustomScanParameters GetCustomScanParameters(GuiContext context)
+		public static CustomScanParameters GetCustomScanParameters(IGuiContext context)
 		{
             var configuration = context.Proxy.ApplicationConfiguration;
             var xmlString = configuration[ApplicationConfigEntry.ScanSettings.CustomScanParameters].Value;
@@ -64,7 +64,7 @@ namespace FenlaVio.Dialogs.Classes
 			return customScanParameters;
 		}
 
-		public static ScanFileExtensionFilter GetScanFileExtensionFilter(GuiContext context)
+		public static ScanFileExtensionFilter GetScanFileExtensionFilter(IGuiContext context)
 		{
 		    var configuration = context.Proxy.ApplicationConfiguration;
             var xmlString = configuration[ApplicationConfigEntry.ScanSettings.FileExtensionFilter].Value;
@@ -91,30 +91,30 @@ namespace FenlaVio.Dialogs.Classes
 		/// Exactly one of the three flags is set to true, which keeps the read order above
 		/// unambiguous. Each call saves separately, so the configuration is written three times.
 		/// </summary>
-		public static void SaveScanInfectionAction(GuiContext context, InfectScanAction infectScanAction)
+		public static void SaveScanInfectionAction(IGuiContext context, InfectScanAction infectScanAction)
 		{
 			SaveApplicationConfiguration(context, ApplicationConfigEntry.ScanEndSettings.ReportOnly, infectScanAction == InfectScanAction.ReportOnly);
 			SaveApplicationConfiguration(context, ApplicationConfigEntry.ScanEndSettings.QuarantineDetectedObjects, infectScanAction == InfectScanAction.Quarantine);
 			SaveApplicationConfiguration(context, ApplicationConfigEntry.ScanEndSettings.DeleteDetectedObjects, infectScanAction == InfectScanAction.Delete);
 		}
 
-		public static void SaveShutdownComputer(GuiContext context, bool shutdownComputer)
+		public static void SaveShutdownComputer(IGuiContext context, bool shutdownComputer)
 		{
 			SaveApplicationConfiguration(context, ApplicationConfigEntry.ScanEndSettings.ShutdownPC, shutdownComputer);
 		}
 
-		public static void SaveCustomScanParameters(GuiContext context, CustomScanParameters customScanParameters)
+		public static void SaveCustomScanParameters(IGuiContext context, CustomScanParameters customScanParameters)
 		{
             // Serialised through the ScanParameters base type.
             SaveApplicationConfiguration(context, ApplicationConfigEntry.ScanSettings.CustomScanParameters, ((ScanParameters)customScanParameters).ToXmlString());
 		}
 		
-		public static void SaveScanFileExtensionFilter(GuiContext context, ScanFileExtensionFilter scanFileExtensionFilter)
+		public static void SaveScanFileExtensionFilter(IGuiContext context, ScanFileExtensionFilter scanFileExtensionFilter)
 		{
             SaveApplicationConfiguration(context, ApplicationConfigEntry.ScanSettings.FileExtensionFilter, scanFileExtensionFilter.ToXmlString());
 		}
 
-        private static void SaveApplicationConfiguration(GuiContext context, ApplicationConfigEntry entry, bool value)
+        private static void SaveApplicationConfiguration(IGuiContext context, ApplicationConfigEntry entry, bool value)
         {
             var configuration = context.Proxy.ApplicationConfiguration;
             // Stored as "True"/"False", which Convert.ToBoolean reads back.
@@ -122,7 +122,7 @@ namespace FenlaVio.Dialogs.Classes
             context.Proxy.SaveApplicationConfiguration();
         }
 
-        private static void SaveApplicationConfiguration(GuiContext context, ApplicationConfigEntry entry, string value)
+        private static void SaveApplicationConfiguration(IGuiContext context, ApplicationConfigEntry entry, string value)
         {
             var configuration = context.Proxy.ApplicationConfiguration;
             configuration[entry].Value = value;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BranoMex.Entities.Classes;
 
 namespace FenlaVio.Grid.Classes
 {

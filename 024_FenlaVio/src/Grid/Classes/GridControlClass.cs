@@ -14,9 +14,10 @@ using FenlaVio.Grid;
 using FenlaVio.Grid.IssueResolver;
 using FenlaVio.Localization;
 using FenlaVio.Properties;
-using FenlaVio.Screens.Extensions;
+using static FenlaVio.Screens.Extensions;
 using FenlaVio.Screens.Status;
 using BranoMex.Common;
+using Paths = BranoMex.Common.Paths;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Localization;
 using BranoMex.Entities;
@@ -104,7 +105,7 @@ namespace FenlaVio.Grid.Classes
             _issueriButtonEdit.Buttons.Add(new EditorButton(ButtonPredefines.Glyph)
             {
                 Appearance = { Font = GuiSettings.GridTextFont, ForeColor = GuiSettings.BlueBorderColor },
-                Caption = $"[{_context.Tools.GetString(IssueManager.Solve).ToLower()}]"
+                Caption = $"[{_context.Tools.GetString(FenlaVio.Localization.IssueManager.Solve).ToLower()}]"
             });
             _issueriButtonEdit.ButtonClick += IssueriButtonEdit_ButtonClick;
 
@@ -261,7 +262,7 @@ namespace FenlaVio.Grid.Classes
             GridView.ColumnWidthChanged += (sender, e) => SaveLayout();
             GridView.ColumnPositionChanged += (sender, e) => SaveLayout();
             GridView.CustomDrawRowIndicator += GridView_CustomDrawRowIndicator;
-            GridView.SelectionChanged += (sender, e) => StatusGridControl.GetInstance().GridPanel.UpdateButtons();
+            GridView.SelectionChanged += (sender, e) => StatusGridControl.Instance.GridPanel.UpdateButtons();
 
         }
 
@@ -348,8 +349,8 @@ namespace FenlaVio.Grid.Classes
                 case GridMenuType.Column:
                     var column = e.Menu as GridViewColumnMenu;
                     // The item offers the opposite of the current width mode.
-                    var item = GridView.OptionsView.ColumnAutoWidth ? new DXMenuItem(_context.Tools.GetString(GridMainControl.ColumnsCustomWidth), (s, args) => GridView.OptionsView.ColumnAutoWidth = false) :
-                        new DXMenuItem(_context.Tools.GetString(GridMainControl.ColumnsAutoWidth), (s, args) => GridView.OptionsView.ColumnAutoWidth = true);
+                    var item = GridView.OptionsView.ColumnAutoWidth ? new DXMenuItem(_context.Tools.GetString(Localization.GridMainControl.ColumnsCustomWidth), (s, args) => GridView.OptionsView.ColumnAutoWidth = false) :
+                        new DXMenuItem(_context.Tools.GetString(Localization.GridMainControl.ColumnsAutoWidth), (s, args) => GridView.OptionsView.ColumnAutoWidth = true);
                     if (column == null)
                         return;
                     column.Items.Add(item);
@@ -451,14 +452,14 @@ namespace FenlaVio.Grid.Classes
             {
                 case "Protection":
                     var protection = computer.GetModel().Protection;
-                    // Any status other than Unprotected or NotMonitored is drawn in green.
+                    // Any status other than NotProtected or Unknown is drawn in green.
                     var protectionColor = Color.FromArgb(0, 148, 0);
                     switch (protection)
                     {
-                        case ProtectionStatus.Unprotected:
+                        case ProtectionStatus.NotProtected:
                             protectionColor = Color.FromArgb(255, 95, 0);
                             break;
-                        case ProtectionStatus.NotMonitored:
+                        case ProtectionStatus.Unknown:
                             protectionColor = Color.FromArgb(234, 61, 24);
                             break;
                     }

@@ -16,6 +16,9 @@ using FenlaVio.QuickCommands;
 using FenlaVio.Screens;
 using FenlaVio.Screens.Reports;
 using FenlaVio.Screens.Status;
+using ReportAdapter = FenlaVio.Screens.Reports.ReportAdapter;
+using XtraForm = DevExpress.XtraEditors.XtraForm;
+using JobsViewDialog = FenlaVio.Dialogs.JobsViewDialog;
 using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -132,7 +135,7 @@ namespace FenlaVio.Grid.Classes {
             // must stay in this order.
             WaitDialog.Show(Localization.Common.PleaseWait, ev => 
             {               
-                reportAdapter.CreateReportData(ReportType.TOP_VIRUS, ReportGroupBy.NONE, startDateTime, endDateTime);            
+                reportAdapter.CreateReportData(ReportType.Infections, ReportGroupBy.None, startDateTime, endDateTime);            
             }, _context);
 
 

@@ -2,7 +2,6 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using BranoMex.Client;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.VisualResources;
 
 namespace FenlaVio.Grid.IssueResolver
 {
@@ -50,7 +49,7 @@ namespace FenlaVio.Grid.IssueResolver
             switch (IssueType)
             {
                 case IssueType.NotManaged:
-                    issueDescription = IssueManager.GetText(GridMainControl.NotManaged);
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.NotManaged);
                     break;
             }
 

@@ -3,7 +3,6 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using BranoMex.Client;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.VisualResources;
 
 namespace FenlaVio.Grid.IssueResolver
 {

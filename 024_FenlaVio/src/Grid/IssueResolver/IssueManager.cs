@@ -56,28 +56,28 @@ namespace FenlaVio.Grid.IssueResolver
                     case IssueType.NotManaged:
                         issue = new GeneralIssue(this, issueType.Value);
                         break;
-                    case IssueType.LicenseExpired:
+                    case IssueType.ExpiredLicense:
                         issue = new LicenseIssue(this, issueType.Value);
                         break;
-                    case IssueType.LicenseInvalid:
+                    case IssueType.InvalidLicense:
                         issue = new LicenseIssue(this, issueType.Value);
                         break;
-                    case IssueType.LicenseMapped:
+                    case IssueType.MapReachedLicense:
                         issue = new LicenseIssue(this, issueType.Value);
                         break;
-                    case IssueType.LicenseTrial:
+                    case IssueType.TrialLicense:
                         issue = new LicenseIssue(this, issueType.Value);
                         break;
-                    case IssueType.ProtectionDisabled:
+                    case IssueType.UserDisabledPolicy:
                         issue = new ProtectionIssue(this, issueType.Value);
                         break;
-                    case IssueType.ProtectionPending:
+                    case IssueType.PolicyDisabled:
                         issue = new ProtectionIssue(this, issueType.Value);
                         break;
-                    case IssueType.Scan:
+                    case IssueType.InitialScanRequired:
                         issue = new ScanIssue(this, issueType.Value);
                         break;
-                    case IssueType.Update:
+                    case IssueType.InitialUpdateRequired:
                         issue = new UpdateIssue(this, issueType.Value);
                         break;
                 }
@@ -104,28 +104,28 @@ namespace FenlaVio.Grid.IssueResolver
                 case IssueType.NotManaged:
                     ResolveIssues((GeneralIssue)issue, computer);
                     break;
-                case IssueType.LicenseExpired:
+                case IssueType.ExpiredLicense:
                     ResolveIssues((LicenseIssue)issue, computer);
                     break;
-                case IssueType.LicenseInvalid:
+                case IssueType.InvalidLicense:
                     ResolveIssues((LicenseIssue)issue, computer);
                     break;
-                case IssueType.LicenseMapped:
+                case IssueType.MapReachedLicense:
                     ResolveIssues((LicenseIssue)issue, computer);
                     break;
-                case IssueType.LicenseTrial:
+                case IssueType.TrialLicense:
                     ResolveIssues((LicenseIssue)issue, computer);
                     break;
-                case IssueType.ProtectionDisabled:
+                case IssueType.UserDisabledPolicy:
                     ResolveIssues((ProtectionIssue)issue, computer);
                     break;
-                case IssueType.ProtectionPending:
+                case IssueType.PolicyDisabled:
                     ResolveIssues((ProtectionIssue)issue, computer);
                     break;
-                case IssueType.Scan:
+                case IssueType.InitialScanRequired:
                     ResolveIssues((ScanIssue)issue, computer);
                     break;
-                case IssueType.Update:
+                case IssueType.InitialUpdateRequired:
                     ResolveIssues((UpdateIssue)issue, computer);
                     break;
             }
@@ -137,14 +137,14 @@ namespace FenlaVio.Grid.IssueResolver
             {
                 // Expired and invalid licences both open the change-licence command, which needs
                 // the full computer record rather than the grid row, so it is loaded by ID.
-                case IssueType.LicenseExpired:
-                case IssueType.LicenseInvalid:
+                case IssueType.ExpiredLicense:
+                case IssueType.InvalidLicense:
                     var computer = _context.Proxy.Executor.Execute(s => s.GetComputerById(gridComputer.ID));
                     ServiceContainer.Default.GetService<IQuickCommands>().ChangeLicense(computer);
                     break;
                 // Mapping problems get no automatic action, only an error message. LicenseTrial
                 // has no case here, so resolving it does nothing.
-                case IssueType.LicenseMapped:
+                case IssueType.MapReachedLicense:
                     _context.ShowError(FenlaVio.Localization.IssueManager.LicenseMappingIssue);
                     break;
             }
@@ -171,9 +171,9 @@ namespace FenlaVio.Grid.IssueResolver
 
             // Pending protection opens the computer's group instead of enabling anything; every
             // other protection type enables protection directly.
-            if (action == IssueType.ProtectionPending)
+            if (action == IssueType.PolicyDisabled)
             {
-                MainControl.GetInstance().OpenComputerGroup(computer.ComputerGroupId);
+                Screens.GeneralControls.MainControl.GetInstance().OpenComputerGroup(computer.ComputerGroupId);
             }
             else
             {
@@ -196,8 +196,8 @@ namespace FenlaVio.Grid.IssueResolver
 
             var computer = _context.Proxy.Executor.Execute(s => s.GetComputerById(gridComputer.ID));
 
-            // Only IssueType.Update runs the update command; any other type does nothing.
-            if (action == IssueType.Update)
+            // Only IssueType.InitialUpdateRequired runs the update command; any other type does nothing.
+            if (action == IssueType.InitialUpdateRequired)
             {
                 ServiceContainer.Default.GetService<IQuickCommands>().Update(computer);
             }

@@ -2,7 +2,6 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using BranoMex.Client;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.VisualResources;
 using BranoMex.Localization;
 
 namespace FenlaVio.Grid.IssueResolver
@@ -31,9 +30,9 @@ namespace FenlaVio.Grid.IssueResolver
             var issueTypeLevel = IssueLevel.None;
             switch (IssueType)
             {
-                case IssueType.LicenseExpired:
-                case IssueType.LicenseInvalid:
-                case IssueType.LicenseMapped:
+                case IssueType.ExpiredLicense:
+                case IssueType.InvalidLicense:
+                case IssueType.MapReachedLicense:
                     issueTypeLevel = IssueLevel.Critical;
                     break;
             }
@@ -51,17 +50,17 @@ namespace FenlaVio.Grid.IssueResolver
             var issueDescription = string.Empty;
             switch (IssueType)
             {
-                case IssueType.LicenseExpired:
-                    issueDescription = IssueManager.GetText(GridMainControl.ExpiredLicense);
+                case IssueType.ExpiredLicense:
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.ExpiredLicense);
                     break;
-                case IssueType.LicenseInvalid:
-                    issueDescription = IssueManager.GetText(GridMainControl.InvalidLicense);
+                case IssueType.InvalidLicense:
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.InvalidLicense);
                     break;
-                case IssueType.LicenseMapped:
-                    issueDescription = IssueManager.GetText(GridMainControl.MapReachedLicense);
+                case IssueType.MapReachedLicense:
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.MapReachedLicense);
                     break;
-                case IssueType.LicenseTrial:
-                    issueDescription = IssueManager.GetText(GridMainControl.TrialLicense);
+                case IssueType.TrialLicense:
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.TrialLicense);
                     break;
             }
 

@@ -2,7 +2,6 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using BranoMex.Client;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.VisualResources;
 using BranoMex.Localization;
 
 namespace FenlaVio.Grid.IssueResolver
@@ -42,11 +41,11 @@ namespace FenlaVio.Grid.IssueResolver
             var issueDescription = string.Empty;
             switch (IssueType)
             {
-                case IssueType.ProtectionDisabled:
-                    issueDescription = IssueManager.GetText(GridMainControl.EnableProtection);
+                case IssueType.UserDisabledPolicy:
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.EnableProtection);
                     break;
-                case IssueType.ProtectionPending:
-                    issueDescription = IssueManager.GetText(GridMainControl.EnableProtection);
+                case IssueType.PolicyDisabled:
+                    issueDescription = IssueManager.GetText(Localization.GridMainControl.EnableProtection);
                     break;
             }
 

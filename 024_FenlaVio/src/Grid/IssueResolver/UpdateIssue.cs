@@ -2,7 +2,6 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using BranoMex.Client;
 using BranoMex.Entities.FriendlyProperties;
-using BranoMex.VisualResources;
 
 namespace FenlaVio.Grid.IssueResolver
 {
@@ -23,7 +22,7 @@ namespace FenlaVio.Grid.IssueResolver
 
         /// <summary>
         /// Always High, with no check of IssueType; the manager only creates this class for
-        /// IssueType.Update.
+        /// IssueType.InitialUpdateRequired.
         /// </summary>
         public override IssueLevel GetIssueLevel()
         {
@@ -37,7 +36,7 @@ namespace FenlaVio.Grid.IssueResolver
         public override string GetIssueDescription()
         {
             // One text for every instance, since this class stands for the single Update type.
-            return IssueManager.GetText(GridMainControl.NeverUpdated);
+            return IssueManager.GetText(Localization.GridMainControl.NeverUpdated);
         }
 
         #endregion

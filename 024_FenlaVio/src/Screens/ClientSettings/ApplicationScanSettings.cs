@@ -26,7 +26,7 @@ namespace FenlaVio.Screens.ClientSettings
             }
             else if ( Convert.ToBoolean( config[ ApplicationConfigEntry.ScanEndSettings.QuarantineDetectedObjects ].Value ) )
             {
-                result = InfectScanAction.QuarantineDetectedObjects;
+                result = InfectScanAction.Quarantine;
             }
             else
             {
@@ -93,7 +93,7 @@ namespace FenlaVio.Screens.ClientSettings
             // Both flags are written so that exactly one of them is true; each write saves the
             // configuration on its own, so two saves happen.
             SaveApplicationConfiguration( context, ApplicationConfigEntry.ScanEndSettings.ReportOnly, infectScanAction == InfectScanAction.ReportOnly );
-            SaveApplicationConfiguration( context, ApplicationConfigEntry.ScanEndSettings.QuarantineDetectedObjects, infectScanAction == InfectScanAction.QuarantineDetectedObjects );
+            SaveApplicationConfiguration( context, ApplicationConfigEntry.ScanEndSettings.QuarantineDetectedObjects, infectScanAction == InfectScanAction.Quarantine );
         }
 
         public static void SaveShutdownComputer( IGuiContext context, bool shutdownComputer )

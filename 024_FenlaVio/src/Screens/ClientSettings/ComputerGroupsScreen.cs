@@ -8,17 +8,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BranoMex.Common.Extensions;
-using BranoMex.Common.IO;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Server.AutoMapping;
 using BranoMex.Entities;
 using BranoMex.Entities.Communication.ComputerSettings.UI;
-using BranoMex.Entities.Communication.NftProcess;
 using BranoMex.Entities.Db.System;
 using FenlaVio.Controls;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.FileExplorer;
 using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
@@ -163,7 +160,7 @@ namespace FenlaVio.Screens.ClientSettings
 
         protected override void LoadData()
         {
-            List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups());
+            List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups(null));
 
             // Only the first load builds the tree. Later loads just refresh member counts of rows
             // already present, so groups created elsewhere since then do not appear here. Rows of
@@ -234,7 +231,7 @@ namespace FenlaVio.Screens.ClientSettings
         /// </summary>
         private void RefreshComputersCount(long? groupId = null)
         {
-            List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups());
+            List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups(null));
 
             if (groupId != null)
             {
@@ -265,7 +262,7 @@ namespace FenlaVio.Screens.ClientSettings
         {
             try
             {
-                List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups());
+                List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups(null));
                 ComputerGroup movedComputerGroup = computerGroups.FirstOrDefault(entry => entry.ComputerGroupId == groupId);
                 ComputerGroup newParentComputerGroup = computerGroups.FirstOrDefault(entry => entry.ComputerGroupId == newParentGroupId);
                 GuiContext.Proxy.Executor.Execute(a => { a.MoveComputerGroup(movedComputerGroup, newParentComputerGroup); });
@@ -286,7 +283,7 @@ namespace FenlaVio.Screens.ClientSettings
         private string CanBeRenamed(long groupId, string newName)
         {
             string message = null;
-            List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups());
+            List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups(null));
             // The selected group is removed from the list so that keeping its own name, in any
             // case, is not reported as a clash.
             computerGroups.Remove(_selectedComputerGroup);
@@ -336,7 +333,7 @@ namespace FenlaVio.Screens.ClientSettings
             try
             {
                 _loadingControl.Deactivate();
-                ComputerGroup computerGroup = GuiContext.Proxy.Executor.Execute(entry => entry.GetComputerGroups()).FirstOrDefault(entry => entry.ComputerGroupId == groupId);
+                ComputerGroup computerGroup = GuiContext.Proxy.Executor.Execute(entry => entry.GetComputerGroups(null)).FirstOrDefault(entry => entry.ComputerGroupId == groupId);
                 if (computerGroup != null)
                 {
                     _selectedComputerGroup = computerGroup;
@@ -522,7 +519,7 @@ namespace FenlaVio.Screens.ClientSettings
                         ComputersScreen.DeleteGroupQuestion, ComputersScreen.DeleteBoxTitle))
                 {
                     ComputerGroup rootGroupDeletable = _selectedComputerGroup;
-                    List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups());
+                    List<ComputerGroup> computerGroups = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroups(null));
                     RemoveSubTree(_selectedComputerGroup, computerGroups);
                     GuiContext.Proxy.Executor.Execute(a => a.DeleteComputerGroupTree(rootGroupDeletable));
                     RefreshComputersCount(-9L);

@@ -7,16 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using BranoMex.Contracts;
 using BranoMex.Entities.Db.System;
-using FenlaVio.Controls.DataGrid;
 using FenlaVio.Dialogs;
 using FenlaVio.Helpers;
 using FenlaVio.Screens.Common;
 using FenlaVio.Screens.DataGrid;
 using FenlaVio.Screens.List;
 using FenlaVio.Context;
-using FenlaVio.Licensing;
 using FenlaVio.Localization;
-using BranoMex.Entities.Db.GroupPolicy;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -26,7 +23,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using BranoMex.Client.Exceptions;
 using DevExpress.Data;
 using BranoMex.Client;
 
@@ -263,7 +259,7 @@ namespace FenlaVio.Screens.ClientSettings
 		{
 			string newComputer;
 			bool isDomain;
-			using (var enterHostName = new EnterNameDialog(GuiContext
+			using (var enterHostName = new FenlaVio.Dialogs.EnterNameDialog(GuiContext
 				, ComputersScreen.AddingNewComputer
 				, ComputersScreen.AddingNewComputerTooltip
 				, ComputersScreen.AddingNewComputerPrompt

@@ -207,7 +207,7 @@ namespace FenlaVio.Screens.ClientSettings
         private DevExpress.XtraEditors.PanelControl pMain;
         private ConfigurablePropertyDescriptionControl propertyDescriptionControl;
         private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraVerticalGrid.PropertyGridControl propertyGrid;
+        protected DevExpress.XtraVerticalGrid.PropertyGridControl propertyGrid;
         private DevExpress.XtraEditors.XtraScrollableControl xtraScrollableControl;
     }
 }

@@ -6,6 +6,7 @@ using BranoMex.Common;
 using BranoMex.Common.Attributes;
 using BranoMex.Entities.Db.System;
 using FenlaVio.Controls;
+using Gui.Controls.DataTypes;
 using FenlaVio.Helpers;
 using FenlaVio.Screens.ClientSettings.Helpers;
 using FenlaVio.Screens.ClientSettings.RepositoryEditors;
@@ -45,6 +46,11 @@ namespace FenlaVio.Screens.ClientSettings
         }
 
         public void SetSource(UserGroupSettings settingsDataEntry)
+        {
+            SetSelectedObject(settingsDataEntry);
+        }
+
+        protected void SetSelectedObject(object settingsDataEntry)
         {
             // We need to this because otherwise (only in debug mode!) we run into a weird bug.
             // If the active editor is a RepositoryChildItem and we set the selected object,

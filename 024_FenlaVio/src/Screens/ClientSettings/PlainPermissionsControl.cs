@@ -31,7 +31,7 @@ namespace FenlaVio.Screens.ClientSettings
             _isInheritedSettings = isInheritedSettings;
             _setNewValue = setNewValue;
             _resetValue = resetValue;
-            _screenController = screenController;
+            ScreenController = screenController;
             _repositoryManager = new RepositoryManager(screenController.GuiContext, this);
             InitializeComponent();
         }
@@ -246,6 +246,16 @@ namespace FenlaVio.Screens.ClientSettings
             {
                 IsResizing = false;
             }
+        }
+
+        /// <summary>
+        /// Takes a control's docking off and puts it back, so it is laid out again at the new size.
+        /// </summary>
+        private static void SwitchDocking(Control control)
+        {
+            var dock = control.Dock;
+            control.Dock = DockStyle.None;
+            control.Dock = dock;
         }
     }
 }

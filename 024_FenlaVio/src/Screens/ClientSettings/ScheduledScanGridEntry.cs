@@ -68,15 +68,15 @@ namespace FenlaVio.Screens.ClientSettings
 
             switch ((BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType)this.Scan.ScanType)
             {
-                case BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType.QuickScan:
+                case BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType.Quick:
                     this.ScanType = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.QuickScanType);
                     this.Image = Resources.scan_quick;
                     break;
-                case BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType.CustomScan:
+                case BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType.Custom:
                     this.ScanType = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.CustomScanType);
                     this.Image = Resources.scan_cusom;
                     break;
-                case BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType.SmartScan:
+                case BranoMex.Entities.Communication.ComputerSettings.ScanSettings.ScanType.Malware:
                     this.ScanType = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.MalwareScanType);
                     this.Image = Resources.scan_smart;
                     break;
@@ -99,7 +99,7 @@ namespace FenlaVio.Screens.ClientSettings
                         everySettings.IntervalEnd.ToString("t"));
                     this.Comments = string.Empty;
                     break;
-                case BranoMex.Entities.Communication.ComputerSettings.TimeSettings.TimeType.SpecificDate:
+                case BranoMex.Entities.Communication.ComputerSettings.TimeSettings.TimeType.OnceDay:
                     var onceDaySettings =
                     this.Scan.TimeSettings as BranoMex.Entities.Communication.ComputerSettings.TimeSettings.OnceDayTimeSettings;
                     this.ScanAt = onceDaySettings.RunAtTime.ToString("t");
@@ -107,14 +107,14 @@ namespace FenlaVio.Screens.ClientSettings
 
                     // RecurType is stored as an int and compared to the enum values; any type
                     // other than monthly or weekly reads as every day.
-                    if (onceDaySettings.RecurType == (int)RecurType.Monthly)
+                    if (onceDaySettings.RecurType == (int)RecurTimeType.Monthly)
                     {
                         var monthlySettings = onceDaySettings.RecurSettings as MonthlyRecurSettings;
                         timeDescripton = this._guiContext.Tools.GetString(
                             Localization.ScheduledScanGridEntry.EachMonthFormat,
                             monthlySettings.DayOfMonth);
                     }
-                    else if (onceDaySettings.RecurType == (int)RecurType.Weekly)
+                    else if (onceDaySettings.RecurType == (int)RecurTimeType.Weekly)
                     {
                         var weeklySettings = onceDaySettings.RecurSettings as WeeklyRecurSettings;
                         var weeklyDay = (DaysOfWeek)weeklySettings.WeekDays;
@@ -154,18 +154,18 @@ namespace FenlaVio.Screens.ClientSettings
                     this.ScanTimeDescripton = timeDescripton;
                     this.Comments = string.Empty;
                     break;
-                case BranoMex.Entities.Communication.ComputerSettings.TimeSettings.TimeType.AfterAction:
+                case BranoMex.Entities.Communication.ComputerSettings.TimeSettings.TimeType.After:
                     var afterActionSettings =
                     this.Scan.TimeSettings as BranoMex.Entities.Communication.ComputerSettings.TimeSettings.AfterActionTimeSettings;
                     string scanAt, comments;
                     // Startup and update have their own texts; any other action type is shown as a
                     // USB scan and replaces the ScanType set above.
-                    if (afterActionSettings.ActionType == (int)eARun.AfterComputerStartup)
+                    if (afterActionSettings.ActionType == (int)AfterActionType.ComputerStartup)
                     {
                         scanAt = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.AfterComputerStartup);
                         comments = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.ComputerStartupComment);
                     }
-                    else if (afterActionSettings.ActionType == (int)eARun.AfterComputerUpdate)
+                    else if (afterActionSettings.ActionType == (int)AfterActionType.OnlineUpdate)
                     {
                         scanAt = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.AfterComputerUpdate);
                         comments = this._guiContext.Tools.GetString(Localization.ScheduledScanGridEntry.OnlineUpdateComment);

@@ -27,8 +27,8 @@ namespace FenlaVio.Screens.ClientSettings
                     OriginalSettingsUI.UpdateSet.EnableAutomaticUpdates = null;
                     break;
 
-                case nameof(ExclusionSettingsUI.ExcludeScanningList):
-                case nameof(ExclusionSettingsUI.ExcludeMonitoringList):
+                case nameof(BranoMex.Entities.Communication.ComputerSettings.ExclusionSettings.ExcludeScanningList):
+                case nameof(BranoMex.Entities.Communication.ComputerSettings.ExclusionSettings.ExcludeMonitoringList):
                     OriginalSettingsUI.ExclusionSettings.ExcludeScanningList = null;
                     OriginalSettingsUI.ExclusionSettings.ExcludeMonitoringList = null;
                     break;

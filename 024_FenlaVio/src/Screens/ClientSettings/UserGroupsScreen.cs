@@ -10,15 +10,12 @@ using BranoMex.Entities.Db.System;
 using FenlaVio.Controls;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.LicenseServer;
 using FenlaVio.Services;
-using FenlaVio.ViewModel;
 using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Screen = FenlaVio.Screens.Common.Screen;
 
 namespace FenlaVio.Screens.ClientSettings
 {

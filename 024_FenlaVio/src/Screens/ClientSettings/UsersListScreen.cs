@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using FenlaVio.Controls;
 using FenlaVio.Dialogs;
 using FenlaVio.Helpers;
-using FenlaVio.Jit;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
 using FenlaVio.Screens.DataGrid;
@@ -269,7 +268,7 @@ namespace FenlaVio.Screens.ClientSettings
       string username;
       string name;
       bool isDomain;
-      using (var dlg = new EnterNameDialog(
+      using (var dlg = new FenlaVio.Dialogs.EnterNameDialog(
         GuiContext,
         GuiContext.LORDEMEXName,
         ManageUsersScreen.AddingNewUserTooltip,

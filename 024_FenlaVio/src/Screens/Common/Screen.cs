@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenlaVio.Context;
 using FenlaVio.Helpers;
-using FenlaVio.Screens.SendCenter;
+using Gui.Controls.DataTypes;
 using FenlaVio.Services;
 using BranoMex.Common;
 using BranoMex.Contracts;

@@ -98,11 +98,11 @@ namespace FenlaVio.Screens.ForensicsLogFolder
             gcForensicsLog.DataSource = _viewModel.ForensicsLogItems;
             SetComputerNameVisible(_viewModel.ComputerVisible);
 
-            lciStatus.AddDataBindings("Text", _viewModel, nameof(_viewModel.StatusText), synchronize: true, updateMode: DataSourceUpdateMode.OnPropertyChanged);
-            lciStatus.AddDataBindingsWithoutClear("Visibility", _viewModel, nameof(_viewModel.IsJobInProgressVisibility), synchronize: true, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+            lciStatus.AddDataBindings("Text", _viewModel, nameof(_viewModel.StatusText), updateMode: DataSourceUpdateMode.OnPropertyChanged);
+            lciStatus.AddDataBindingsWithoutClear("Visibility", _viewModel, nameof(_viewModel.IsJobInProgressVisibility), updateMode: DataSourceUpdateMode.OnPropertyChanged);
             // IsJobInProgress drives both the status content and the spinner's Active state, so
             // they show and hide together.
-            lciStatus.AddDataBindingsWithoutClear("ContentVisible", _viewModel, nameof(_viewModel.IsJobInProgress), synchronize: true, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+            lciStatus.AddDataBindingsWithoutClear("ContentVisible", _viewModel, nameof(_viewModel.IsJobInProgress), updateMode: DataSourceUpdateMode.OnPropertyChanged);
             cLoading.AddDataBindingsWithoutClear("Active", _viewModel, nameof(_viewModel.IsJobInProgress), true, DataSourceUpdateMode.OnPropertyChanged);
         }
 

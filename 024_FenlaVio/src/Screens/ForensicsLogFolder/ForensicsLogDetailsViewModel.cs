@@ -11,7 +11,7 @@ using BranoMex.Entities.Db.System;
 using BranoMex.Interop.Localization;
 using BranoMex.Contracts.Localization;
 using BranoMex.Interop.ForensicsLogFolder;
-using System.Windows;
+using System.Windows.Forms;
 
 namespace FenlaVio.Screens.ForensicsLogFolder
 {

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Windows.Forms;
 using FenlaVio.Dialogs;
 using BranoMex.Entities.Db.Log;

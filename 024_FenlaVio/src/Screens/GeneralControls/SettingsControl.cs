@@ -84,28 +84,28 @@ namespace FenlaVio.Screens.GeneralControls
 			switch(page.Name)
 			{
 				case nameof(tabGeneral):
-					contentScreenType = typeof(GeneralControl);
+					contentScreenType = typeof(Settings.GeneralControl);
 					break;
 				case nameof(tabDeploy):
-					contentScreenType = typeof(DeployControl);
+					contentScreenType = typeof(Settings.DeployControl);
 					break;
 				case nameof(tabNotifications):
 					contentScreenType = typeof(NotificationReports.View.NotificationsContainerView);
 					break;
 				case nameof(tabLicenses):
-					contentScreenType = typeof(LicensesControl);
+					contentScreenType = typeof(Settings.LicensesControl);
 					break;
 				case "tabEmail":
-					contentScreenType = typeof(EmailControl);
+					contentScreenType = typeof(Settings.EmailControl);
 					break;
 				case "tabUpdateProxyService":
-					contentScreenType = typeof(ProxyControl);
+					contentScreenType = typeof(Settings.ProxyControl);
 					break;
 				case nameof(tabLogs):
-					contentScreenType = typeof(LogsControl);
+					contentScreenType = typeof(Settings.LogsControl);
 					break;
 				case nameof(tabSupport):
-					contentScreenType = typeof(SupportControl);
+					contentScreenType = typeof(Settings.SupportControl);
 					break;
 				case nameof(tabManageJobs):
 					contentScreenType = typeof(ManageJobsControl);

@@ -133,7 +133,7 @@ namespace FenlaVio.Screens.Model
 			IncludedExtensions = scanFileFilter.SpecifiedExtensions;
 			// True only for the specified-extensions filter. UseIncludedExtensions is left
 			// unchanged.
-			UseFileExtensionFilter = scanFileFilter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.EXTENSIONFILTER_FILEWITHEXT;
+			UseFileExtensionFilter = scanFileFilter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified;
 		}
 
 		private void LoadCustomScanParameters(CustomScanParameters customScanParameters)
@@ -189,7 +189,7 @@ namespace FenlaVio.Screens.Model
 			{
 				dlg.Title = _guiContext.Tools.GetString(CustomScanScreen.LoadSettingsTitle);
 				dlg.Filter = _guiContext.Tools.GetString(CustomScanScreen.SettingFilter);
-				dlg.InitialDirectory = Settings.Default.CustomScanSettingsDirectory;
+				dlg.InitialDirectory = Properties.Settings.Default.CustomScanSettingsDirectory;
 				dlg.Multiselect = false;
 				dlg.ValidateNames = true;
 
@@ -199,8 +199,8 @@ namespace FenlaVio.Screens.Model
 					return;
 				// The folder is remembered before parsing, so a file that then fails to load still
 				// updates it.
-				Settings.Default.CustomScanSettingsDirectory = Path.GetDirectoryName(dlg.FileName);
-				Settings.Default.Save();
+				Properties.Settings.Default.CustomScanSettingsDirectory = Path.GetDirectoryName(dlg.FileName);
+				Properties.Settings.Default.Save();
 
 				try
 				{
@@ -223,11 +223,11 @@ namespace FenlaVio.Screens.Model
 			{
 				dlg.Title = _guiContext.Tools.GetString(CustomScanScreen.SaveSettingTitle);
 				dlg.Filter = _guiContext.Tools.GetString(CustomScanScreen.SettingFilter);
-				dlg.InitialDirectory = Settings.Default.CustomScanSettingsDirectory;
+				dlg.InitialDirectory = Properties.Settings.Default.CustomScanSettingsDirectory;
 
 				if (dlg.ShowDialog() != DialogResult.OK) return;
-				Settings.Default.CustomScanSettingsDirectory = Path.GetDirectoryName(dlg.FileName);
-				Settings.Default.Save();
+				Properties.Settings.Default.CustomScanSettingsDirectory = Path.GetDirectoryName(dlg.FileName);
+				Properties.Settings.Default.Save();
 				try
 				{
 					var customScanParameters = GetCustomScanParameters();
@@ -250,10 +250,10 @@ namespace FenlaVio.Screens.Model
 			{
 				dialog.ShowNewFolderButton = true;
 				dialog.Description = _guiContext.Tools.GetString(CustomScanScreen.UserDirectoryDialogTitle);
-				dialog.SelectedPath = Settings.Default.AddCustomScanDirectory;
+				dialog.SelectedPath = Properties.Settings.Default.AddCustomScanDirectory;
 				if (dialog.ShowDialog() != DialogResult.OK) return;
-				Settings.Default.AddCustomScanDirectory = dialog.SelectedPath;
-				Settings.Default.Save();
+				Properties.Settings.Default.AddCustomScanDirectory = dialog.SelectedPath;
+				Properties.Settings.Default.Save();
 				// The edit box shows the chosen folder even when AddScanPath skips it as a
 				// duplicate.
 				ScanPath = dialog.SelectedPath;

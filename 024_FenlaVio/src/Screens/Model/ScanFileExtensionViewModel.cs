@@ -70,7 +70,7 @@ namespace FenlaVio.Screens.Model
 
 		private void ActiveFilterChanged()
 		{
-			Extensions = (ActiveFilter == ScanFileExtenstionFilterType.EXTENSIONFILTER_FILEWITHEXT) ? new ObservableCollection<string>(SpecifiedExtensions) : new ObservableCollection<string>(ExceptExtensions);
+			Extensions = (ActiveFilter == ScanFileExtenstionFilterType.Specified) ? new ObservableCollection<string>(SpecifiedExtensions) : new ObservableCollection<string>(ExceptExtensions);
 		}
 
 		public void LoadData(ScanFileExtensionFilter scanFileExtensionFilter)
@@ -85,7 +85,7 @@ namespace FenlaVio.Screens.Model
 		public IEnumerable<RadioGroupItem> GetRadioGroupItems()
 		{
 			// Values and texts are paired by index.
-			var values = new object[] { ScanFileExtenstionFilterType.EXTENSIONFILTER_FILEWITHEXT, ScanFileExtenstionFilterType.EXTENSIONFILTER_FILEEXCEPTEXT };
+			var values = new object[] { ScanFileExtenstionFilterType.Specified, ScanFileExtenstionFilterType.Except };
 			var texts = new[] { _guiContext.Tools.GetString(ScanFileExtScreen.ScanSpecifiedExtensions), _guiContext.Tools.GetString(ScanFileExtScreen.ScanExceptExtensions) };
 			return new List<RadioGroupItem>
 			{
@@ -98,7 +98,7 @@ namespace FenlaVio.Screens.Model
 		{
 			// Only the active filter's list takes the edited entries; the other list goes back as
 			// it was loaded.
-			if (ActiveFilter == ScanFileExtenstionFilterType.EXTENSIONFILTER_FILEWITHEXT)
+			if (ActiveFilter == ScanFileExtenstionFilterType.Specified)
 			{
 				SpecifiedExtensions = Extensions.ToList();
 			}

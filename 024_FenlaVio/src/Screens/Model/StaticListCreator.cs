@@ -19,8 +19,8 @@ namespace FenlaVio.Screens.Model
 			// uses it.
 			return onScanPerformanceModeList ?? (onScanPerformanceModeList = new List<KeyValuePair<string, ScanPerformanceMode>>
 			{
-				new KeyValuePair<string, ScanPerformanceMode>(tools.GetString(GeneralControl.HighestPriority), ScanPerformanceMode.SCAN_3_PRIORITY),
-				new KeyValuePair<string, ScanPerformanceMode>(tools.GetString(GeneralControl.ReducedPriority), ScanPerformanceMode.SCAN_2_PRIORITY),
+				new KeyValuePair<string, ScanPerformanceMode>(tools.GetString(GeneralControl.HighestPriority), ScanPerformanceMode.HighestPriority),
+				new KeyValuePair<string, ScanPerformanceMode>(tools.GetString(GeneralControl.ReducedPriority), ScanPerformanceMode.ReducedPriority),
 			});
 		}
 
@@ -33,8 +33,8 @@ namespace FenlaVio.Screens.Model
 		{
 			return onScanPerformanceModeDictionary ?? (onScanPerformanceModeDictionary = new Dictionary<ScanPerformanceMode, string>
 			{
-				{ScanPerformanceMode.SCAN_3_PRIORITY, tools.GetString(GeneralControl.HighestPriority)},
-				{ScanPerformanceMode.SCAN_2_PRIORITY, tools.GetString(GeneralControl.ReducedPriority)},
+				{ScanPerformanceMode.HighestPriority, tools.GetString(GeneralControl.HighestPriority)},
+				{ScanPerformanceMode.ReducedPriority, tools.GetString(GeneralControl.ReducedPriority)},
 			});
 		}
 
@@ -44,10 +44,10 @@ namespace FenlaVio.Screens.Model
 			// Entries appear in this order in the list bound to it.
 			return onScanCompletionModeList ?? (onScanCompletionModeList = new List<KeyValuePair<string, OnScanCompletionMode>>
 			{
-				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.ReportOnly), OnScanCompletionMode.AFTERSCANACTION_REPORTONLY),
-				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.ReportAndShutdown), OnScanCompletionMode.AFTERSCANACTION_REPORTONLY_AND_SHUTDOWN),
-				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.QuarantineDetections), OnScanCompletionMode.AFTERSCANACTION_QUARANTINE_DETECTED),
-				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.QuarantineAndShutdown), OnScanCompletionMode.AFTERSCANACTION_QUARANTINE_DETECTED_AND_SHUTDOWN),
+				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.ReportOnly), OnScanCompletionMode.ReportOnly),
+				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.ReportAndShutdown), OnScanCompletionMode.ReportOnly | OnScanCompletionMode.ComputerShutdown),
+				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.QuarantineDetections), OnScanCompletionMode.QuarantineDetections),
+				new KeyValuePair<string, OnScanCompletionMode>(tools.GetString(GeneralControl.QuarantineAndShutdown), OnScanCompletionMode.QuarantineDetections | OnScanCompletionMode.ComputerShutdown),
 			});
 		}
 
@@ -56,10 +56,10 @@ namespace FenlaVio.Screens.Model
 		{
 			return onScanCompletionModeDictionary ?? (onScanCompletionModeDictionary = new Dictionary<OnScanCompletionMode, string>
 			{
-				{OnScanCompletionMode.AFTERSCANACTION_REPORTONLY, tools.GetString(GeneralControl.ReportOnly)},
-				{OnScanCompletionMode.AFTERSCANACTION_REPORTONLY_AND_SHUTDOWN, tools.GetString(GeneralControl.ReportAndShutdown)},
-				{OnScanCompletionMode.AFTERSCANACTION_QUARANTINE_DETECTED, tools.GetString(GeneralControl.QuarantineDetections)},
-				{OnScanCompletionMode.AFTERSCANACTION_QUARANTINE_DETECTED_AND_SHUTDOWN, tools.GetString(GeneralControl.QuarantineAndShutdown)},
+				{OnScanCompletionMode.ReportOnly, tools.GetString(GeneralControl.ReportOnly)},
+				{OnScanCompletionMode.ReportOnly | OnScanCompletionMode.ComputerShutdown, tools.GetString(GeneralControl.ReportAndShutdown)},
+				{OnScanCompletionMode.QuarantineDetections, tools.GetString(GeneralControl.QuarantineDetections)},
+				{OnScanCompletionMode.QuarantineDetections | OnScanCompletionMode.ComputerShutdown, tools.GetString(GeneralControl.QuarantineAndShutdown)},
 			});
 		}
 	}

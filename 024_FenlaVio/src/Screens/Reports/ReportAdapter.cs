@@ -49,7 +49,7 @@ namespace FenlaVio.Screens.Reports
                 ReportControlExtensions.ClearControls(chartControl, gridControl);
 
                 // Text reports have no chart, so the chart control is hidden for them.
-                chartControl.Visible = filterReportManager.GetReportChartTypeValue() != ReportChartType.TextReport;
+                chartControl.Visible = filterReportManager.GetReportChartTypeValue() != ReportChartType.TableOnly;
 
                 string reportName;
                 string reportSubtitle;
@@ -87,7 +87,7 @@ namespace FenlaVio.Screens.Reports
             {
                 // The list is handed to the dialog and read only after it closes with OK.
                 List<string> addresses = new List<string>();
-                EnterAddressesDialog enterAddressesDialog = new EnterAddressesDialog(addresses, _guiContext);
+                Dialogs.EnterAddressesDialog enterAddressesDialog = new Dialogs.EnterAddressesDialog(addresses, _guiContext);
 
                 DialogResult res = enterAddressesDialog.ShowDialog(_guiContext.Form);
                 if (res != DialogResult.OK)
@@ -108,16 +108,16 @@ namespace FenlaVio.Screens.Reports
                     // The PDF is read into memory before the wait dialog starts, because the file
                     // is deleted right after the content is sent.
                     var content = System.IO.File.ReadAllBytes(pdfFileName);
-                    WaitDialog.Show(Common.PleaseWait, cancelEvent =>
+                    WaitDialog.Show(Localization.Common.PleaseWait, cancelEvent =>
                     {
                         _guiContext.Proxy.Executor.Execute(a => a.SendReportContent(reportName, reportMailText, content, addresses));
-                        _guiContext.ShowInfo(Common.MessageSent);
+                        _guiContext.ShowInfo(Localization.Common.MessageSent);
                         System.IO.File.Delete(pdfFileName);
                     }, _guiContext);
                 }
                 else
                 {
-                    _guiContext.ShowInfo(Common.InvalidEmailError);
+                    _guiContext.ShowInfo(Localization.Common.InvalidEmailError);
                 }
             });
         }

@@ -11,8 +11,6 @@ using FenlaVio.Screens.Common;
 using FenlaVio.Screens.DataGrid;
 using FenlaVio.Screens.List;
 using BranoMex.Common.Extensions;
-using BranoMex.Common.Paging;
-using BranoMex.Entities.Db.Helper.Enums;
 using BranoMex.Reporting;
 using BranoMex.Reporting.Datasets.Infections;
 using BranoMex.Reporting.Datasets.Malware;
@@ -104,7 +102,7 @@ namespace FenlaVio.Screens.Reports
             // Func<ReportBasicEntity, ...> fits the Func<TGrid, ...> parameters because Func is
             // contravariant in its input.
             var result = typeof(ReportBasicEntityExtensions)
-                       .GetMethodInfo("GetPagedScreenReportDataByComputer", BindingFlags.Static | BindingFlags.NonPublic)
+                       .GetMethod("GetPagedScreenReportDataByComputer", BindingFlags.Static | BindingFlags.NonPublic)
                        .MakeGenericMethod(reportDataSet.BasicEntityType)
                        .Invoke(null, new object[] { context, reportDataSet, propertyName, whereCondition, orderByCondition });
 

@@ -76,7 +76,7 @@ namespace FenlaVio.Screens.Reports
             // Clients grouped by default get no link column. Every other report turns the first
             // column into a hyperlink, which needs at least one column to exist.
             if (reportData.BasicEntityType == typeof(BranoMex.Reporting.Datasets.Clients.ClientsBasicEntity)
-                && reportData.GroupBy == ReportGroupBy.Default)
+                && reportData.GroupBy == ReportGroupBy.None)
             {
                 return;
             }

@@ -1,3 +1,4 @@
+using Gui.Controls.DataTypes;
 using FenlaVio.Context;
 using FenlaVio.Extensions;
 using System;

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FenlaVio.Context;
-using FenlaVio.Screens.Reports.Reports;
 using FenlaVio.Screens.Status;
 using BranoMex.Client;
 using BranoMex.Contracts;
 using BranoMex.Entities;
-using BranoMex.Entities.Db.Helper.Enums;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.Reports;
 using BranoMex.Reporting;
@@ -119,7 +117,7 @@ namespace FenlaVio.Screens.Reports
         public static Func<object, IList<object>> GetPrioritazedIssues(DateTime startTime, DateTime endTime)
         {
             return context => ((IGuiContext)context).Proxy.Executor.Execute(
-                itemList => itemList.GetPrioritazedIssues(startTime, endTime).Where(i => i.IssueCodes != IssueCodes.None).Select(item => (object)item).ToList());
+                itemList => itemList.GetPrioritazedIssues(startTime, endTime).Where(i => i.IssueCodes != BranoMex.Entities.FriendlyProperties.IssueType.None).Select(item => (object)item).ToList());
         }
     }
 }

@@ -48,8 +48,8 @@ namespace FenlaVio.Screens.Settings
             lciNewPassword.Text = _context.Tools.GetString(ChangePasswordControl.NewPassword);
             lciConfirmPassword.Text = _context.Tools.GetString(ChangePasswordControl.ConfirmNewPassword);
             lciActualPassword.Text = _context.Tools.GetString(ChangePasswordControl.ActualPassword);
-            bConfirmChangePassword.Text = _context.Tools.GetString(Common.Ok);
-            bCancelPassword.Text = _context.Tools.GetString(Common.Cancel);
+            bConfirmChangePassword.Text = _context.Tools.GetString(Localization.Common.Ok);
+            bCancelPassword.Text = _context.Tools.GetString(Localization.Common.Cancel);
         }
 
         private void LoadData()
@@ -304,7 +304,7 @@ namespace FenlaVio.Screens.Settings
             bCancelPassword.AppearanceHovered.Options.UseForeColor = true;
             bCancelPassword.AppearancePressed.ForeColor = System.Drawing.Color.FromArgb(2, 101, 151);
             bCancelPassword.AppearancePressed.Options.UseForeColor = true;
-            bCancelPassword.CustomStyle = Controls.CustomStyle.Invert;
+            bCancelPassword.CustomStyle = FenlaVio.Controls.CustomStyle.Invert;
             bCancelPassword.Location = new System.Drawing.Point(309, 236);
             bCancelPassword.MaximumSize = new System.Drawing.Size(130, 0);
             bCancelPassword.MinimumSize = new System.Drawing.Size(130, 34);

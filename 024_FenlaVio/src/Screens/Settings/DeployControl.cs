@@ -1,3 +1,4 @@
+using Gui.Controls.DataTypes;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -320,12 +321,12 @@ namespace FenlaVio.Screens.Settings
             // Keys are what gets stored, and only the display texts are localized.
             var dicInstallerType = new Dictionary<EAMInstallerType, string>
             {
-                {EAMInstallerType.I86, GuiContext.Tools.GetString(Localization.DeployControl.NoSignatureX32)},
-                {EAMInstallerType.X64, GuiContext.Tools.GetString(Localization.DeployControl.NoSignatureX64)},
-                {EAMInstallerType.Any, GuiContext.Tools.GetString(Localization.DeployControl.NoSignature)},
-                {EAMInstallerType.SignI86, GuiContext.Tools.GetString(Localization.DeployControl.SignatureX32)},
-                {EAMInstallerType.SignX64, GuiContext.Tools.GetString(Localization.DeployControl.SignatureX64)},
-                {EAMInstallerType.SignAny, GuiContext.Tools.GetString(Localization.DeployControl.Signature)}
+                {EAMInstallerType.NoSignatureX32, GuiContext.Tools.GetString(Localization.DeployControl.NoSignatureX32)},
+                {EAMInstallerType.NoSignatureX64, GuiContext.Tools.GetString(Localization.DeployControl.NoSignatureX64)},
+                {EAMInstallerType.NoSignature, GuiContext.Tools.GetString(Localization.DeployControl.NoSignature)},
+                {EAMInstallerType.SignatureX32, GuiContext.Tools.GetString(Localization.DeployControl.SignatureX32)},
+                {EAMInstallerType.SignatureX64, GuiContext.Tools.GetString(Localization.DeployControl.SignatureX64)},
+                {EAMInstallerType.Signature, GuiContext.Tools.GetString(Localization.DeployControl.Signature)}
             };
             lueInstallerType.SetUpDataSourceAndDropDownRows(dicInstallerType);
 

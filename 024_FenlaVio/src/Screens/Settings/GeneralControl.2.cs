@@ -1,4 +1,4 @@
-using FENLAVIO.Controls;
+using FenlaVio.Controls;
 using DevExpress.Data;
 using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
@@ -12,17 +12,14 @@ using FenlaVio.Screens.Settings.Interface;
 using System.ComponentModel;
 using DevExpress.Mvvm.Native;
 using System.Globalization;
-using FenlaVio.Components;
 using FenlaVio.Extensions;
 using BranoMex.Entities;
 using BranoMex.Entities.Communication;
 using System.Windows.Forms;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Autoupdate.Manager;
-using BranoMex.Autoupdate.Installer;
 using BranoMex.Autoupdate.Service;
 using BranoMex.Contracts.Server;
-using BranoMex.Firewall.NetSh;
 using FenlaVio.Screens.Model;
 using BranoMex.Client;
 
@@ -68,7 +65,7 @@ namespace FenlaVio.Screens.Settings {
                     case CheckUpdatePeriodType.Never:
                         cbUpdateFrequency.SelectedIndex = 2;
                         break;
-                    case CheckUpdatePeriodType.Daily:
+                    case CheckUpdatePeriodType.OnceDay:
                         cbUpdateFrequency.SelectedIndex = 0;
                         break;
                     default:

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Resources;
 using FenlaVio.Controls;
-using FenlaVio.Screens.Scan;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 

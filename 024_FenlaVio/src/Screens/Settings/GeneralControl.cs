@@ -1,3 +1,4 @@
+using Gui.Controls.DataTypes;
 using BranoMex.Autoupdate.Manager;
 using BranoMex.Autoupdate.Service;
 using BranoMex.Client;
@@ -5,7 +6,6 @@ using BranoMex.Common.Extensions;
 using BranoMex.Contracts.Server;
 using BranoMex.Entities.Communication;
 using BranoMex.Entities.Db.Config;
-using BranoMex.Entities.Routines;
 using FenlaVio.Controls;
 using FenlaVio.Extensions;
 using FenlaVio.Helpers;
@@ -269,7 +269,7 @@ namespace FenlaVio.Screens.Settings
                                 cbUpdateFrequency.Enabled = bUpdateNow.Enabled;
                                 bUpdateNow.Text = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateNowButton);
 
-                                if (e.UpdateSubType == UpdateProgressSubTypeArgs.FinishWithError)
+                                if (e.UpdateSubType == UpdateProgressSubTypeArgs.Error)
                                 {
                                     // Error text is only shown when the result is a string; other
                                     // results leave the message label unchanged.
@@ -471,16 +471,16 @@ namespace FenlaVio.Screens.Settings
                 switch (cbUpdateFrequency.SelectedIndex)
                 {
                     case 0:
-                        checkPeriodDays = CheckUpdatePeriodType.Days1;
+                        checkPeriodDays = CheckUpdatePeriodType.OnceDay;
                         break;
                     case 1:
-                        checkPeriodDays = CheckUpdatePeriodType.Days7;
+                        checkPeriodDays = CheckUpdatePeriodType.OnceWeek;
                         break;
                     case 2:
                         checkPeriodDays = CheckUpdatePeriodType.Never;
                         break;
                     default:
-                        checkPeriodDays = CheckUpdatePeriodType.Days1;
+                        checkPeriodDays = CheckUpdatePeriodType.OnceDay;
                         break;
                 }
 

@@ -162,7 +162,7 @@ namespace FenlaVio.Screens.Settings
             {
                 // key and keyType are used only when the dialog returns true; keyType arrives as
                 // an int and is cast to LicenseType.
-                if (EnterLicenseDialog.GetNewLicense(GuiContext, out string key, out int keyType))
+                if (Dialogs.EnterLicenseDialog.GetNewLicense(GuiContext, out string key, out int keyType))
                 {
                     ScreenController.GuiContext.ChangeGuiControls(__ =>
                     {

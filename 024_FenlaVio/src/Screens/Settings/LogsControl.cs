@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BranoMex.Common.Enums;
 using BranoMex.Common.Extensions;
 using BranoMex.Entities.Db;
 using BranoMex.Entities.Db.Log;
 using BranoMex.Entities.Db.System;
 using BranoMex.Log;
 using FenlaVio.Context;
-using FenlaVio.Contracts;
 using FenlaVio.Dialogs;
 using FenlaVio.Extensions;
 using FenlaVio.Localization;
@@ -236,10 +234,10 @@ namespace FenlaVio.Screens.Settings
                 case LogEntryType.Error:
                     e.Appearance.ForeColor = Color.DarkRed;
                     break;
-                case LogEntryType.FatalError:
+                case LogEntryType.Fatal:
                     e.Appearance.ForeColor = Color.DarkRed;
                     break;
-                case LogEntryType.Warning:
+                case LogEntryType.Warn:
                     e.Appearance.ForeColor = Color.Orange;
                     break;
                 case LogEntryType.Info:

@@ -51,7 +51,7 @@ namespace FenlaVio.Screens.Settings
         public SupportControl(ScreenController controller) : base(controller.GuiContext, controller)
         {
             InitializeComponent();
-            SetScrollHelper(new Helpers.ScrollHelper(xtraScrollableControl, 3));
+            SetScrollHelper(new Gui.Controls.DataTypes.ScrollHelper(xtraScrollableControl, 3));
 
             var urlProvider = new ActionUrlProvider(GuiContext.Tools.Culture);
             // e.Link is the href text, here the file name set in LoadLanguage, resolved as a path
@@ -61,10 +61,10 @@ namespace FenlaVio.Screens.Settings
             // client.
             lcEmail.HyperlinkClick += (sender, e) => GuiContext.ProcessStart(string.Format("mailto:{0}", e.Link), Localization.SupportControl.UnregisteredEmail);
             lcAddress.HyperlinkClick += (sender, e) => GuiContext.ProcessStart(e.Link, null);
-            lcSecondAddress.HyperlinkClick += (sender,e) => GuiContext.ProcessStart(urlProvider.GetUrl(UrlActions.Home), null);
+            lcSecondAddress.HyperlinkClick += (sender,e) => GuiContext.ProcessStart(urlProvider.GetUrl(BranoMex.Contracts.UrlActions.Home), null);
             // Opens the culture-specific Support URL from the provider; the href inside the label
             // text is not used.
-            lcSupport.HyperlinkClick += (sender, e) => GuiContext.ProcessStart(urlProvider.GetUrl(UrlActions.Support), null);
+            lcSupport.HyperlinkClick += (sender, e) => GuiContext.ProcessStart(urlProvider.GetUrl(BranoMex.Contracts.UrlActions.Support), null);
         }
 
         /// <summary>

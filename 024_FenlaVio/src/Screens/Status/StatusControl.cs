@@ -4,11 +4,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.Db.Tasks;
-using FenlaVio.Common;
 using FenlaVio.Context;
 using FenlaVio.Dialogs;
-using FenlaVio.Mdi;
 using FenlaVio.Screens.Common;
 using FenlaVio.Workflow.Definitions;
 

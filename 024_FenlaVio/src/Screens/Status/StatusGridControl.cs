@@ -9,6 +9,8 @@ using FenlaVio.Grid;
 using FenlaVio.Grid.Classes;
 using FenlaVio.Grid.IssueResolver;
 using FenlaVio.Localization;
+using IssueManager = FenlaVio.Grid.IssueResolver.IssueManager;
+using GridMainControl = FenlaVio.Grid.GridMainControl;
 using FenlaVio.Screens.Common;
 using DevExpress.Mvvm;
 using System;

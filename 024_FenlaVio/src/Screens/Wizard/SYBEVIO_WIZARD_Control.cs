@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.License;
 using FenlaVio.Screens.Settings;
 
 

@@ -5,7 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Screen = FenlaVio.Screens.Common.Screen;
 
 namespace FenlaVio.Screens.Workflows
 {

@@ -106,7 +106,7 @@ namespace FenlaVio.Screens.Workflows
                     var guiUpdateSettings = DevExpress.Mvvm.ServiceContainer.Default.GetService<IGuiUpdateSettings>();
                     if (guiUpdateSettings.FirstStartAfterUpdate)
                     {
-                        if (!Settings.Default.VersonUpdatedDoNotShow)
+                        if (!Properties.Settings.Default.VersonUpdatedDoNotShow)
                         {
                             // This runs on a worker thread, so the dialog is shown through the GUI
                             // dispatcher.
@@ -198,7 +198,7 @@ namespace FenlaVio.Screens.Workflows
                 // sign-in go ahead against an unavailable server.
                 var stateChecker = new ServerStateChecker(GuiContext.Proxy);
                 ServerState resultDataState = stateChecker.GetState();
-                if (resultDataState.ErrorCode != ServerStateErrorCode.Ok)
+                if (resultDataState.ErrorCode != ServerStateErrorCode.NoError)
                 {
                     var errorMessage = GetServerErrorMessage(resultDataState);
                     ShowErrorLogin(errorMessage);
@@ -313,22 +313,22 @@ namespace FenlaVio.Screens.Workflows
             string errorMessage;
             switch (state.ErrorCode)
             {
-                case ServerStateErrorCode.ServerIsInitializing:
+                case ServerStateErrorCode.Initializing:
                     errorMessage = GuiContext.Tools.GetString(Localization.LoggingNewScreen.ServerIsInitializing, GuiContext.LORDEMEXName);
                     break;
-                case ServerStateErrorCode.ServerIsClosed:
+                case ServerStateErrorCode.Closed:
                     errorMessage = GuiContext.Tools.GetString(Localization.LoggingNewScreen.ServerIsClosed, GuiContext.LORDEMEXName);
                     break;
-                case ServerStateErrorCode.ServiceUnavailable:
+                case ServerStateErrorCode.EndpointNotFound:
                     errorMessage = GuiContext.Tools.GetString(Localization.LoggingNewScreen.ServerIsUnreachable, GuiContext.LORDEMEXName);
                     break;
-                case ServerStateErrorCode.HostUnavailable:
+                case ServerStateErrorCode.HostUnreachable:
                     errorMessage = GuiContext.Tools.GetString(Localization.LoggingNewScreen.HostIsUnreachable, cbServers.EditValue);
                     break;
-                case ServerStateErrorCode.ServerDoesNotReply:
+                case ServerStateErrorCode.UnknownCommunicationError:
                     errorMessage = GuiContext.Tools.GetString(Localization.LoggingNewScreen.ServerDoesNotResponse, GuiContext.LORDEMEXName);
                     break;
-                case ServerStateErrorCode.Ok:
+                case ServerStateErrorCode.NoError:
                     errorMessage = GuiContext.Tools.GetString(Localization.LoggingNewScreen.LoggingIn);
                     break;
                 default:
@@ -469,7 +469,7 @@ namespace FenlaVio.Screens.Workflows
         private void ResetPasswordOpenLink(object sender, HyperlinkClickEventArgs e)
         {
             ServerState resultDataState = new ServerStateChecker(GuiContext.Proxy).GetState();
-            if (resultDataState.ErrorCode != ServerStateErrorCode.Ok)
+            if (resultDataState.ErrorCode != ServerStateErrorCode.NoError)
             {
                 var errorMessage = GetServerErrorMessage(resultDataState);
                 ShowErrorLogin(errorMessage);
@@ -528,25 +528,25 @@ namespace FenlaVio.Screens.Workflows
 
             switch (e.ServerState.ErrorCode)
             {
-                case ServerStateErrorCode.ServerIsInitializing:
+                case ServerStateErrorCode.Initializing:
                     // The server's fault reason, when present, is prefixed to the initializing
                     // status.
                     message = e.FaultReason?.GetMatchingTranslation()?.Text + " " + GuiContext.Tools.GetString(Localization.LoggingNewScreen.StatusIsInitializing);
                     statusColor = System.Drawing.Color.FromArgb(0x00, 0x86, 0xC6);
                     break;
-                case ServerStateErrorCode.ServerIsClosed:
+                case ServerStateErrorCode.Closed:
                     message = GuiContext.Tools.GetString(Localization.LoggingNewScreen.StatusClosed);
                     statusColor = System.Drawing.Color.Red;
                     break;
-                case ServerStateErrorCode.ServiceUnavailable:
+                case ServerStateErrorCode.EndpointNotFound:
                     message = GuiContext.Tools.GetString(Localization.LoggingNewScreen.StatusIsUnreachable);
                     statusColor = System.Drawing.Color.Red;
                     break;
-                case ServerStateErrorCode.ServerDoesNotReply:
+                case ServerStateErrorCode.UnknownCommunicationError:
                     message = GuiContext.Tools.GetString(Localization.LoggingNewScreen.StatusNotResponse);
                     statusColor = System.Drawing.Color.Red;
                     break;
-                case ServerStateErrorCode.Ok:
+                case ServerStateErrorCode.NoError:
                     bLoginEnabled = true;
                     message = GuiContext.Tools.GetString(Localization.LoggingNewScreen.StatusConnected);
                     statusColor = System.Drawing.Color.FromArgb(0x75, 0xB5, 0x53);

@@ -8,6 +8,7 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
 using FenlaVio.Screens.Workflows.Deploy;
+using DeployScreen = FenlaVio.Screens.Workflows.Deploy.DeployScreen;
 
 namespace FenlaVio.Workflow.Definitions
 {

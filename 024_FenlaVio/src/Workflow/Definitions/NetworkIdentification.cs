@@ -15,7 +15,7 @@ namespace FenlaVio.Workflow.Definitions
 		{
 			Identification = new BranoMex.Entities.Identification
 			{
-				IdentificationType = ComputerType.Computer,
+				IdentificationType = ComputerType.Host,
 				LogonType = LogonType.CustomNetworkPermissions,
 			};
 		}

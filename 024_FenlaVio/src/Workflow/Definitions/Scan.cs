@@ -6,6 +6,7 @@ using FenlaVio.Context;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
 using FenlaVio.Screens.Workflows.Scan;
+using ScanScreen = FenlaVio.Screens.Workflows.Scan.ScanScreen;
 
 namespace FenlaVio.Workflow.Definitions
 {

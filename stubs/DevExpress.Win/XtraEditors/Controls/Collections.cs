@@ -44,6 +44,13 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ComboBoxItemCollection : NotifyingCollection<object>
     {
+        /// <summary>Adds every element of a collection (a List&lt;string&gt;, for example) as an item.</summary>
+        public void AddRange(System.Collections.ICollection items)
+        {
+            BeginUpdate();
+            try { foreach (var item in items) Add(item); }
+            finally { EndUpdate(); }
+        }
     }
 
     public class ImageComboBoxItem

@@ -32,7 +32,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings.BBSettings
         /// </summary>
         [DisplayNameLocalized(typeof(Localization.BehaviorBlockerSettings), "SuspisiosBehaviourActionType")]
         [DescriptionLocalized(typeof(Localization.BehaviorBlockerSettings), "SuspisiosBehaviourActionTypeDescription")]
-        [EditorControl(EditorType.ComboBox)]
+        [EditorControl(EditorType.ComboEdit)]
         public int? SuspisiosBehaviourActionType
         {
             get { return _suspisiosBehaviourAction; }

@@ -17,6 +17,7 @@ namespace BranoMex.Entities.Communication.ComputerSettings.ScanSettings
 		private bool _scanMalwareTraces;
 		private bool _detectPups;
 		private bool _scanCompressedArchives;
+		private bool _scanMailArchives;
 		private bool _scanNtfsDateStreams;
 		private bool _useFileExtensionFilter;
 		private bool _useDirectDiskAccess;
@@ -86,6 +87,17 @@ namespace BranoMex.Entities.Communication.ComputerSettings.ScanSettings
 			set
 			{
 				_scanCompressedArchives = value;
+				IsChanged = true;
+			}
+		}
+
+		[DataMember]
+		public bool ScanMailArchives
+		{
+			get { return _scanMailArchives; }
+			set
+			{
+				_scanMailArchives = value;
 				IsChanged = true;
 			}
 		}

@@ -1,8 +1,6 @@
 #region Usings
 
 using System;
-using BranoMex.Common.FilterControl.Common;
-using BranoMex.Common.FilterControl.Model.Models;
 
 #endregion
 

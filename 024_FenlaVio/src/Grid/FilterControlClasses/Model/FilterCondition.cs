@@ -37,7 +37,7 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
         {
             var dictionary = new Dictionary<ConditionGroupType, List<ConditionType>>()
             {
-                {ConditionGroupType.Text,new List<ConditionType>()
+                {ConditionGroupType.String,new List<ConditionType>()
                     {
                         ConditionType.BeginsWith,
                         ConditionType.Contains,

@@ -65,9 +65,9 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
             // formatted.
             TypeQuotaDictionary = new Dictionary<ConditionGroupType, string>
             {
-                {ConditionGroupType.Numeric, "'"},
-                {ConditionGroupType.Chronology, "#"},
-                {ConditionGroupType.Audit, "'"}
+                {ConditionGroupType.String, "'"},
+                {ConditionGroupType.Date, "#"},
+                {ConditionGroupType.Enum, "'"}
             };
         }
 
@@ -98,12 +98,12 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
             var expression = new StringBuilder();
             switch (condition.GroupType)
             {
-                case ConditionGroupType.Numeric:
+                case ConditionGroupType.String:
                 {
                     expression.AppendFormat(ConditionFormatDictionary[condition.ConditionType], condition.ColumnName, TypeQuotaDictionary[condition.GroupType], condition.Value1, condition.Value2);
                     break;
                 }
-                case ConditionGroupType.Chronology:
+                case ConditionGroupType.Date:
                 {
                     // Relative ranges use their own templates and are worked out from the current
                     // clock. Every other chronology condition uses the fixed Date1 and Date2.
@@ -121,7 +121,7 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
                     }
                     break;
                 }
-                case ConditionGroupType.Audit:
+                case ConditionGroupType.Enum:
                 {
                     // Audit columns are enum-backed. The expression compares the column to the
                     // translated label, not to the raw value.

@@ -64,7 +64,7 @@ namespace FenlaVio.Grid.FilterControlClasses.Service
                             var enumValue = Enum.Parse(enumType, localizedName);
                             // The label comes from the GridMainControl property named after the
                             // enum member, not after the column.
-                            var propertyName = typeof(GridMainControl).GetValueByPropertyName<LocalString>(localizedName);
+                            var propertyName = typeof(Localization.GridMainControl).GetValueByPropertyName<LocalString>(localizedName);
                             localizedEnums.Add(enumValue, context.Tools.GetString(propertyName));
                         }
                         dictionary.Add(enumType, localizedEnums);

@@ -180,7 +180,7 @@ namespace FenlaVio.Grid.FilterControlClasses.View
 
             switch (ViewModel.GroupType)
             {
-                case ConditionGroupType.Int:
+                case ConditionGroupType.String:
                     if (ViewModel.ConditionType != ConditionType.IsBlank && ViewModel.ConditionType != ConditionType.IsNotBlank)
                     {
                         AddDataBindings(txtValue1, nameof(FilterConditionViewModel.Value1));
@@ -270,7 +270,7 @@ namespace FenlaVio.Grid.FilterControlClasses.View
 
             switch (ViewModel.GroupType)
             {
-                case ConditionGroupType.Int:
+                case ConditionGroupType.String:
                     if (ViewModel.ConditionType != ConditionType.IsBlank && ViewModel.ConditionType != ConditionType.IsNotBlank)
                     {
                         visibleControlIndex.Add(tlMain.GetColumn(txtValue1));

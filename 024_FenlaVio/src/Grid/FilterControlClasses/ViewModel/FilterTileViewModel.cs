@@ -38,7 +38,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
             // for First and Last.
             if (!filterTile.Conditions.Any())
             {
-                GetFilterTileManager().AddCondition(filterTile, new FilterCondition { ColumnName = "Name", ConditionType = ConditionType.BeginsWith, GroupType = ConditionGroupType.StringType, Value1 = "" });
+                GetFilterTileManager().AddCondition(filterTile, new FilterCondition { ColumnName = "Name", ConditionType = ConditionType.BeginsWith, GroupType = ConditionGroupType.String, Value1 = "" });
             }
 
             foreach (var condition in filterTile.Conditions)
@@ -77,7 +77,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
             {
                 ColumnName = "Name",
                 ConditionType = ConditionType.BeginsWith,
-                GroupType = ConditionGroupType.StringType,
+                GroupType = ConditionGroupType.String,
                 Value1 = ""
             });
 

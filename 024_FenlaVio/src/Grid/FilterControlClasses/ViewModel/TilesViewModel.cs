@@ -42,7 +42,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
                     GroupByFilter = "",
                     Conditions = new List<FilterCondition>
                         {
-                            new FilterCondition { ColumnName = "Name", GroupType = ConditionGroupType.StringType, ConditionType = ConditionType.BeginsWith, Value1 = "" }
+                            new FilterCondition { ColumnName = "Name", GroupType = ConditionGroupType.String, ConditionType = ConditionType.BeginsWith, Value1 = "" }
                         }
                 }
                     );
@@ -54,7 +54,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
                     GroupByFilter = "",
                     Conditions = new List<FilterCondition>
                         {
-                            new FilterCondition { ColumnName = "Issues", GroupType = ConditionGroupType.EnumType, ConditionType = ConditionType.IsNotBlank, Value1 = "" }
+                            new FilterCondition { ColumnName = "Issues", GroupType = ConditionGroupType.Enum, ConditionType = ConditionType.IsNotBlank, Value1 = "" }
                         }
                 }
                     );
@@ -65,7 +65,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
                     GroupByFilter = "",
                     Conditions = new List<FilterCondition>
                         {
-                            new FilterCondition { ColumnName = "Issues", GroupType = ConditionGroupType.EnumType, ConditionType = ConditionType.IsEqualTo, EnumValue = FriendlyProperties.IssueStatus.New }
+                            new FilterCondition { ColumnName = "Issues", GroupType = ConditionGroupType.Enum, ConditionType = ConditionType.IsEqualTo, EnumValue = BranoMex.Entities.FriendlyProperties.IssueStatus.New }
                         }
                 }
                     );
@@ -110,7 +110,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
                 IsFactory = false,
                 Conditions = new List<FilterCondition>
                     {
-                        new FilterCondition { ColumnName = "Name", GroupType = ConditionGroupType.StringType, ConditionType = ConditionType.BeginsWith }
+                        new FilterCondition { ColumnName = "Name", GroupType = ConditionGroupType.String, ConditionType = ConditionType.BeginsWith }
                     }
             }
                 );
@@ -131,7 +131,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
                 IsFactory = false,
                 Conditions = new List<FilterCondition>
                     {
-                        new FilterCondition { ColumnName = columnName, GroupType = ConditionGroupType.StringType, ConditionType = condition, Value1 = value }
+                        new FilterCondition { ColumnName = columnName, GroupType = ConditionGroupType.String, ConditionType = condition, Value1 = value }
                     }
             }
             );

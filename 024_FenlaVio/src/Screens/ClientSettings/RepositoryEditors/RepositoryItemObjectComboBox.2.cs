@@ -1,9 +1,11 @@
+using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;
 using FenlaVio.Context;
 using FenlaVio.Dialogs.Classes;
 using FenlaVio.Localization;
 using FenlaVio.Properties;
 using DevExpress.Mvvm;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using System;

@@ -1,3 +1,4 @@
+using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,3 +1,4 @@
+using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -51,15 +52,15 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
                 case EditorType.ComboEdit:
                     item = GetRepositoryComboEdit(propertyPath);
                     break;
-                case EditorType.ExtensionEdit:
+                case EditorType.ScanFileExt:
                     item = new RepositoryEditors.ResetableExtensionEditor.ResetableExtensionPopupContainerEdit(_context, _supportInheritance, propertyValue as string);
                     break;
-                // GreyList and WhiteList share one editor class. Only the last argument differs:
-                // false here, true for WhiteList.
-                case EditorType.GreyList:
+                // The scanning and monitoring exclusion lists share one editor class. Only the
+                // last argument differs: false here, true for the monitoring list.
+                case EditorType.WhiteListScannning:
                     item = new RepositoryEditors.ResetableWhileListEditor.WhiteListPopupContainerEdit(_context, _supportInheritance, propertyValue as System.Collections.Generic.List<BranoMex.Entities.Communication.ComputerSettings.WhiteEntry>, false);
                     break;
-                case EditorType.WhiteList:
+                case EditorType.WhiteListMonitoring:
                     item = new RepositoryEditors.ResetableWhileListEditor.WhiteListPopupContainerEdit(_context, _supportInheritance, propertyValue as System.Collections.Generic.List<BranoMex.Entities.Communication.ComputerSettings.WhiteEntry>, true);
                     break;
                 case EditorType.ScanSchedule:
@@ -79,11 +80,11 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
                     item = new RepositoryEditors.ResetableEmailEventsEditor.EmailEventsPopupContainerEdit(_context, _supportInheritance, propertyValue as System.Collections.Generic.List<BranoMex.Entities.Communication.ComputerSettings.EmailEventType>);
                     break;
 
-                case EditorType.ResellerItem:
+                case EditorType.ResellerUrlIdentifier:
                     item = new RepositoryEditors.ResetableResellertem.ResellerItemPopupContainerEdit(_context, _supportInheritance, propertyValue as string);
                     break;
 
-                case EditorType.RuleTemplates:
+                case EditorType.EventFilteringEntries:
                     item = new RepositoryEditors.RuleTemplatesListEditor.RuleTemplatesListPopupContainerEdit(_context, _supportInheritance, propertyValue as List<BranoMex.Entities.Communication.ComputerSettings.RuleEntry>);
                     break;
             }
@@ -197,7 +198,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
                 case "Level":
                     var usersAccessType = new System.Collections.Generic.List<KeyValuePair<string, BranoMex.Entities.Db.System.UserGroupAccessLevelType>>
                     {
-                        new KeyValuePair<string, BranoMex.Entities.Db.System.UserGroupAccessLevelType>(_tools.GetString(FenlaVio.Localization.ManageUsersScreen.NoAccess), BranoMex.Entities.Db.System.UserGroupAccessLevelType.None),
+                        new KeyValuePair<string, BranoMex.Entities.Db.System.UserGroupAccessLevelType>(_tools.GetString(FenlaVio.Localization.ManageUsersScreen.NoAccess), BranoMex.Entities.Db.System.UserGroupAccessLevelType.NoAccess),
                         new KeyValuePair<string, BranoMex.Entities.Db.System.UserGroupAccessLevelType>(_tools.GetString(FenlaVio.Localization.ManageUsersScreen.ReadOnlyAccess), BranoMex.Entities.Db.System.UserGroupAccessLevelType.ReadOnly),
                         new KeyValuePair<string, BranoMex.Entities.Db.System.UserGroupAccessLevelType>(_tools.GetString(FenlaVio.Localization.ManageUsersScreen.BasicAccess), BranoMex.Entities.Db.System.UserGroupAccessLevelType.Basic),
                         new KeyValuePair<string, BranoMex.Entities.Db.System.UserGroupAccessLevelType>(_tools.GetString(FenlaVio.Localization.ManageUsersScreen.FullAccess), BranoMex.Entities.Db.System.UserGroupAccessLevelType.Full),

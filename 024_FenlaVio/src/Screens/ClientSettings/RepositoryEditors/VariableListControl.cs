@@ -106,7 +106,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
             // This uses the shell CSIDL lookup because it has no Environment.SpecialFolder
             // counterpart here.
             _whiteGridEntries.Add(new Tuple<string, string>(@"%COMMONFILESDIR%",
-                GetSpecialFolder(ResetableWhileListEditor.CSIDL.CSIDL_PROGRAM_FILES_COMMON)));
+                GetSpecialFolder(BranoMex.Interop.CSIDL.CSIDL_PROGRAM_FILES_COMMON)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%COMMONMUSIC%", Environment.GetFolderPath(Environment.SpecialFolder.CommonMusic)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%COMMONMYPICTURES%", Environment.GetFolderPath(Environment.SpecialFolder.CommonPictures)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%COMMONPROGRAMS%", Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms)));
@@ -140,7 +140,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
             _whiteGridEntries.Add(new Tuple<string, string>(@"%MUSIC%", Environment.GetFolderPath(Environment.SpecialFolder.MyMusic)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%MYPICTURES%", Environment.GetFolderPath(Environment.SpecialFolder.MyPictures)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%MYVIDEO%", Environment.GetFolderPath(Environment.SpecialFolder.MyVideos)));
-            _whiteGridEntries.Add(new Tuple<string, string>(@"%NETHOOD%", GetSpecialFolder(ResetableWhileListEditor.CSIDL.CSIDL_NETHOOD)));
+            _whiteGridEntries.Add(new Tuple<string, string>(@"%NETHOOD%", GetSpecialFolder(BranoMex.Interop.CSIDL.CSIDL_NETHOOD)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%PERSONAL%", Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%PROGRAMFILESDIR%", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%PROGRAMS%", Environment.GetFolderPath(Environment.SpecialFolder.Programs)));
@@ -189,7 +189,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
         /// </summary>
         /// <param name="folder">The folder.</param>
         /// <returns></returns>
-        private string GetSpecialFolder(ResetableWhileListEditor.CSIDL folder)
+        private string GetSpecialFolder(BranoMex.Interop.CSIDL folder)
         {
             // The buffer is sized to MAX_PATH (260), which SHGetFolderPath expects its output
             // buffer to hold. If the call writes nothing, the empty result becomes the unresolved

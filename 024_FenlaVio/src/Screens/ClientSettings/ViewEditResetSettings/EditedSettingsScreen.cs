@@ -5,7 +5,6 @@ using BranoMex.Contracts.EAMSettings;
 using BranoMex.Contracts.Server.AutoMapping;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.Enums;
 using FenlaVio.Dialogs;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;

@@ -4,11 +4,8 @@ using BranoMex.Contracts.Server.AutoMapping;
 using BranoMex.Entities;
 using BranoMex.Entities.Communication.ComputerSettings.UI;
 using BranoMex.Entities.Db.System;
-using BranoMex.Entities.UI;
 using FenlaVio.Context;
-using FenlaVio.Screens.Entities.Computers;
 using BranoMex.Common.Extensions;
-using BranoMex.Entities.Enums;
 
 namespace FenlaVio.Screens.ClientSettings.ViewEditResetSettings
 {

@@ -204,7 +204,6 @@ namespace FenlaVio.Screens.NotificationReports.View
             tlEvents.Size = new Size(359, 148);
             tlEvents.TabIndex = 8;
             tlEvents.BeforeCheckNode += Events_BeforeCheckNode;
-            tlEvents.CustomDrawNodeCheckBox += Events_CustomDrawNodeCheckBox;
             // 
             // tlColVisibleName
             // 

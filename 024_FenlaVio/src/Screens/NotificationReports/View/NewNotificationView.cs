@@ -23,7 +23,7 @@ using DevExpress.XtraTreeList.Nodes;
 using System.Data;
 using System.Windows.Forms;
 using FenlaVio.Screens.NotificationReports.Model;
-using BranoMex.Entities.NotificationReportSettings.Complex;
+using FenlaVio.Helpers;
 
 using FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleScanEditor.ScanControls;
 using BranoMex.Localization;
@@ -185,21 +185,21 @@ namespace FenlaVio.Screens.NotificationReports.View
             cboHow.DataBindings.Clear();
             Dictionary<NotificationDeliveryType, string> howCollection = new Dictionary<NotificationDeliveryType, string>();
 
-            // Alert types can be delivered by email or webhook; every other type only internally.
-            if (filterConditionViewModel.TypeOfNotification == NotificationType.MalwareActionAlert ||
-                    filterConditionViewModel.TypeOfNotification == NotificationType.MalwareInfectionAlert)
+            // Alert types can be delivered by email or webhook; the reports only as an e-mailed PDF.
+            if (filterConditionViewModel.TypeOfNotification == NotificationType.ActionAlert ||
+                    filterConditionViewModel.TypeOfNotification == NotificationType.InfectionAlert)
             {
-                howCollection.Add(NotificationDeliveryType.EMail, _notificationViewModel.LocalizedNotificationDeliveryType[NotificationDeliveryType.EMail]);
-                howCollection.Add(NotificationDeliveryType.WebHook, _notificationViewModel.LocalizedNotificationDeliveryType[NotificationDeliveryType.WebHook]);
+                howCollection.Add(NotificationDeliveryType.Email, _notificationViewModel.LocalizedNotificationDeliveryType[NotificationDeliveryType.Email]);
+                howCollection.Add(NotificationDeliveryType.Webhook, _notificationViewModel.LocalizedNotificationDeliveryType[NotificationDeliveryType.Webhook]);
             }
             else
             {
-                howCollection.Add(NotificationDeliveryType.Internal, _notificationViewModel.LocalizedNotificationDeliveryType[NotificationDeliveryType.Internal]);
+                howCollection.Add(NotificationDeliveryType.EmailPdf, _notificationViewModel.LocalizedNotificationDeliveryType[NotificationDeliveryType.EmailPdf]);
             }
             cboHow.SetUpDataSourceAndDropDownRows(howCollection);
             AddDataBindingsLookUpEdit(cboHow, nameof(NewNotificationViewModel.How));
 
-            // A report or client alert offers only Internal, so that single entry is selected. The
+            // A report offers only the e-mailed PDF, so that single entry is selected. The
             // combo is then not left on a value its list no longer holds.
             if (howCollection.Count == 1)
             {
@@ -208,7 +208,7 @@ namespace FenlaVio.Screens.NotificationReports.View
 
             // Both the recipients box and the URL list bind to Targets, so exactly one of them is
             // made visible.
-            if (_notificationViewModel.How != NotificationDeliveryType.WebHook)
+            if (_notificationViewModel.How != NotificationDeliveryType.Webhook)
             {
                 lciUrl.Visibility = LayoutVisibility.Never;
                 lciDelivery.Visibility = LayoutVisibility.Always;
@@ -227,8 +227,8 @@ namespace FenlaVio.Screens.NotificationReports.View
 
             // Alert types get the alert trigger list; Report and ClientAlert both get the report
             // trigger list.
-            if (filterConditionViewModel.TypeOfNotification == NotificationType.MalwareActionAlert ||
-                filterConditionViewModel.TypeOfNotification == NotificationType.MalwareInfectionAlert)
+            if (filterConditionViewModel.TypeOfNotification == NotificationType.ActionAlert ||
+                filterConditionViewModel.TypeOfNotification == NotificationType.InfectionAlert)
             {
 
                 cboWhen.SetUpDataSourceAndDropDownRows(_notificationViewModel.LocalizedNotificationAlertTrigger);
@@ -257,7 +257,7 @@ namespace FenlaVio.Screens.NotificationReports.View
             int nodeId = 0;
             switch (filterConditionViewModel.TypeOfNotification)
             {
-                case NotificationType.MalwareActionAlert:
+                case NotificationType.ActionAlert:
                     lciEvents.Visibility = LayoutVisibility.Always;
                     // The same stored NotificationEvents value is read as action flags or
                     // infection flags, depending on the selected type.
@@ -275,7 +275,7 @@ namespace FenlaVio.Screens.NotificationReports.View
                     alertChoices.Add(rootEntry);
                     alertChoices.Add(new ActionAlertChoice(_notificationViewModel, nodeId++, rootEntry.ID,
                                             _context.Tools.GetString(NotificationControls.FinishedScanEvent),
-                                            actionNotification.HasFlag(NotificationActionAlertType.CompletedScan), NotificationActionAlertType.CompletedScan));
+                                            actionNotification.HasFlag(NotificationActionAlertType.FinishedScan), NotificationActionAlertType.FinishedScan));
                     alertChoices.Add(new ActionAlertChoice(_notificationViewModel, nodeId++, rootEntry.ID,
                                             _context.Tools.GetString(NotificationControls.FinishedDeploymentEvent),
                                             actionNotification.HasFlag(NotificationActionAlertType.FinishedDeployment), NotificationActionAlertType.FinishedDeployment));
@@ -284,13 +284,13 @@ namespace FenlaVio.Screens.NotificationReports.View
                     // here are root 0 and children 1 to 3.
                     alertChoices.Add(new ActionAlertChoice(_notificationViewModel, nodeId, rootEntry.ID,
                                             _context.Tools.GetString(NotificationControls.ChangedLicenseEvent),
-                                            actionNotification.HasFlag(NotificationActionAlertType.LicenseChanged), NotificationActionAlertType.LicenseChanged));
+                                            actionNotification.HasFlag(NotificationActionAlertType.ChangedLicense), NotificationActionAlertType.ChangedLicense));
                     // Must run after all children are in alertChoices, since it looks them up by
                     // the root's ID.
                     rootEntry.CheckedState = alertChoices.IsAnyChildTrue(rootEntry.ID, rootEntry.CheckedState);
                     break;
 
-                case NotificationType.MalwareInfectionAlert:
+                case NotificationType.InfectionAlert:
                     lciEvents.Visibility = LayoutVisibility.Always;
                     NotificationInfectionAlertType notification = (NotificationInfectionAlertType)filterConditionViewModel.
                                             NotificationEvents;
@@ -310,8 +310,8 @@ namespace FenlaVio.Screens.NotificationReports.View
                                                                             rootInfectionEntry.ID,
                                                                             _context.Tools.GetString(NotificationControls.SurfProtectionEvent),
                                                                             notification.HasFlag(
-                                                                                NotificationInfectionAlertType.CollectOrUpdateStatistics) ? true : (bool?)null,
-                                                                            NotificationInfectionAlertType.CollectOrUpdateStatistics);
+                                                                                NotificationInfectionAlertType.SurfProtection) ? true : (bool?)null,
+                                                                            NotificationInfectionAlertType.SurfProtection);
 
                     alertChoices.Add(collectOrUpdateStatisticsEvent);
                     alertChoices.Add(new InfectionAlertChoice(_notificationViewModel, nodeId++,
@@ -355,8 +355,8 @@ namespace FenlaVio.Screens.NotificationReports.View
                                                                             rootInfectionEntry.ID,
                                                                             _context.Tools.GetString(NotificationControls.FileGuardEvent),
                                                                             notification.HasFlag(
-                                                                                NotificationInfectionAlertType.TriggerDetection) ? true : (bool?)null,
-                                                                            NotificationInfectionAlertType.TriggerDetection);
+                                                                                NotificationInfectionAlertType.FileGuard) ? true : (bool?)null,
+                                                                            NotificationInfectionAlertType.FileGuard);
 
                     alertChoices.Add(triggerDetectionEvent);
                     alertChoices.Add(new InfectionAlertChoice(_notificationViewModel, nodeId++,
@@ -381,8 +381,8 @@ namespace FenlaVio.Screens.NotificationReports.View
                                                                             rootInfectionEntry.ID,
                                                                             _context.Tools.GetString(NotificationControls.BehaviorBlockerEvent),
                                                                             notification.HasFlag(
-                                                                                NotificationInfectionAlertType.BehaviorBlockerDetection),
-                                                                            NotificationInfectionAlertType.BehaviorBlockerDetection);
+                                                                                NotificationInfectionAlertType.BehaviorBlocker),
+                                                                            NotificationInfectionAlertType.BehaviorBlocker);
 
                     alertChoices.Add(behaviorBlockerDetectionEvent);
 
@@ -394,14 +394,14 @@ namespace FenlaVio.Screens.NotificationReports.View
                     // Evaluated last, after every child and group state is final.
                     rootInfectionEntry.CheckedState = alertChoices.IsAnyChildTrue(rootInfectionEntry.ID, rootInfectionEntry.CheckedState);
                     break;
-                // Reports and client alerts have no event tree; the tree is bound to an empty
+                // Admin and management reports have no event tree; the tree is bound to an empty
                 // list.
-                case NotificationType.Report:
+                case NotificationType.AdminReport:
                     lciEvents.Visibility = LayoutVisibility.Never;
 
                     break;
 
-                case NotificationType.ClientAlert:
+                case NotificationType.ManagementReport:
                     lciEvents.Visibility = LayoutVisibility.Never;
 
                     break;
@@ -410,6 +410,21 @@ namespace FenlaVio.Screens.NotificationReports.View
             tlEvents.DataSource = alertChoices;
             // Expands every group so nested events are visible without clicks.
             tlEvents.ExpandAll();
+        }
+
+        /// <summary>
+        /// Called by the OK button of the dialog: an invalid entry is shown and keeps the dialog
+        /// open; a valid one is stored on the server.
+        /// </summary>
+        public bool Save()
+        {
+            if (!_notificationViewModel.Validate(out var validateMessage))
+            {
+                MessageDialogHelper.Warn(_context, this, validateMessage, _context.Tools.GetString(FenlaVio.Localization.Common.Warning));
+                return false;
+            }
+            _notificationViewModel.Save();
+            return true;
         }
 
         private void Events_BeforeCheckNode(object sender, CheckNodeEventArgs e)

@@ -1,3 +1,4 @@
+using Gui.Controls.DataTypes;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -143,8 +144,8 @@ namespace FenlaVio.Screens.NotificationReports.View
             // been refreshed.
             refreshTimer.Stop();
             AbstractNotification notification = new ActionAlertNotificationBuilder()
-                .AddDeliveryType(NotificationDeliveryType.EmailAlert)
-                .AddTrigger(NotificationAlertTrigger.AnyAction)
+                .AddDeliveryType(NotificationDeliveryType.Email)
+                .AddTrigger(NotificationAlertTrigger.Immediatelly)
                 .AddDeliveryTarget(GuiContext.Proxy.UserConfiguration[BranoMex.Entities.Db.Config.EnterpriseUserConfigEntry.System.EMail].Value)
                 .Build();
 

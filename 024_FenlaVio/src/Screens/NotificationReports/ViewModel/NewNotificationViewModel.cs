@@ -49,7 +49,7 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
                 SetProperty(() => How, value);
                 // The caption follows the delivery type: a URL caption for webhooks, a recipients
                 // caption otherwise.
-                DeliveryText = _guiContext.Tools.GetString(How == NotificationDeliveryType.WebHook
+                DeliveryText = _guiContext.Tools.GetString(How == NotificationDeliveryType.Webhook
                     ? NotificationControls.NotificationUrlCaption
                     : NotificationControls.NotificationRecipientsCaption);
             }
@@ -170,14 +170,14 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
             DeserializedNotification = NotificationSerializer.Deserialize<AbstractNotification>(notification.SerializedNotification, notification.NotificationType);
             How = DeserializedNotification.DeliveryType;
 
-            if (How == NotificationDeliveryType.WebHook)
+            if (How == NotificationDeliveryType.Webhook)
             {
                 LoadAvailableWebhooks();
             }
 
             // Action-event and infection notifications are alerts with events; every other type is
             // read as a report. A stored type that does not match the deserialized class throws.
-            if (OriginalNotification.NotificationType == NotificationType.ActionEvent || OriginalNotification.NotificationType == NotificationType.Infection)
+            if (OriginalNotification.NotificationType == NotificationType.ActionAlert || OriginalNotification.NotificationType == NotificationType.InfectionAlert)
             {
                 var alertNotification = DeserializedNotification as AbstractAlertNotification;
                 if (alertNotification == null)
@@ -226,8 +226,8 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
             DeserializedNotification.DeliveryTarget = Targets;
             DeserializedNotification.DeliveryType = How;
 
-            if (TypeOfNotification == NotificationType.ActionEvent ||
-                TypeOfNotification == NotificationType.Infection)
+            if (TypeOfNotification == NotificationType.ActionAlert ||
+                TypeOfNotification == NotificationType.InfectionAlert)
             {
                 // These direct casts throw InvalidCastException if the object does not match
                 // TypeOfNotification.
@@ -275,24 +275,24 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
 
             #region Fill Dictionaries
 
-            LocalizedNotificationDictionary.Add(NotificationType.ActionEvent, _guiContext.Tools.GetString(NotificationControls.ActionAlertCaption));
-            LocalizedNotificationDictionary.Add(NotificationType.Infection, _guiContext.Tools.GetString(NotificationControls.InfectionAlertCaption));
+            LocalizedNotificationDictionary.Add(NotificationType.ActionAlert, _guiContext.Tools.GetString(NotificationControls.ActionAlertCaption));
+            LocalizedNotificationDictionary.Add(NotificationType.InfectionAlert, _guiContext.Tools.GetString(NotificationControls.InfectionAlertCaption));
             LocalizedNotificationDictionary.Add(NotificationType.AdminReport, _guiContext.Tools.GetString(NotificationControls.AdminReportCaption));
             LocalizedNotificationDictionary.Add(NotificationType.ManagementReport, _guiContext.Tools.GetString(NotificationControls.ManagementReportCaption));
 
             LocalizedNotificationAlertTrigger.Add(NotificationAlertTrigger.Immediatelly, _guiContext.Tools.GetString(NotificationControls.AlertImmediatelly));
-            LocalizedNotificationAlertTrigger.Add(NotificationAlertTrigger.Daily, _guiContext.Tools.GetString(NotificationControls.AlertDaily));
+            LocalizedNotificationAlertTrigger.Add(NotificationAlertTrigger.Dayly, _guiContext.Tools.GetString(NotificationControls.AlertDaily));
             LocalizedNotificationAlertTrigger.Add(NotificationAlertTrigger.Weekly, _guiContext.Tools.GetString(NotificationControls.AlertWeekly));
 
             LocalizedNotificationReportTrigger.Add(NotificationReportTrigger.Daily, _guiContext.Tools.GetString(NotificationControls.ReportDaily));
             LocalizedNotificationReportTrigger.Add(NotificationReportTrigger.Weekly, _guiContext.Tools.GetString(NotificationControls.ReportWeekly));
             LocalizedNotificationReportTrigger.Add(NotificationReportTrigger.Monthly, _guiContext.Tools.GetString(NotificationControls.ReportMonthly));
-            LocalizedNotificationReportTrigger.Add(NotificationReportTrigger.Quater, _guiContext.Tools.GetString(NotificationControls.ReportQuater));
+            LocalizedNotificationReportTrigger.Add(NotificationReportTrigger.Quarter, _guiContext.Tools.GetString(NotificationControls.ReportQuater));
             LocalizedNotificationReportTrigger.Add(NotificationReportTrigger.Year, _guiContext.Tools.GetString(NotificationControls.ReportYear));
 
             LocalizedNotificationDeliveryType.Add(NotificationDeliveryType.Email, _guiContext.Tools.GetString(NotificationControls.DeliveryEmail));
             LocalizedNotificationDeliveryType.Add(NotificationDeliveryType.EmailPdf, _guiContext.Tools.GetString(NotificationControls.DeliveryEmailPdf));
-            LocalizedNotificationDeliveryType.Add(NotificationDeliveryType.WebHook, _guiContext.Tools.GetString(NotificationControls.DeliveryWebHook));
+            LocalizedNotificationDeliveryType.Add(NotificationDeliveryType.Webhook, _guiContext.Tools.GetString(NotificationControls.DeliveryWebHook));
 
             #endregion
         }
@@ -326,7 +326,7 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
 
             // An e-mail list left from e-mail delivery is not kept as a webhook target. Switching
             // from webhook to e-mail keeps the text.
-            if (Targets.Contains("@") && How == NotificationDeliveryType.WebHook)
+            if (Targets.Contains("@") && How == NotificationDeliveryType.Webhook)
                 Targets = string.Empty;
         }
 
@@ -379,8 +379,8 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
             }
 
             // Events
-            if (TypeOfNotification == NotificationType.ActionEvent
-                || TypeOfNotification == NotificationType.Infection)
+            if (TypeOfNotification == NotificationType.ActionAlert
+                || TypeOfNotification == NotificationType.InfectionAlert)
             {
                 // Alert types need a positive events value; zero or less fails.
                 if (NotificationEvents <= 0)

@@ -83,11 +83,11 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
             // A type not listed here leaves the caption empty and the image null.
             switch (Notification.NotificationType)
             {
-                case BranoMex.Entities.NotificationReportSettings.NotificationType.Action:
+                case BranoMex.Entities.NotificationReportSettings.NotificationType.ActionAlert:
                     notificationType = GuiContext.Tools.GetString(NotificationControls.ActionAlertCaption);
                     image = Resources.lordemex_notifications_actionalert_32x32;
                     break;
-                case BranoMex.Entities.NotificationReportSettings.NotificationType.Infection:
+                case BranoMex.Entities.NotificationReportSettings.NotificationType.InfectionAlert:
                     notificationType = GuiContext.Tools.GetString(NotificationControls.InfectionAlertCaption);
                     image = Resources.lordemex_notifications_infectionalert_32x32;
                     break;
@@ -105,8 +105,8 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
             Image = image;
             // Infection and Action count as alerts. Every other raw type is handled as a report.
             // If the deserialized object is not of the matching abstract class, this throws.
-            if (RawNotification.NotificationType == BranoMex.Entities.NotificationReportSettings.NotificationType.Infection ||
-                RawNotification.NotificationType == BranoMex.Entities.NotificationReportSettings.NotificationType.Action)
+            if (RawNotification.NotificationType == BranoMex.Entities.NotificationReportSettings.NotificationType.InfectionAlert ||
+                RawNotification.NotificationType == BranoMex.Entities.NotificationReportSettings.NotificationType.ActionAlert)
             {
                 var alertNotification = Notification as AbstractAlertNotification;
                 if (alertNotification == null)
@@ -115,10 +115,10 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
                 // A trigger not listed here leaves When empty.
                 switch (alertNotification.Trigger)
                 {
-                    case NotificationAlertTrigger.Immediately:
+                    case NotificationAlertTrigger.Immediatelly:
                         when = GuiContext.Tools.GetString(NotificationControls.AlertImmediatelly);
                         break;
-                    case NotificationAlertTrigger.Daily:
+                    case NotificationAlertTrigger.Dayly:
                         when = GuiContext.Tools.GetString(NotificationControls.AlertDaily);
                         break;
                     case NotificationAlertTrigger.Weekly:
@@ -143,7 +143,7 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
                     case NotificationReportTrigger.Monthly:
                         when = GuiContext.Tools.GetString(NotificationControls.ReportMonthly);
                         break;
-                    case NotificationReportTrigger.Quater:
+                    case NotificationReportTrigger.Quarter:
                         when = GuiContext.Tools.GetString(NotificationControls.ReportQuater);
                         break;
                     case NotificationReportTrigger.Year:

@@ -54,8 +54,8 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
             #region Notification Logic
 
 
-            if (notificationViewModel.RawNotification.NotificationType == NotificationType.ActionEvent || 
-                notificationViewModel.RawNotification.NotificationType == NotificationType.Infection)
+            if (notificationViewModel.RawNotification.NotificationType == NotificationType.ActionAlert || 
+                notificationViewModel.RawNotification.NotificationType == NotificationType.InfectionAlert)
             {
                 // The raw notification's type decides alert or report; the cast throws if
                 // Notification is of the other kind.
@@ -67,7 +67,7 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
                         // Immediate alerts have no countdown; returning here skips the formatting.
                         notificationViewModel.SendTime = string.Empty;
                         return;
-                    case NotificationAlertTrigger.Daily:
+                    case NotificationAlertTrigger.Dayly:
                         // At 22:30 this gives 1 hour 30 minutes until midnight.
                         delta = tommorowMidnight - now;
                         break;
@@ -94,7 +94,7 @@ namespace FenlaVio.Screens.NotificationReports.ViewModel
                         var nextMonthMidnight = new DateTime(nextMonthDate.Year, nextMonthDate.Month, 1, 0, 0, 0);
                         delta = nextMonthMidnight - now;
                         break;
-                    case NotificationReportTrigger.Quater:
+                    case NotificationReportTrigger.Quarter:
                         var year = now.Year;
 
                         int ns;

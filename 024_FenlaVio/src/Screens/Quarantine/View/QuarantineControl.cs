@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -18,7 +19,6 @@ using DevExpress.XtraLayout;
 using FenlaVio.Controls;
 using DevExpress.Utils;
 using FenlaVio.Services;
-using Screen = FenlaVio.Screens.Common.Screen;
 
 namespace FenlaVio.Screens.Quarantine.View
 {
@@ -146,8 +146,15 @@ namespace FenlaVio.Screens.Quarantine.View
             {
                 // Replaces riteSource's default file image with the icon looked up from the cell's
                 // display text. This runs on every draw of a Source cell. Cells whose ViewInfo is
-                // not a TextEditViewInfo keep the default image.
-                editInfo.ContextImage = IconService.GetFileIcon(gvQuarantine.GetRowCellDisplayText(e.RowHandle, e.Column), IconService.IconSize.Small).ToBitmap();
+                // not a TextEditViewInfo keep the default image, as do all cells where the Windows
+                // shell cannot be called.
+                try
+                {
+                    editInfo.ContextImage = IconService.GetFileIcon(gvQuarantine.GetRowCellDisplayText(e.RowHandle, e.Column), IconService.IconSize.Small).ToBitmap();
+                }
+                catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+                {
+                }
             }
         }
 

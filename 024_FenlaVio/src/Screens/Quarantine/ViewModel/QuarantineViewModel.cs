@@ -7,10 +7,12 @@ namespace FenlaVio.Screens.Quarantine.ViewModel
     using System.Linq;
     using System.Threading;
     using System.Threading.Tasks;
+    using Task = System.Threading.Tasks.Task;
 
     using FenlaVio.Context;
     using FenlaVio.Localization;
     using FenlaVio.Screens.Quarantine.Service;
+    using IQuarantineService = FenlaVio.Context.IQuarantineService;
 
     using BranoMex.Contracts.Quarantine;
     using BranoMex.Entities.Db.System;

@@ -80,9 +80,9 @@ namespace FenlaVio.Screens.Settings.Interface {
                     _context.Proxy.Executor.Execute(a => a.StartUpdateProxyService());
                 } else if (newStatus == ServiceStatus.Stopped) {
                     _context.Proxy.Executor.Execute(a => a.StopUpdateProxyService());
-                } else if (newStatus == ServiceStatus.ServiceNotFound) {
+                } else if (newStatus == ServiceStatus.InstallRequired) {
                     _context.Proxy.Executor.Execute(a => a.InstallUpdateProxyService());
-                } else if (newStatus == ServiceStatus.WaitRestart) {
+                } else if (newStatus == ServiceStatus.NeedRestart) {
                     _context.Proxy.Executor.Execute(a => a.RestartUpdateProxyService());
                 }
                 // Reached only when the call succeeded. It makes the loop fetch the new status at
@@ -96,7 +96,7 @@ namespace FenlaVio.Screens.Settings.Interface {
                     message = GeneralControl.UpdateServiceWasNotStarted;
                 } else if (newStatus == ServiceStatus.Stopped) {
                     message = GeneralControl.UpdateServiceWasNotStarted;
-                } else if (newStatus == ServiceStatus.ServiceNotFound) {
+                } else if (newStatus == ServiceStatus.InstallRequired) {
                     message = GeneralControl.UpdateServiceConfigurationFailed;
                 }
                 _context.LogAndShowError(e, message, e.Message);

@@ -161,13 +161,13 @@ namespace FenlaVio.Screens.Settings.ViewModel
             {
                 newStatus = ServiceStatus.Running;
             }
-            else if (_updateProxyModel.Status == ServiceStatus.Uninstalled)
+            else if (_updateProxyModel.Status == ServiceStatus.InstallRequired)
             {
-                newStatus = ServiceStatus.Uninstalled;
+                newStatus = ServiceStatus.InstallRequired;
             }
-            else if (_updateProxyModel.Status == ServiceStatus.ToBeRestarted)
+            else if (_updateProxyModel.Status == ServiceStatus.NeedRestart)
             {
-                newStatus = ServiceStatus.ToBeRestarted;
+                newStatus = ServiceStatus.NeedRestart;
             }
 
             // The status change runs on a worker thread. Re-enabling the button is marshalled back
@@ -219,11 +219,11 @@ namespace FenlaVio.Screens.Settings.ViewModel
             string status;
             switch (_updateProxyModel.Status)
             {
-                case ServiceStatus.ToBeRestarted:
+                case ServiceStatus.NeedRestart:
                     UpdateProxyActionTitle = _context.Tools.GetString(A2UpdateProxySettingsScreen.Restart);
                     status = _context.Tools.GetString(A2UpdateProxySettingsScreen.RestartRequired);
                     break;
-                case ServiceStatus.Uninstalled:
+                case ServiceStatus.InstallRequired:
                     UpdateProxyActionTitle = _context.Tools.GetString(A2UpdateProxySettingsScreen.Install);
                     status = _context.Tools.GetString(A2UpdateProxySettingsScreen.NotInstalled);
                     break;
@@ -245,12 +245,12 @@ namespace FenlaVio.Screens.Settings.ViewModel
 
             UpdateProxyServerTitle = string.Format("{0} ({1})", title, status);
             UpdateProxyActionCanBeExecuted = !_operationInProgress
-                                             && (_updateProxyModel.Status == ServiceStatus.Uninstalled
+                                             && (_updateProxyModel.Status == ServiceStatus.InstallRequired
                                                  ||
                                                  _updateProxyModel.Status == ServiceStatus.Running
                                                  || _updateProxyModel.Status == ServiceStatus.Stopped
                                                  ||
-                                                 _updateProxyModel.Status == ServiceStatus.ToBeRestarted);
+                                                 _updateProxyModel.Status == ServiceStatus.NeedRestart);
         }
 
         private void LoadUpdateProxySettings(UpdateProxyServiceConfiguration proxyServiceConfiguration)
@@ -419,8 +419,8 @@ namespace FenlaVio.Screens.Settings.ViewModel
             // These read from ConfigurationHelper, not from the service's configuration. The
             // defaults are true, Normal and Silent when an entry is absent.
             DetectPUPs = ConfigurationHelper.ApplicationConfiguration.GetValue(ApplicationConfigEntry.ScannerSettings.DetectPUPs, true);
-            Performance = ConfigurationHelper.ApplicationConfiguration.GetEnumValue(ApplicationConfigEntry.ScannerSettings.Performance, ScanPerformanceMode.Normal);
-            OnScanCompletion = ConfigurationHelper.ApplicationConfiguration.GetEnumValue(ApplicationConfigEntry.ScannerSettings.OnScanCompletion, OnScanCompletionMode.Silent);
+            Performance = ConfigurationHelper.ApplicationConfiguration.GetEnumValue(ApplicationConfigEntry.ScannerSettings.Performance, ScanPerformanceMode.HighestPriority);
+            OnScanCompletion = ConfigurationHelper.ApplicationConfiguration.GetEnumValue(ApplicationConfigEntry.ScannerSettings.OnScanCompletion, OnScanCompletionMode.ReportOnly);
         }
     }
 }

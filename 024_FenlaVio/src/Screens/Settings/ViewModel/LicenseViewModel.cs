@@ -65,9 +65,9 @@ namespace FenlaVio.Screens.Settings.ViewModel {
             // Only expired, validation-failed and key-failed licenses, plus any status not listed
             // here, get a remark. OK and seat or product-type failures leave it empty.
             switch (license.LicenseStatus) {
-                case LicenseInfoSubType.LicenseOK:
+                case LicenseInfoSubType.Valid:
                     break;
-                case LicenseInfoSubType.LicenseExpired:
+                case LicenseInfoSubType.Expired:
                     remarks = _context.Tools.GetString(LicensesControl.LicenseExpiredRemark);
                     break;
                 case LicenseInfoSubType.LicenseValidationFailure:
@@ -76,11 +76,11 @@ namespace FenlaVio.Screens.Settings.ViewModel {
                 case LicenseInfoSubType.LicenseKeyFailure:
                     remarks = _context.Tools.GetString(LicensesControl.LicenseInvalidRemark);
                     break;
-                case LicenseInfoSubType.SeatsExceededFailure:
+                case LicenseInfoSubType.LicenseLimitExceeded:
                     break;
                 case LicenseInfoSubType.SeatsCollectionFailure:
                     break;
-                case LicenseInfoSubType.LicenseProductTypeFailure:
+                case LicenseInfoSubType.LicenseWrongProduct:
                     break;
                 default:
                     remarks = _context.Tools.GetString(LicensesControl.LicenseNotUpdatedRemark);

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using BranoMex.Common;
-using BranoMex.Common.Log;
 using BranoMex.Contracts;
 using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
@@ -33,6 +32,8 @@ namespace FenlaVio.Screens.Workflows.ChangeLicense
         /// The change license workflow.
         /// </summary>
         private readonly Workflow.Definitions.ChangeLicense _workflow;
+
+        private readonly ScreenController _screenController;
 
         /// <summary>
         /// A storage for the configuration value.
@@ -67,7 +68,7 @@ namespace FenlaVio.Screens.Workflows.ChangeLicense
         /// </summary>
         private void LoadKeys()
         {
-            var keys = GuiContext.Proxy.Executor.Execute(s => s.GetLicenses());
+            var keys = GuiContext.Proxy.Executor.Execute(s => s.GetLicensesWithoutTrial());
             // Removes keys whose status is Disabled, EnterpriseTrial or Download_Trial_STEP2 and
             // keeps every other status. A key with one of these statuses cannot be picked here,
             // even if it is the stored default.
@@ -174,7 +175,7 @@ namespace FenlaVio.Screens.Workflows.ChangeLicense
                 {
                     string model;
                     int intType;
-                    if (EnterLicenseDialog.GetNewLicense(GuiContext, out model, out intType))
+                    if (Dialogs.EnterLicenseDialog.GetNewLicense(GuiContext, out model, out intType))
                     {                    
                         // The order matters. The new key becomes the stored default before
                         // LoadKeys runs, so the rebuilt list reselects it. If the new key's status

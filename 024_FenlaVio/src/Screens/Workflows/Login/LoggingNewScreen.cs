@@ -9,7 +9,6 @@ namespace FenlaVio.Screens.Workflows.Login
     using BranoMex.Autoupdate.Manager;
     using BranoMex.Common;
     using BranoMex.Contracts;
-    using BranoMex.Contracts.Server.ManagementDatabaseConfig;
     using BranoMex.Client;
     using BranoMex.Entities;
     using BranoMex.Entities.Communication;

@@ -8,8 +8,6 @@ using FenlaVio.Context;
 using FenlaVio.Controls;
 using FenlaVio.Extensions;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.Workflows.Package.ViewModels;
-using FenlaVio.Screens.Workflows.Package.WPFPopups.ViewModels;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

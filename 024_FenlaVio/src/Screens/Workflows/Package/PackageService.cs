@@ -8,11 +8,9 @@ using BranoMex.Contracts.Server;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using FenlaVio.Extensions;
-using FenlaVio.Tools.Controls;
 using DevExpress.Utils;
 using FenlaVio.Context;
 using BranoMex.Autoupdate;
-using BranoMex.Client.Plugins;
 using FenlaVio.Dialogs;
 
 namespace FenlaVio.Screens.Workflows.Package

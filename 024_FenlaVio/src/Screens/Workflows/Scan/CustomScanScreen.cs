@@ -144,7 +144,7 @@ namespace FenlaVio.Screens.Workflows.Scan
             result.IncludedExtensions = settings.SpecifiedExtensions;
             result.ExcludedExtensions = settings.ExceptExtensions;
             // This is true only for the Include filter type.
-            result.UseIncludedExtensions = settings.ActiveFilter == ScanFileExtenstionFilterType.Include;
+            result.UseIncludedExtensions = settings.ActiveFilter == ScanFileExtenstionFilterType.Specified;
 
             return result;
         }

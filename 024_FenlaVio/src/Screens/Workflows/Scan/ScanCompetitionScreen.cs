@@ -34,7 +34,7 @@ namespace FenlaVio.Screens.Workflows.Scan {
         protected override void LoadData() {
             // Values and labels are paired by index, so both arrays must keep the same order and
             // length. Items store boxed InfectScanAction values, not ints.
-            var shutdownTypes = new object[] { InfectScanAction.Nothing, InfectScanAction.Quarantine, InfectScanAction.Delete };
+            var shutdownTypes = new object[] { InfectScanAction.ReportOnly, InfectScanAction.Quarantine, InfectScanAction.Delete };
             var res = new[] {
                 GuiContext.Tools.GetString(ScanEndDialog.ReportDetectedSetting),
                 GuiContext.Tools.GetString(ScanEndDialog.QuarantineDetectedSetting),

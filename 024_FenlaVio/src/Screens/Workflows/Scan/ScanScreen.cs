@@ -22,7 +22,6 @@ using FenlaVio.Extensions;
 using FenlaVio.Helpers;
 using FenlaVio.Screens.Common;
 using FenlaVio.Screens.Model;
-using FenlaVio.Utils.Extensions;
 using FenlaVio.Workflow.Definitions;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Interop.Scan;
@@ -81,7 +80,7 @@ namespace FenlaVio.Screens.Workflows.Scan
             // If no completion mode is configured, the default is to shut the computer down after
             // the scan.
             _scanSettings.SetScanCompletionSettings(ConfigurationHelper.ApplicationConfiguration
-                .GetEnumValue(ApplicationConfigEntry.ScannerSettings.OnScanCompletion, OnScanCompletionMode.ShutdownComputer));
+                .GetEnumValue(ApplicationConfigEntry.ScannerSettings.OnScanCompletion, OnScanCompletionMode.ComputerShutdown));
 
             _tbComputersNumber.Text = _workflow.Options.Targets.Computers.Count.ToString();
             // Assigning EditValue can raise EditValueChanged. That handler writes the configured
@@ -94,7 +93,7 @@ namespace FenlaVio.Screens.Workflows.Scan
 
             _scheduledGridScans.Add(new ScanItem
             {
-                ScanType = ScanPreset.QuickScan,
+                ScanType = ScanPreset.Quick,
                 ScanTitle = GuiContext.Tools.GetString(Localization.ScanScreen.QuickScan),
                 Comments = GuiContext.Tools.GetString(Localization.ScanScreen.QuickScanComment),
                 Image = Properties.Resources.scan_quick
@@ -102,7 +101,7 @@ namespace FenlaVio.Screens.Workflows.Scan
 
             _scheduledGridScans.Add(new ScanItem
             {
-                ScanType = ScanPreset.MalwareScan,
+                ScanType = ScanPreset.Smart,
                 ScanTitle = GuiContext.Tools.GetString(Localization.ScanScreen.MalwareScan),
                 Comments = GuiContext.Tools.GetString(Localization.ScanScreen.MalwareScanComment),
                 Image = Properties.Resources.scan_smart
@@ -170,7 +169,7 @@ namespace FenlaVio.Screens.Workflows.Scan
                     // Every detection raises an alert. The include and exclude lists below are
                     // sent empty, so the preset's own parameters define what is scanned.
                     OperationArgumentId = OperationArgument.Scan.Alert.OperationArgumentId,
-                    Value = DetectionFilter.eGenerateAllAlerts.ToString()
+                    Value = DetectionFilter.DETECT_ALL.ToString()
                 },
                 new OperationArgumentValue
                 {
@@ -213,10 +212,10 @@ namespace FenlaVio.Screens.Workflows.Scan
         {
             switch (scanType)
             {
-                case ScanPreset.QuickScan:
+                case ScanPreset.Quick:
                     return new QuickScanParameters();
 
-                case ScanPreset.MalwareScan:
+                case ScanPreset.Smart:
                     return new MalwareScanParameters();
 
                 case ScanPreset.CustomScan:

@@ -1,9 +1,7 @@
 using BranoMex.Common;
 using BranoMex.Common.Extensions;
-using BranoMex.Common.Transit;
 using BranoMex.Contracts;
 using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
-using BranoMex.Entities.Communication.Dtos;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.Tasks;
 using BranoMex.Interop.Scan;
@@ -14,7 +12,6 @@ using FenlaVio.Extensions;
 using FenlaVio.Localization;
 using FenlaVio.Screens.ClientSettings;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.Controls;
 using FenlaVio.Screens.Model;
 using FenlaVio.Workflow.Definitions;
 using DevExpress.Utils;
@@ -177,7 +174,7 @@ namespace FenlaVio.Screens.Workflows.Scan
 			tbComputersNumber.Text = workflow.Options.Targets.Computers.Count.ToString();
 			PathValidationRule pathValidationRule = new PathValidationRule
 			{
-				ErrorText = base.GuiContext.Tools.GetString(CustomScanScreen.SelectFolderScanError),
+				ErrorText = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.SelectFolderScanError),
 				ErrorType = ErrorType.Critical
 			};
 			// The provider is in manual validation mode and the path box has CausesValidation off,
@@ -189,28 +186,28 @@ namespace FenlaVio.Screens.Workflows.Scan
 
 		protected override void LoadLanguage()
 		{
-			lblHeaderText.Text = base.GuiContext.Tools.GetString(CustomScanScreen.Header);
-			lblCustomScanDescription.Text = base.GuiContext.Tools.GetString(CustomScanScreen.Description);
-			btnScan.Text = base.GuiContext.Tools.GetString(CustomScanScreen.Scan);
-			btnBack.Text = base.GuiContext.Tools.GetString(CustomScanScreen.Back);
-			ttController.SetToolTip(pbHelpComputers, base.GuiContext.Tools.GetString(CustomScanScreen.NumberSelectedComputersToolTip));
-			lbSelComputersCount.Text = base.GuiContext.Tools.GetString(CustomScanScreen.NrOfSelectedComputers);
-			bAddPath.Text = base.GuiContext.Tools.GetString(CustomScanScreen.AddFolder);
-			bRemovePath.Text = base.GuiContext.Tools.GetString(CustomScanScreen.RemoveFolder);
-			cheActiveRootkits.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ActiveRootkits);
-			cheActiveMalware.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ActiveMalware);
-			cheMalwareTraces.Text = base.GuiContext.Tools.GetString(CustomScanScreen.MalwareTraces);
-			bSaveSettings.Text = base.GuiContext.Tools.GetString(CustomScanScreen.SaveSettings);
-			bLoadSettings.Text = base.GuiContext.Tools.GetString(CustomScanScreen.LoadSettings);
-			chePups.Text = base.GuiContext.Tools.GetString(CustomScanScreen.DetectPups);
-			cheArchives.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ScanCompressedArchives);
-			cheScanMailArchives.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ScanMailArchives);
-			cheNtfsStreams.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ScanNtfsStreams);
-			cheExtFilter.Text = base.GuiContext.Tools.GetString(CustomScanScreen.UseExtFilter);
-			lblConfigureExtFilter.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ConfigureFileFilter);
-			cheDirectDiskAccess.Text = base.GuiContext.Tools.GetString(CustomScanScreen.UseDirectDiskAccess);
-			lcScanSettings.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ScanSettings);
-			lcScanObjects.Text = base.GuiContext.Tools.GetString(CustomScanScreen.ScanObjects);
+			lblHeaderText.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.Header);
+			lblCustomScanDescription.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.Description);
+			btnScan.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.Scan);
+			btnBack.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.Back);
+			ttController.SetToolTip(pbHelpComputers, base.GuiContext.Tools.GetString(Localization.CustomScanScreen.NumberSelectedComputersToolTip));
+			lbSelComputersCount.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.NrOfSelectedComputers);
+			bAddPath.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.AddFolder);
+			bRemovePath.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.RemoveFolder);
+			cheActiveRootkits.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ActiveRootkits);
+			cheActiveMalware.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ActiveMalware);
+			cheMalwareTraces.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.MalwareTraces);
+			bSaveSettings.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.SaveSettings);
+			bLoadSettings.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.LoadSettings);
+			chePups.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.DetectPups);
+			cheArchives.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ScanCompressedArchives);
+			cheScanMailArchives.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ScanMailArchives);
+			cheNtfsStreams.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ScanNtfsStreams);
+			cheExtFilter.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.UseExtFilter);
+			lblConfigureExtFilter.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ConfigureFileFilter);
+			cheDirectDiskAccess.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.UseDirectDiskAccess);
+			lcScanSettings.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ScanSettings);
+			lcScanObjects.Text = base.GuiContext.Tools.GetString(Localization.CustomScanScreen.ScanObjects);
 		}
 
 		private void AddDataBindingsForCheckEdit(IBindableComponent checkEdit, string propertyName)
@@ -295,7 +292,7 @@ namespace FenlaVio.Screens.Workflows.Scan
 			// custom parameters back from ApplicationScanSettings, so without this step the task
 			// would carry the previously stored settings instead of what is on screen.
 			ApplicationScanSettings.SaveCustomScanParameters(GuiContext, customScanViewModel.GetCustomScanParameters());
-			RemoteTargets targets = _workflow.Options.Targets;
+			RemoteTaskTargets targets = _workflow.Options.Targets;
 			ScanTaskArguments scanTaskArguments = new ScanTaskArguments(Operation.Scan, BuildArgumentList(ScanPreset.CustomScan));
 			scanTaskArguments.Targets.Computers = targets.Computers;
 			scanTaskArguments.Targets.ComputerGroups = targets.ComputerGroups;

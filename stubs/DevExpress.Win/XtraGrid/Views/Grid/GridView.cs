@@ -424,6 +424,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Opens the editor for the focused cell.</summary>
         public void ShowEditor() => GridViewControl.ShowEditor();
+        /// <summary>Writes the open in-place editor's value into the row; false when the editor refuses it.</summary>
+        public bool PostEditor() => GridViewControl.PostEditor();
 
         // ---- menus ----
 

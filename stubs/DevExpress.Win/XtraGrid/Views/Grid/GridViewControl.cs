@@ -57,6 +57,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void InvalidateIndicatorOf(int handle) => table.InvalidateIndicatorOf(handle);
         public int BestFitWidth(GridColumn column) => table.BestFitWidth(column);
         public void ShowEditor() => table.ShowEditor();
+        public bool PostEditor() => table.PostEditor();
 
         public int TopRowIndex
         {

@@ -1,3 +1,4 @@
+using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -70,7 +70,6 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableEmailEvents
             this.tlEvents.Size = new System.Drawing.Size(442, 393);
             this.tlEvents.TabIndex = 9;
             this.tlEvents.BeforeCheckNode += new DevExpress.XtraTreeList.CheckNodeEventHandler(this.Events_BeforeCheckNode);
-            this.tlEvents.CustomDrawNodeCheckBox += new DevExpress.XtraTreeList.CustomDrawNodeCheckBoxEventHandler(this.tlEvents_CustomDrawNodeCheckBox);
             // 
             // tlColVisibleName
             // 

@@ -75,34 +75,34 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableEmailEvents
 
             // Add group do all alerts
             var allAlerts = new EmailEventChoice(_eventsViewModel, tempIndex++, -1, GuiContext.Tools.GetString(EmailEventView.AllEvents),
-                (notificationEvent.HasFlag(EmailEventType.AllNotification) ? true : (bool?)null), EmailEventType.AllNotification);
+                (notificationEvent.HasFlag(EmailEventType.All) ? true : (bool?)null), EmailEventType.All);
             cols.Add(allAlerts);
 
             // Add main group for surfprotection
             EmailEventChoice tempUpdateAlerts = new EmailEventChoice(_eventsViewModel, tempIndex++, allAlerts.ID, GuiContext.Tools.GetString(EmailEventView.SurfProtectionEvent),
-               (notificationEvent.HasFlag(EmailEventType.AllInternetProtectionNotification) ? true : (bool?)null), EmailEventType.AllInternetProtectionNotification);
+               (notificationEvent.HasFlag(EmailEventType.SurfProtectionAll) ? true : (bool?)null), EmailEventType.SurfProtectionAll);
             cols.Add(tempUpdateAlerts);
 
             // Add internetprotection alerts
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, tempUpdateAlerts.ID, GuiContext.Tools.GetString(EmailEventView.MalwareHostsEvent),
-                notificationEvent.HasFlag(EmailEventType.MalwareHostNotification),
-                EmailEventType.MalwareHostNotification));
+                notificationEvent.HasFlag(EmailEventType.SurfProtectionMalwareHosts),
+                EmailEventType.SurfProtectionMalwareHosts));
 
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, tempUpdateAlerts.ID, GuiContext.Tools.GetString(EmailEventView.PhishingHostsEvent),
-                notificationEvent.HasFlag(EmailEventType.PhishingHostNotification),
-                EmailEventType.PhishingHostNotification));
+                notificationEvent.HasFlag(EmailEventType.SurfProtectionPhishingHosts),
+                EmailEventType.SurfProtectionPhishingHosts));
 
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, tempUpdateAlerts.ID, GuiContext.Tools.GetString(EmailEventView.PupHostsEvent),
-                notificationEvent.HasFlag(EmailEventType.PupHostNotification),
-                EmailEventType.PupHostNotification));
+                notificationEvent.HasFlag(EmailEventType.SurfProtectionPupHosts),
+                EmailEventType.SurfProtectionPupHosts));
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, tempUpdateAlerts.ID, GuiContext.Tools.GetString(EmailEventView.PrivacyRisksEvent),
-              notificationEvent.HasFlag(EmailEventType.PrivacyRiskNotification),
-              EmailEventType.PrivacyRiskNotification));
+              notificationEvent.HasFlag(EmailEventType.SurfProtectionPrivacyRisks),
+              EmailEventType.SurfProtectionPrivacyRisks));
 
 
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, tempUpdateAlerts.ID, GuiContext.Tools.GetString(EmailEventView.UserOwnEvent),
-              notificationEvent.HasFlag(EmailEventType.UserOwnDomainNotification),
-              EmailEventType.UserOwnDomainNotification));
+              notificationEvent.HasFlag(EmailEventType.SurfProtectionUserOwnRisks),
+              EmailEventType.SurfProtectionUserOwnRisks));
 
             // This recompute must come after the group's last child is added. Assigning
             // CheckedState runs CheckedSelectionChanged when the value changes, which can write
@@ -111,37 +111,37 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableEmailEvents
 
 
             EmailEventChoice avAlerts = new EmailEventChoice(_eventsViewModel, tempIndex++, allAlerts.ID, GuiContext.Tools.GetString(EmailEventView.FileGuardEvent),
-             (notificationEvent.HasFlag(EmailEventType.AllMalwarenotification) ? true : (bool?)null), EmailEventType.AllMalwarenotification);
+             (notificationEvent.HasFlag(EmailEventType.FileGuardAll) ? true : (bool?)null), EmailEventType.FileGuardAll);
             cols.Add(avAlerts);
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, avAlerts.ID, GuiContext.Tools.GetString(EmailEventView.MalwareDetectionsEvent),
-               notificationEvent.HasFlag(EmailEventType.MalwareDetectionNotification),
-               EmailEventType.MalwareDetectionNotification));
+               notificationEvent.HasFlag(EmailEventType.FileGuardMalwareDetections),
+               EmailEventType.FileGuardMalwareDetections));
             cols.Add(new EmailEventChoice(_eventsViewModel, tempIndex++, avAlerts.ID, GuiContext.Tools.GetString(EmailEventView.PupDetectionsEvent),
-               notificationEvent.HasFlag(EmailEventType.PupDetectionNotification),
-               EmailEventType.PupDetectionNotification));
+               notificationEvent.HasFlag(EmailEventType.FileGuardPupDetections),
+               EmailEventType.FileGuardPupDetections));
             avAlerts.CheckedState = cols.IsAnyChildTrue(avAlerts.ID, avAlerts.CheckedState);
             // Behavior, ransomware, scan and restart nodes hang directly under the root and never
             // start indeterminate.
             EmailEventChoice behaviourAlert = new EmailEventChoice(_eventsViewModel, tempIndex++, allAlerts.ID, GuiContext.Tools.GetString(EmailEventView.BehaviorBlockerEvent),
-              notificationEvent.HasFlag(EmailEventType.BehavBlockNotification),
-              EmailEventType.BehavBlockNotification);
+              notificationEvent.HasFlag(EmailEventType.BehaviorBlocker),
+              EmailEventType.BehaviorBlocker);
             cols.Add(behaviourAlert);
 
             EmailEventChoice ransomeareAlert = new EmailEventChoice(_eventsViewModel, tempIndex++, allAlerts.ID, GuiContext.Tools.GetString(EmailEventView.AntiRansomewareEvent),
-             notificationEvent.HasFlag(EmailEventType.AntiRansomewareNotification),
-             EmailEventType.AntiRansomewareNotification);
+             notificationEvent.HasFlag(EmailEventType.AntiRansomware),
+             EmailEventType.AntiRansomware);
             cols.Add(ransomeareAlert);
 
             EmailEventChoice finnishedScanAlert = new EmailEventChoice(_eventsViewModel, tempIndex++, allAlerts.ID, GuiContext.Tools.GetString(EmailEventView.FinishedScanEvent),
-             notificationEvent.HasFlag(EmailEventType.ScanFinishedNotification),
-             EmailEventType.ScanFinishedNotification);
+             notificationEvent.HasFlag(EmailEventType.FinishedScan),
+             EmailEventType.FinishedScan);
             cols.Add(finnishedScanAlert);
 
             // tempIndex is not incremented here, so a node added after this one must increment it
             // first, or it repeats this ID.
             EmailEventChoice restartAlert = new EmailEventChoice(_eventsViewModel, tempIndex, allAlerts.ID, GuiContext.Tools.GetString(EmailEventView.ComputerRestartRequired),
-            notificationEvent.HasFlag(EmailEventType.ComputerRestartRequiredNotification),
-            EmailEventType.ComputerRestartRequiredNotification);
+            notificationEvent.HasFlag(EmailEventType.ComputerRestartRequired),
+            EmailEventType.ComputerRestartRequired);
             cols.Add(restartAlert);
 
             // The root is recomputed last, after every group has its final state.

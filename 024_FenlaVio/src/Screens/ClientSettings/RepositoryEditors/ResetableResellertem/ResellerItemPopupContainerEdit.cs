@@ -1,3 +1,4 @@
+using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;
 using FenlaVio.Context;
 using FenlaVio.Localization;
 using FenlaVio.Properties;

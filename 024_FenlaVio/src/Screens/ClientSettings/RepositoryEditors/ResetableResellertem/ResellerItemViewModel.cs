@@ -47,7 +47,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableResellertem
 
             SelectedType = message;
 
-            if (SelectedType == ResellerItemType.WebPage)
+            if (SelectedType == ResellerItemType.Url)
             {
                 Url = url;
             }

@@ -2,10 +2,11 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 {
     using Context;
     using Controls;
-    using Extensions;
-    using Helpers;
+    using FenlaVio.Extensions;
+    using FenlaVio.Helpers;
     using Interfaces;
     using BranoMex.Common.Collections;
+    using Gui.Controls.DataTypes;
     using DevExpress.XtraGrid.Views.Layout.Events;
     using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
     using System;
@@ -210,13 +211,13 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
             var scanPerformanceMode = ConfigurationHelper.ApplicationConfiguration.GetEnumValue(
                                           ApplicationConfigEntry.ScannerSettings.Performance,
-                                          ScanPerformanceMode.Standard);
+                                          ScanPerformanceMode.HighestPriority);
 
             var completetionSettings = new ScanComletionSettings();
 
             completetionSettings.SetScanCompletionSettings(ConfigurationHelper.ApplicationConfiguration.GetEnumValue(
                                            ApplicationConfigEntry.ScannerSettings.OnScanCompletion,
-                                           OnScanCompletionMode.NoAction));
+                                           OnScanCompletionMode.ReportOnly));
 
             // AdvancedSettings has no "new" here, so the values are written into the instance the
             // constructor creates. That instance must therefore be non-null.

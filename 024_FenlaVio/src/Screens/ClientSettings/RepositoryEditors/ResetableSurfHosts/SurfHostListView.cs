@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BranoMex.Common;
 using FenlaVio.Context;
 using FenlaVio.Extensions;
-using FenlaVio.Utils;
 using FenlaVio.Screens.Common;
 using FenlaVio.Localization;
 using DevExpress.XtraEditors.Repository;
@@ -63,11 +62,10 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableSurfHosts
                 {
                     // Typed text becomes a DevExpress criteria string. Blank or whitespace text
                     // clears the filter, and single quotes are doubled so the text stays inside
-                    // the literal (a'b becomes 'a''b'). nameof is resolved at compile time, so
-                    // First() is never run and an empty list is fine; it yields "HostName", which
-                    // must match gcHost's FieldName.
+                    // the literal (a'b becomes 'a''b'). nameof yields "HostName", which must
+                    // match gcHost's FieldName.
                     gHosts.ActiveFilterString = String.IsNullOrWhiteSpace(_hostsViewModel.Filter) ? String.Empty :
-                        $"Contains([{nameof(_hostsViewModel.HostViewModels.First().HostName)}], '{(_hostsViewModel.Filter.Replace("'", "''"))}')";
+                        $"Contains([{nameof(SurfHostViewModel.HostName)}], '{(_hostsViewModel.Filter.Replace("'", "''"))}')";
                 }
             };
 

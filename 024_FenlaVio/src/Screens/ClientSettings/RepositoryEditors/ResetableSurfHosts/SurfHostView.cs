@@ -54,8 +54,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableSurfHosts
 
             lciHostIP.Text = _context.Tools.GetString(SurfHostDialog.Description);
 
-            bCancel.Text = _context.Tools.GetString(Common.Cancel);
-            bOk.Text = _context.Tools.GetString(Common.Ok);
+            bCancel.Text = _context.Tools.GetString(FenlaVio.Localization.Common.Cancel);
+            bOk.Text = _context.Tools.GetString(FenlaVio.Localization.Common.Ok);
 
             // The numeric keys are the mode values the lookup offers; the texts are only their
             // localized labels.

@@ -1,3 +1,4 @@
+using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;
 using System.ComponentModel;
 using System.Drawing;
 using FenlaVio.Properties;

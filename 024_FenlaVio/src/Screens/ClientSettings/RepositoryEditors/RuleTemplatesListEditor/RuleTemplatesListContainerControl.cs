@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BranoMex.Entities.Communication.ComputerSettings;
+using RuleEntry = BranoMex.Entities.Communication.ComputerSettings.RuleEntry;
 using FenlaVio.Context;
 using FenlaVio.Controls;
 using FenlaVio.Localization;
@@ -36,8 +37,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.RuleTemplatesListEdi
             // buttons move up 20. Cancel goes from (565,21) to (507,1) and OK from (484,21) to
             // (371,1).
             pMain.Height -= 20;
-            bCancel.Text = _context.Tools.GetString(Common.Cancel);
-            bSave.Text = _context.Tools.GetString(Common.Ok);
+            bCancel.Text = _context.Tools.GetString(FenlaVio.Localization.Common.Cancel);
+            bSave.Text = _context.Tools.GetString(FenlaVio.Localization.Common.Ok);
             bCancel.Location = new System.Drawing.Point(bCancel.Location.X - 58, bCancel.Location.Y - 20);
             bSave.Location = new System.Drawing.Point(bSave.Location.X - 113, bSave.Location.Y - 20);
         }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using BranoMex.Entities.Communication.ComputerSettings;
+using RuleEntry = BranoMex.Entities.Communication.ComputerSettings.RuleEntry;
 using FenlaVio.Context;
 using FenlaVio.Localization;
 using FenlaVio.Screens.ClientSettings.RepositoryEditors.Interfaces;

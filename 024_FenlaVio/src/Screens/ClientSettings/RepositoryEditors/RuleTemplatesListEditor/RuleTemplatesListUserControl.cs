@@ -112,8 +112,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.RuleTemplatesListEdi
 
             var actionLookUp = new Dictionary<RuleActions, string>
             {
-                { RuleActions.Allow, "Trusted" },
-                { RuleActions.Block, "Blocked" },
+                { RuleActions.Trusted, "Trusted" },
+                { RuleActions.Blocked, "Blocked" },
             };
 
             var dropDownFont = new Font(GuiSettings.GridTextFont.FontFamily, 10.5f);
@@ -253,7 +253,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.RuleTemplatesListEdi
             { 
                 Guid = Guid.NewGuid().ToString(),
                 Type = type,
-                Action = RuleActions.Block,
+                Action = RuleActions.Blocked,
                 Index = gvRuleTemplates.RowCount + 1
             };
 

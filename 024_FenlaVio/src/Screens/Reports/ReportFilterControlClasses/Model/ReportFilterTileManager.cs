@@ -19,6 +19,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
 
         private ReportUserTiles UserTiles => this._tiles.Value;
 
+        public BranoMex.Contracts.IApplicationTools Tools => _context.Tools;
+
         private bool lockevents = false;
         private string DefaultTileName = "New report";
         private static readonly Lazy<Random> randomGenerator =
@@ -252,12 +254,12 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
         }
 
         /// <summary>
-        /// RT_NONE means neither id is set. An id that matches no tile makes First throw, and the
-        /// result is then RT_COMMONFILE instead.
+        /// None means neither id is set. An id that matches no tile makes First throw, and the
+        /// result is then None too.
         /// </summary>
         public ReportType GetReportTypeValue()
         {
-            var filterTag = ReportType.RT_NONE;
+            var filterTag = ReportType.None;
             try
             {
                 if(this.UserTiles != null)
@@ -278,17 +280,17 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
             {
                 this._context.Tools.LogDebug(ex);
                 _context.Tools.LogDebug("Method: ReportFilterTileManager:GetReportTypeValue");
-                filterTag = ReportType.RT_COMMONFILE;
+                filterTag = ReportType.None;
             }
             
             return filterTag;
         }
         /// <summary>
-        /// RCT_NONE means neither id is set. A lookup failure yields RCT_YESTERDAY_TODAY instead.
+        /// None means neither id is set or the lookup failed.
         /// </summary>
         public ReportChartType GetReportChartTypeValue()
         {
-            ReportChartType filterTag = ReportChartType.RCT_NONE;
+            ReportChartType filterTag = ReportChartType.None;
             try
             {
                 if(this.UserTiles != null)
@@ -309,18 +311,18 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
             {
                 this._context.Tools.LogDebug(ex);
                 _context.Tools.LogDebug("Method: ReportFilterTileManager:GetReportChartTypeValue");
-                filterTag = ReportChartType.RCT_YESTERDAY_TODAY;
+                filterTag = ReportChartType.None;
             }
           
 
             return filterTag;
         }
         /// <summary>
-        /// RP_NONE means neither id is set. A lookup failure yields RP_WEEK instead.
+        /// None means neither id is set. A lookup failure yields ThisWeek instead.
         /// </summary>
         public ReportPeriod GetReportPeriodValue()
         {
-            ReportPeriod filterTag = ReportPeriod.RP_NONE;
+            ReportPeriod filterTag = ReportPeriod.None;
             try
             {
                 if(this.UserTiles != null)
@@ -341,7 +343,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
             {
                 this._context.Tools.LogDebug(ex);
                 _context.Tools.LogDebug("Method: ReportFilterTileManager:GetReportPeriodValue");
-                filterTag = ReportPeriod.RP_WEEK;
+                filterTag = ReportPeriod.ThisWeek;
             }
                 
             return filterTag;

@@ -1,3 +1,4 @@
+using ResizeType = FenlaVio.Grid.FilterControlClasses.View.ResizeType;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -208,7 +209,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
             }
             
             ResumeLayout();
-            Messenger.Default.Send(new ResizeMessage(this, _collapsed ? ResizeType.None | ResizeType.Grid : ResizeType.None | ResizeType.Chart));
+            Messenger.Default.Send(new ResizeMessage(this, _collapsed ? ResizeType.None | ResizeType.Collapse : ResizeType.None | ResizeType.Expand));
         }
 
         private void OnMainGridMessageReceived(MainGridMessage mainGridMessage)

@@ -100,64 +100,64 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
             // Group-by choices differ per report type. cboReportType_EditValueChanged picks one of
             // these sets when the report type changes.
             _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
-            // In every data set that has it, ReportGroupBy.Class is shown with the IP text.
-            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.Class, tools.GetString(ReportFilterConditionControl.IP));
-            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.TimeFrame, tools.GetString(ReportFilterConditionControl.Date));
-            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.BlockerType, tools.GetString(ReportFilterConditionControl.BehaviorBlockerType));
-            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.ID, tools.GetString(ReportFilterConditionControl.Event));
+            // In every data set that has it, ReportGroupBy.IP is shown with the IP text.
+            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.IP, tools.GetString(ReportFilterConditionControl.IP));
+            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.Date, tools.GetString(ReportFilterConditionControl.Date));
+            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.BehaviorBlockerType, tools.GetString(ReportFilterConditionControl.BehaviorBlockerType));
+            _localizedBehaviorAlertsDataSetDictionary.Add(ReportGroupBy.Event, tools.GetString(ReportFilterConditionControl.Event));
 
             _localizedBlockedHostsDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
-            _localizedBlockedHostsDataSetDictionary.Add(ReportGroupBy.Class, tools.GetString(ReportFilterConditionControl.IP));
-            _localizedBlockedHostsDataSetDictionary.Add(ReportGroupBy.TimeFrame, tools.GetString(ReportFilterConditionControl.Date));
+            _localizedBlockedHostsDataSetDictionary.Add(ReportGroupBy.IP, tools.GetString(ReportFilterConditionControl.IP));
+            _localizedBlockedHostsDataSetDictionary.Add(ReportGroupBy.Date, tools.GetString(ReportFilterConditionControl.Date));
             _localizedBlockedHostsDataSetDictionary.Add(ReportGroupBy.HostType, tools.GetString(ReportFilterConditionControl.HostType));
 
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.Domain, tools.GetString(ReportFilterConditionControl.Domain));
-            _localizedClientsDataSetDictionary.Add(ReportGroupBy.OS, tools.GetString(ReportFilterConditionControl.OperationSystem));
+            _localizedClientsDataSetDictionary.Add(ReportGroupBy.OperationSystem, tools.GetString(ReportFilterConditionControl.OperationSystem));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.ConnectionStatus, tools.GetString(ReportFilterConditionControl.ConnectionStatus));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.License, tools.GetString(ReportFilterConditionControl.License));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.Version, tools.GetString(ReportFilterConditionControl.Version));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.Protection, tools.GetString(ReportFilterConditionControl.Protection));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.MemberOfGroup, tools.GetString(ReportFilterConditionControl.MemberOfGroup));
             _localizedClientsDataSetDictionary.Add(ReportGroupBy.LastUserGroup, tools.GetString(ReportFilterConditionControl.LastUserGroup));
-            // ReportGroupBy.Details is shown with the Issues text in the Clients set.
-            _localizedClientsDataSetDictionary.Add(ReportGroupBy.Details, tools.GetString(ReportFilterConditionControl.Issues));
+            // ReportGroupBy.Issues is shown with the Issues text in the Clients set.
+            _localizedClientsDataSetDictionary.Add(ReportGroupBy.Issues, tools.GetString(ReportFilterConditionControl.Issues));
 
             _localizedIssuesDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
-            _localizedIssuesDataSetDictionary.Add(ReportGroupBy.Class, tools.GetString(ReportFilterConditionControl.IP));
-            _localizedIssuesDataSetDictionary.Add(ReportGroupBy.TimeFrame, tools.GetString(ReportFilterConditionControl.Date));
+            _localizedIssuesDataSetDictionary.Add(ReportGroupBy.IP, tools.GetString(ReportFilterConditionControl.IP));
+            _localizedIssuesDataSetDictionary.Add(ReportGroupBy.Date, tools.GetString(ReportFilterConditionControl.Date));
             _localizedIssuesDataSetDictionary.Add(ReportGroupBy.IssueType, tools.GetString(ReportFilterConditionControl.IssueType));
 
             _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
-            _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.Class, tools.GetString(ReportFilterConditionControl.IP));
-            _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.TimeFrame, tools.GetString(ReportFilterConditionControl.Date));
+            _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.IP, tools.GetString(ReportFilterConditionControl.IP));
+            _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.Date, tools.GetString(ReportFilterConditionControl.Date));
             _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.MalwareName, tools.GetString(ReportFilterConditionControl.MalwareName));
-            _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.ID, tools.GetString(ReportFilterConditionControl.Event));
+            _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.Event, tools.GetString(ReportFilterConditionControl.Event));
             _localizedMalwareAlertsDataSetDictionary.Add(ReportGroupBy.RiskLevel, tools.GetString(ReportFilterConditionControl.RiskLevel));
 
             _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
-            _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.Class, tools.GetString(ReportFilterConditionControl.IP));
-            _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.TimeFrame, tools.GetString(ReportFilterConditionControl.Date));
+            _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.IP, tools.GetString(ReportFilterConditionControl.IP));
+            _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.Date, tools.GetString(ReportFilterConditionControl.Date));
             _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.MalwareName, tools.GetString(ReportFilterConditionControl.MalwareName));
             _localizedQuarantineDataSetDictionary.Add(ReportGroupBy.RiskLevel, tools.GetString(ReportFilterConditionControl.RiskLevel));
 
             _localizedUpdateDataSetDictionary.Add(ReportGroupBy.ComputerName, tools.GetString(ReportFilterConditionControl.ComputerName));
-            _localizedUpdateDataSetDictionary.Add(ReportGroupBy.Class, tools.GetString(ReportFilterConditionControl.IP));
-            _localizedUpdateDataSetDictionary.Add(ReportGroupBy.TimeFrame, tools.GetString(ReportFilterConditionControl.Date));
+            _localizedUpdateDataSetDictionary.Add(ReportGroupBy.IP, tools.GetString(ReportFilterConditionControl.IP));
+            _localizedUpdateDataSetDictionary.Add(ReportGroupBy.Date, tools.GetString(ReportFilterConditionControl.Date));
             _localizedUpdateDataSetDictionary.Add(ReportGroupBy.Success, tools.GetString(ReportFilterConditionControl.Success));
 
             // This is the full chart list, used for long or custom periods and for every report
             // type except Clients.
-            _localizedReportChartTypeDictionary.Add(ReportChartType.LinebyDay, tools.GetString(ReportFilterConditionControl.LineByDay));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.LinebyWeek, tools.GetString(ReportFilterConditionControl.LineByWeek));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.LinebyMonth, tools.GetString(ReportFilterConditionControl.LineByMonth));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.LinebyQuarter, tools.GetString(ReportFilterConditionControl.LineByQuarter));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.LinebyYear, tools.GetString(ReportFilterConditionControl.LineByYear));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnbyDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnbyWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnbyMonth, tools.GetString(ReportFilterConditionControl.ColumnByMonth));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnbyQuarter, tools.GetString(ReportFilterConditionControl.ColumnByQuarter));
-            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnbyYear, tools.GetString(ReportFilterConditionControl.ColumnByYear));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.LineByDay, tools.GetString(ReportFilterConditionControl.LineByDay));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.LineByWeek, tools.GetString(ReportFilterConditionControl.LineByWeek));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.LineByMonth, tools.GetString(ReportFilterConditionControl.LineByMonth));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.LineByQuarter, tools.GetString(ReportFilterConditionControl.LineByQuarter));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.LineByYear, tools.GetString(ReportFilterConditionControl.LineByYear));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnByDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnByWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnByMonth, tools.GetString(ReportFilterConditionControl.ColumnByMonth));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnByQuarter, tools.GetString(ReportFilterConditionControl.ColumnByQuarter));
+            _localizedReportChartTypeDictionary.Add(ReportChartType.ColumnByYear, tools.GetString(ReportFilterConditionControl.ColumnByYear));
             _localizedReportChartTypeDictionary.Add(ReportChartType.Pie, tools.GetString(ReportFilterConditionControl.Pie));
             _localizedReportChartTypeDictionary.Add(ReportChartType.TableOnly, tools.GetString(ReportFilterConditionControl.TableOnly));
 
@@ -166,31 +166,31 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
             _localizedClientsReportChartTypeDictionary.Add(ReportChartType.TableOnly, tools.GetString(ReportFilterConditionControl.TableOnly));
 
             // The chart sets below grow with the period span: day, week, month, quarter.
-            _localizedReportDayChartTypeDictionary.Add(ReportChartType.ColumnbyDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
+            _localizedReportDayChartTypeDictionary.Add(ReportChartType.ColumnByDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
             _localizedReportDayChartTypeDictionary.Add(ReportChartType.Pie, tools.GetString(ReportFilterConditionControl.Pie));
             _localizedReportDayChartTypeDictionary.Add(ReportChartType.TableOnly, tools.GetString(ReportFilterConditionControl.TableOnly));
 
-            _localizedReportWeekChartTypeDictionary.Add(ReportChartType.LinebyDay, tools.GetString(ReportFilterConditionControl.LineByDay));
-            _localizedReportWeekChartTypeDictionary.Add(ReportChartType.ColumnbyDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
-            _localizedReportWeekChartTypeDictionary.Add(ReportChartType.ColumnbyWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
+            _localizedReportWeekChartTypeDictionary.Add(ReportChartType.LineByDay, tools.GetString(ReportFilterConditionControl.LineByDay));
+            _localizedReportWeekChartTypeDictionary.Add(ReportChartType.ColumnByDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
+            _localizedReportWeekChartTypeDictionary.Add(ReportChartType.ColumnByWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
             _localizedReportWeekChartTypeDictionary.Add(ReportChartType.Pie, tools.GetString(ReportFilterConditionControl.Pie));
             _localizedReportWeekChartTypeDictionary.Add(ReportChartType.TableOnly, tools.GetString(ReportFilterConditionControl.TableOnly));
 
-            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.LinebyDay, tools.GetString(ReportFilterConditionControl.LineByDay));
-            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.LinebyWeek, tools.GetString(ReportFilterConditionControl.LineByWeek));
-            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.ColumnbyDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
-            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.ColumnbyWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
-            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.ColumnbyMonth, tools.GetString(ReportFilterConditionControl.ColumnByMonth));
+            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.LineByDay, tools.GetString(ReportFilterConditionControl.LineByDay));
+            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.LineByWeek, tools.GetString(ReportFilterConditionControl.LineByWeek));
+            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.ColumnByDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
+            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.ColumnByWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
+            _localizedReportMonthChartTypeDictionary.Add(ReportChartType.ColumnByMonth, tools.GetString(ReportFilterConditionControl.ColumnByMonth));
             _localizedReportMonthChartTypeDictionary.Add(ReportChartType.Pie, tools.GetString(ReportFilterConditionControl.Pie));
             _localizedReportMonthChartTypeDictionary.Add(ReportChartType.TableOnly, tools.GetString(ReportFilterConditionControl.TableOnly));
 
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.LinebyDay, tools.GetString(ReportFilterConditionControl.LineByDay));
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.LinebyWeek, tools.GetString(ReportFilterConditionControl.LineByWeek));
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.LinebyMonth, tools.GetString(ReportFilterConditionControl.LineByMonth));
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnbyDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnbyWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnbyMonth, tools.GetString(ReportFilterConditionControl.ColumnByMonth));
-            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnbyQuarter, tools.GetString(ReportFilterConditionControl.ColumnByQuarter));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.LineByDay, tools.GetString(ReportFilterConditionControl.LineByDay));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.LineByWeek, tools.GetString(ReportFilterConditionControl.LineByWeek));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.LineByMonth, tools.GetString(ReportFilterConditionControl.LineByMonth));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnByDay, tools.GetString(ReportFilterConditionControl.ColumnByDay));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnByWeek, tools.GetString(ReportFilterConditionControl.ColumnByWeek));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnByMonth, tools.GetString(ReportFilterConditionControl.ColumnByMonth));
+            _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.ColumnByQuarter, tools.GetString(ReportFilterConditionControl.ColumnByQuarter));
             _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.Pie, tools.GetString(ReportFilterConditionControl.Pie));
             _localizedReportQuarterChartTypeDictionary.Add(ReportChartType.TableOnly, tools.GetString(ReportFilterConditionControl.TableOnly));
 
@@ -204,21 +204,21 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
 
             _localizedReportPeriodDictionary.Add(ReportPeriod.Today, tools.GetString(ReportFilterConditionControl.Today));
             _localizedReportPeriodDictionary.Add(ReportPeriod.Yesterday, tools.GetString(ReportFilterConditionControl.Yesterday));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Prev7Day, tools.GetString(ReportFilterConditionControl.Previous7Days));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Prev14Day, tools.GetString(ReportFilterConditionControl.Previous14Days));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Prev30Day, tools.GetString(ReportFilterConditionControl.Previous30Days));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.PrevWeek, tools.GetString(ReportFilterConditionControl.PreviousWeek));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.PrevMonth, tools.GetString(ReportFilterConditionControl.PreviousMonth));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.PrevYear, tools.GetString(ReportFilterConditionControl.PreviousYear));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Within24Hours, tools.GetString(ReportFilterConditionControl.WithinLast24Hours));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Within7Days, tools.GetString(ReportFilterConditionControl.WithinLast7Days));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Within14Days, tools.GetString(ReportFilterConditionControl.WithinLast14Days));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Within30Days, tools.GetString(ReportFilterConditionControl.WithinLast30Days));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Within12Month, tools.GetString(ReportFilterConditionControl.WithinLast12Month));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Week, tools.GetString(ReportFilterConditionControl.ThisWeek));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Month, tools.GetString(ReportFilterConditionControl.ThisMonth));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Quarter, tools.GetString(ReportFilterConditionControl.ThisQuarter));
-            _localizedReportPeriodDictionary.Add(ReportPeriod.Year, tools.GetString(ReportFilterConditionControl.ThisYear));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.Previous7Days, tools.GetString(ReportFilterConditionControl.Previous7Days));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.Previous14Days, tools.GetString(ReportFilterConditionControl.Previous14Days));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.Previous30Days, tools.GetString(ReportFilterConditionControl.Previous30Days));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.PreviousWeek, tools.GetString(ReportFilterConditionControl.PreviousWeek));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.PreviousMonth, tools.GetString(ReportFilterConditionControl.PreviousMonth));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.PreviousYear, tools.GetString(ReportFilterConditionControl.PreviousYear));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.WithinLast24Hours, tools.GetString(ReportFilterConditionControl.WithinLast24Hours));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.WithinLast7Days, tools.GetString(ReportFilterConditionControl.WithinLast7Days));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.WithinLast14Days, tools.GetString(ReportFilterConditionControl.WithinLast14Days));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.WithinLast30Days, tools.GetString(ReportFilterConditionControl.WithinLast30Days));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.WithinLast12Months, tools.GetString(ReportFilterConditionControl.WithinLast12Month));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.ThisWeek, tools.GetString(ReportFilterConditionControl.ThisWeek));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.ThisMonth, tools.GetString(ReportFilterConditionControl.ThisMonth));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.ThisQuarter, tools.GetString(ReportFilterConditionControl.ThisQuarter));
+            _localizedReportPeriodDictionary.Add(ReportPeriod.ThisYear, tools.GetString(ReportFilterConditionControl.ThisYear));
             _localizedReportPeriodDictionary.Add(ReportPeriod.CustomRange, tools.GetString(ReportFilterConditionControl.CustomRange));
         }
 
@@ -315,24 +315,24 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
             {
                 case ReportPeriod.Today:
                 case ReportPeriod.Yesterday:
-                case ReportPeriod.Within24Hours:
+                case ReportPeriod.WithinLast24Hours:
                     lueReportChartType.SetUpDataSourceAndDropDownRows(_localizedReportDayChartTypeDictionary);
                     break;
-                case ReportPeriod.Prev7Day:
-                case ReportPeriod.Prev14Day:
-                case ReportPeriod.PrevWeek:
-                case ReportPeriod.Week:
-                case ReportPeriod.Within7Days:
-                case ReportPeriod.Within14Days:
+                case ReportPeriod.Previous7Days:
+                case ReportPeriod.Previous14Days:
+                case ReportPeriod.PreviousWeek:
+                case ReportPeriod.ThisWeek:
+                case ReportPeriod.WithinLast7Days:
+                case ReportPeriod.WithinLast14Days:
                     lueReportChartType.SetUpDataSourceAndDropDownRows(_localizedReportWeekChartTypeDictionary);
                     break;
-                case ReportPeriod.Prev30Day:
-                case ReportPeriod.PrevMonth:
-                case ReportPeriod.Month:
-                case ReportPeriod.Within30Days:
+                case ReportPeriod.Previous30Days:
+                case ReportPeriod.PreviousMonth:
+                case ReportPeriod.ThisMonth:
+                case ReportPeriod.WithinLast30Days:
                     lueReportChartType.SetUpDataSourceAndDropDownRows(_localizedReportMonthChartTypeDictionary);
                     break;
-                case ReportPeriod.Quarter:
+                case ReportPeriod.ThisQuarter:
                     lueReportChartType.SetUpDataSourceAndDropDownRows(_localizedReportQuarterChartTypeDictionary);
                     break;
                 // PrevYear, Within12Month, Year and CustomRange, plus any period not listed, fall

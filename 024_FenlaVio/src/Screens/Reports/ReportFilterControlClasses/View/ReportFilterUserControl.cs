@@ -1,3 +1,4 @@
+using ResizeType = FenlaVio.Grid.FilterControlClasses.View.ResizeType;
 using System;
 using System.ComponentModel;
 using System.Drawing;

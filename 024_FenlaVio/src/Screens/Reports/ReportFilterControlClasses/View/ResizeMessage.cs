@@ -1,3 +1,5 @@
+using FenlaVio.Grid.FilterControlClasses.View;
+
 namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
 {
     /// <summary>

@@ -194,7 +194,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
 						ReportTypeFilter = ReportType.Clients,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.Pie,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
@@ -207,8 +207,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
 						ReportTypeFilter = ReportType.Issues,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
-						ReportChartTypeFilter = ReportChartType.StackedLine,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
+						ReportChartTypeFilter = ReportChartType.LineByDay,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
 					});
@@ -219,44 +219,44 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
 						ReportTypeFilter = ReportType.Quarantine,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
-						ReportChartTypeFilter = ReportChartType.StackedLine,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
+						ReportChartTypeFilter = ReportChartType.LineByDay,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
 					});
-				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.Surf))
+				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.BlockedHosts))
 					_filterTileManager.AddNewTile(new ReportFilterTile
 					{
 						Name = "Surf Protection",
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
-						ReportTypeFilter = ReportType.Surf,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
-						ReportChartTypeFilter = ReportChartType.StackedLine,
+						ReportTypeFilter = ReportType.BlockedHosts,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
+						ReportChartTypeFilter = ReportChartType.LineByDay,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
 					});
-				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.FileGuard))
+				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.MalwareAlerts))
 					_filterTileManager.AddNewTile(new ReportFilterTile
 					{
 						Name = "File Guard",
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
-						ReportTypeFilter = ReportType.FileGuard,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
-						ReportChartTypeFilter = ReportChartType.StackedLine,
+						ReportTypeFilter = ReportType.MalwareAlerts,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
+						ReportChartTypeFilter = ReportChartType.LineByDay,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
 					});
-				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.Proactive))
+				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.BehaviorAlerts))
 					_filterTileManager.AddNewTile(new ReportFilterTile
 					{
 						Name = "Behavior Blocker",
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
-						ReportTypeFilter = ReportType.Proactive,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
-						ReportChartTypeFilter = ReportChartType.StackedLine,
+						ReportTypeFilter = ReportType.BehaviorAlerts,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
+						ReportChartTypeFilter = ReportChartType.LineByDay,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
 					});
@@ -267,8 +267,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						IsFactory = true,
 						GroupByFilter = ReportGroupBy.None,
 						ReportTypeFilter = ReportType.Updates,
-						ReportPeriodFilter = ReportPeriod.Last30Days,
-						ReportChartTypeFilter = ReportChartType.StackedLine,
+						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
+						ReportChartTypeFilter = ReportChartType.LineByDay,
 						Date1 = DateTime.Now,
 						Date2 = DateTime.Now.AddDays(-29)
 					});

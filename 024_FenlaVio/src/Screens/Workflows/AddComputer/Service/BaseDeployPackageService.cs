@@ -85,7 +85,7 @@ namespace FenlaVio.Screens.Workflows.AddComputer.Service
             {
                 int licenseType;
                 
-                if (EnterLicenseDialog.GetNewLicense(Context, out licenseKey, out licenseType))
+                if (Dialogs.EnterLicenseDialog.GetNewLicense(Context, out licenseKey, out licenseType))
                 {
                     
                     Context.ChangeGuiControls((_) => Context.Proxy.Executor.Execute(s => s.AddIfNotExistLicense(licenseKey, (LicenseType) licenseType)), null);

@@ -11,6 +11,8 @@ using BranoMex.Common.Utility;
 
 namespace FenlaVio.Screens.Workflows.AddComputer.Service
 {
+    using Deploy = FenlaVio.Workflow.Definitions.Deploy;
+
     /// <summary>
     /// Adds the workflow's credentials and the deploy task start on top of the shared base.
     /// </summary>
@@ -37,7 +39,7 @@ namespace FenlaVio.Screens.Workflows.AddComputer.Service
 
                 // Setting a user also switches the logon type to new network credentials; the
                 // password is set separately.
-                Workflow.Options.NetworkIdentification.Identification.LogonType = LogonType.NetLogonNewCredentials;
+                Workflow.Options.NetworkIdentification.Identification.LogonType = LogonType.LogonNewCredentials;
                 Workflow.Options.NetworkIdentification.Identification.SetRemoteAdminUser(userName);
             }
         }

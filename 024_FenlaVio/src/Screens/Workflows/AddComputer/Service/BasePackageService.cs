@@ -6,6 +6,7 @@ using FenlaVio.Localization;
 using FenlaVio.Properties;
 using FenlaVio.Screens.Workflows.AddComputer.View;
 using BranoMex.Common;
+using Paths = BranoMex.Common.Paths;
 using BranoMex.Common.Utility;
 using BranoMex.Contracts;
 using BranoMex.Entities.Db.Config;

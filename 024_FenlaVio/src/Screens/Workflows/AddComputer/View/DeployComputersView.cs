@@ -1,3 +1,4 @@
+using Gui.Controls.DataTypes;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -113,11 +114,11 @@ namespace FenlaVio.Screens.Workflows.AddComputer.View
         protected override void LoadLanguage()
         {
             lblDescription.Text = GuiContext.Tools.GetString(DeployScreen.Description);
-            teComputer.Properties.NullValuePrompt = GuiContext.Tools.GetString(NewComputerWizard.TypeComputerName);
-            lSpecifyComputerNameHeader.Text = GuiContext.Tools.GetString(NewComputerWizard.SelectComputers);
-            lcLoading.Text = GuiContext.Tools.GetString(NewComputerWizard.ScanningNetwork);
+            teComputer.Properties.NullValuePrompt = GuiContext.Tools.GetString(Localization.NewComputerWizard.TypeComputerName);
+            lSpecifyComputerNameHeader.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.SelectComputers);
+            lcLoading.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.ScanningNetwork);
 
-            lDeploySettingsHeader.Text = GuiContext.Tools.GetString(NewComputerWizard.DeploySettings);
+            lDeploySettingsHeader.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.DeploySettings);
 
             lRemoteAdminHeader.Text = GuiContext.Tools.GetString(DeployScreen.RemoteAdminHeader);
             lciRemoteAdminUser.Text = GuiContext.Tools.GetString(DeployScreen.DomainUser);
@@ -139,8 +140,8 @@ namespace FenlaVio.Screens.Workflows.AddComputer.View
             ttController.SetToolTip(pbHelpEnterpriseKey, GuiContext.Tools.GetString(DeployScreen.EnterpriseKeyHelpText, GuiContext.EAMName));
             ttController.SetToolTip(pbHelpInstaller, GuiContext.Tools.GetString(DeployScreen.InstallerNotFoundHelpText, GuiContext.EAMName));
 
-            bDeploy.Text = GuiContext.Tools.GetString(NewComputerWizard.Deploy);
-            bCancel.Text = GuiContext.Tools.GetString(NewComputerWizard.Cancel);
+            bDeploy.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.Deploy);
+            bCancel.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.Cancel);
 
             foreach (DevExpress.XtraEditors.Controls.EditorButton button in cbEnterpriseKeys.Properties.Buttons)
             {

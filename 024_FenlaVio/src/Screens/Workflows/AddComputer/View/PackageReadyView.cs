@@ -4,7 +4,6 @@ using FenlaVio.Context;
 
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.Workflows.AddComputer.Interfaces;
 
 using System.ComponentModel;
 using DevExpress.XtraEditors;

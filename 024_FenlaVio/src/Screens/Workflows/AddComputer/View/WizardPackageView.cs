@@ -1,3 +1,4 @@
+using Gui.Controls.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -131,11 +132,11 @@ namespace FenlaVio.Screens.Workflows.AddComputer.View
         {
             lblDescription.Text = GuiContext.Tools.GetString(PackageScreen.Description);
 
-            lcLoading.Text = GuiContext.Tools.GetString(NewComputerWizard.ScanningNetwork);
-            teComputer.Properties.NullValuePrompt = GuiContext.Tools.GetString(NewComputerWizard.AddComputerHint);
-            lSpecifyComputerNameHeader.Text = GuiContext.Tools.GetString(NewComputerWizard.Title);
-            bAddComputer.Text = GuiContext.Tools.GetString(NewComputerWizard.AddComputer);
-            lPackageSettingsHeader.Text = GuiContext.Tools.GetString(NewComputerWizard.DeploymentHeader);
+            lcLoading.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.ScanningNetwork);
+            teComputer.Properties.NullValuePrompt = GuiContext.Tools.GetString(Localization.NewComputerWizard.AddComputerHint);
+            lSpecifyComputerNameHeader.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.Title);
+            bAddComputer.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.AddComputer);
+            lPackageSettingsHeader.Text = GuiContext.Tools.GetString(Localization.NewComputerWizard.DeploymentHeader);
 
             // The company short name is passed in as a format argument of the localized text.
             lServerDescription.Text = GuiContext.Tools.GetString(PackageScreen.AddressDescription, GuiContext.CompanyShortName);

@@ -5,7 +5,6 @@ using DevExpress.Mvvm;
 using FenlaVio.Context;
 using FenlaVio.Localization;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.Common.Extentions;
 using FenlaVio.Screens.Workflows.AddComputer.Service;
 
 namespace FenlaVio.Screens.Workflows.AddComputer.ViewModel

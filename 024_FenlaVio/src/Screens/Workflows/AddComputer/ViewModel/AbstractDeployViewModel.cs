@@ -1,5 +1,4 @@
 using FenlaVio.Context;
-using FenlaVio.Screens.Common.Extentions;
 using FenlaVio.Screens.Workflows.AddComputer.Service;
 
 namespace FenlaVio.Screens.Workflows.AddComputer.ViewModel

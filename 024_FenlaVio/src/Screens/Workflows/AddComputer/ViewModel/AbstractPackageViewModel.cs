@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Mvvm;
 using FenlaVio.Context;
-using FenlaVio.Screens.Common.Extentions;
 using FenlaVio.Screens.Workflows.AddComputer.Service;
 
 namespace FenlaVio.Screens.Workflows.AddComputer.ViewModel

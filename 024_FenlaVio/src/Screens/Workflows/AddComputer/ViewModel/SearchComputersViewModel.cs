@@ -5,8 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
 using FenlaVio.Context;
-using FenlaVio.Screens.Common.Extentions;
-using FenlaVio.Screens.Common.Helpers;
 using FenlaVio.Screens.Workflows.AddComputer.Service;
 
 namespace FenlaVio.Screens.Workflows.AddComputer.ViewModel

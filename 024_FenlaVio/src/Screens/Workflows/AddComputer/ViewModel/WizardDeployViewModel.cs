@@ -6,9 +6,9 @@ using System.ComponentModel;
 using System.Collections.Specialized;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using FenlaVio.Context;
 using FenlaVio.Screens.Common;
-using FenlaVio.Screens.Common.Extentions;
 using FenlaVio.Screens.Workflows.AddComputer.Service;
 using BranoMex.Entities.Db.System;
 

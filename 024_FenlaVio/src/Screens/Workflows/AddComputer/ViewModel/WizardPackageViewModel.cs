@@ -6,11 +6,10 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using DevExpress.XtraLayout.Utils;
 using FenlaVio.Context;
 using FenlaVio.Localization;
-using FenlaVio.Screens.Common.Extentions;
-using FenlaVio.Screens.Common.Helpers;
 using FenlaVio.Screens.Workflows.AddComputer.Service;
 using BranoMex.Entities.Db.System;
 

@@ -137,8 +137,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
             {
                 ActiveFilter =
                     customScanViewModel.UseFileExtensionFilter
-                        ? BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Include
-                        : BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Exclude,
+                        ? BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified
+                        : BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Except,
                 SpecifiedExtensions = customScanViewModel.IncludedExtensions,
                 ExceptExtensions = customScanViewModel.ExcludedExtensions
             };

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FenlaVio.Context;
-using FenlaVio.Controls.Dialogs;
+using FenlaVio.Dialogs;
 using BranoMex.Common.Utility;
 using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
 using BranoMex.Interop.Scan;
@@ -232,12 +232,12 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
             // The stored flag maps to the dialog's enum. True means SPECIFIED (include list) and
             // false means EXCEPT (exclude list). Line 217 maps it back the same way.
-            filter.ActiveFilter = _customScanParameters.UseIncludedExtensions ? ScanFileExtenstionFilterType.SPECIFIED : ScanFileExtenstionFilterType.EXCEPT;
+            filter.ActiveFilter = _customScanParameters.UseIncludedExtensions ? ScanFileExtenstionFilterType.Specified : ScanFileExtenstionFilterType.Except;
             filter.SpecifiedExtensions = _customScanParameters.IncludedExtensions;
             filter.ExceptExtensions = _customScanParameters.ExcludedExtensions;
 
             using (var scanFileExtScreen = new ScanFileExtensionScreen(_context, filter))
-            using (var dialog = new OkCancelDialog(scanFileExtScreen, _context, Localization.ScanFileExtScreen.Title))
+            using (var dialog = new OkCancelUserControlDialog(scanFileExtScreen, _context, Localization.ScanFileExtScreen.Title))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
@@ -246,7 +246,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
                     // untouched.
                     _customScanParameters.ExcludedExtensions = filter.ExceptExtensions;
                     _customScanParameters.IncludedExtensions = filter.SpecifiedExtensions;
-                    _customScanParameters.UseIncludedExtensions = filter.ActiveFilter == ScanFileExtenstionFilterType.SPECIFIED;
+                    _customScanParameters.UseIncludedExtensions = filter.ActiveFilter == ScanFileExtenstionFilterType.Specified;
                 }
             }
         }

@@ -41,7 +41,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
             // Items are rebuilt here with the enum values as their Value, so EditValue can select
             // by InfectScanAction and Save can read it back; the designer items carry null values
             // and would never match.
-            var scanActions = new object[] { InfectScanAction.REPORT_ONLY, InfectScanAction.QUARANTINE, InfectScanAction.DELETE };
+            var scanActions = new object[] { InfectScanAction.ReportOnly, InfectScanAction.Quarantine, InfectScanAction.Delete };
             // Must stay in the same order and length as scanActions; the loop pairs them by index.
             var scanActionLangStrings = new[]
             {

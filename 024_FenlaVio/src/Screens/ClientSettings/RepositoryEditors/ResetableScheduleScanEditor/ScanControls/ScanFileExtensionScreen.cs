@@ -1,4 +1,5 @@
 using FenlaVio.Context;
+using FenlaVio.Extensions;
 using FenlaVio.Screens.Model;
 using BranoMex.Interop.Scan;
 using DevExpress.Utils;
@@ -10,7 +11,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static FenlaVio.Localization;
+using FenlaVio.Localization;
 
 namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleScanEditor.ScanControls
 {

@@ -61,7 +61,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
             // 
             // bsScans
             // 
-            this.bsScans.DataSource = typeof(FenlaVio.Dialogs.Classes.ScheduledScanGridEntry);
+            this.bsScans.DataSource = typeof(FenlaVio.Screens.ClientSettings.ScheduledScanGridEntry);
             // 
             // pMain
             // 

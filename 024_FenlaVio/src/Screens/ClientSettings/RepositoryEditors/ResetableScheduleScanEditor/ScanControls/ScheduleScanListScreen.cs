@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using FenlaVio.Context;
+using FenlaVio.Dialogs;
 using FenlaVio.Dialogs.Classes;
 using FenlaVio.Screens.Common;
 using BranoMex.Common;
@@ -11,7 +12,7 @@ using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Gui.Controls.DataTypes;
-using Gui.Controls.DataTypes.Collections;
+using BranoMex.Common.Collections;
 using Gui.Controls.Extensions;
 
 namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleScanEditor.ScanControls
@@ -104,7 +105,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
             // The row handle is used as an index into the binding list, which holds only while
             // card order matches list order; sorting and filtering are disabled on the view.
             ScheduledScanGridEntry gridEntry = bsScans.List.Cast<ScheduledScanGridEntry>().ToArray()[rowHandle];
-            using (OkCancelDialog dialog = new OkCancelDialog(new ScheduledScanScreen(GuiContext, _scheduledScans, gridEntry.Scan), GuiContext, Localization.ScheduledScanScreen.Title))
+            using (OkCancelUserControlDialog dialog = new OkCancelUserControlDialog(new ScheduledScanScreen(GuiContext, _scheduledScans, gridEntry.Scan), GuiContext, Localization.ScheduledScanScreen.Title))
             {
                 // Only Abort skips the refresh; every other dialog result falls through to it.
                 if (dialog.ShowDialog(this) == DialogResult.Abort)

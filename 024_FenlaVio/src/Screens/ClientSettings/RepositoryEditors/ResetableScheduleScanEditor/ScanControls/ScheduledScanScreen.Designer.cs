@@ -147,8 +147,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       try
       {
         // Reset to default
-        icbScanAfterAction.EditValue = AfterActionType.AfterStartup;
-        luePerformance.EditValue = ScanPerformanceMode.Normal;
+        icbScanAfterAction.EditValue = AfterActionType.ComputerStartup;
+        luePerformance.EditValue = ScanPerformanceMode.HighestPriority;
 
         foreach (Control c in wdScanWeekTime.Controls)
         {
@@ -157,7 +157,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
         switch ((TimeSettings.TimeType)_currentScan.TimeSettingsType)
         {
-          case TimeSettings.TimeType.RepeatDaily:
+          case TimeSettings.TimeType.Every:
             {
               EveryTimeSettings everyTimeSetings = _currentScan.TimeSettings as EveryTimeSettings;
 
@@ -169,7 +169,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
               break;
             }
 
-          case TimeSettings.TimeType.RunOnceDaily:
+          case TimeSettings.TimeType.OnceDay:
             {
               OnceDayTimeSettings timeSettings = _currentScan.TimeSettings as OnceDayTimeSettings;
 
@@ -228,12 +228,12 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
               break;
             }
-          case TimeSettings.TimeType.RunAfterAction:
+          case TimeSettings.TimeType.After:
             {
               AfterActionTimeSettings afterActionTimeSettings = _currentScan.TimeSettings as AfterActionTimeSettings;
               icbScanAfterAction.EditValue = (AfterActionType)afterActionTimeSettings.ActionType;
 
-              if (afterActionTimeSettings.ActionType == (int)AfterActionType.AfterUsbInsertion)
+              if (afterActionTimeSettings.ActionType == (int)AfterActionType.UsbInserted)
               {
                 LoadScanTypeContent(true);
               }
@@ -265,7 +265,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       finally
       {
         _loading = false;
-        if ((AfterActionType)icbScanAfterAction.EditValue == AfterActionType.AfterUsbInsertion)
+        if ((AfterActionType)icbScanAfterAction.EditValue == AfterActionType.UsbInserted)
         {
           LoadScanTypeContent(true);
         }
@@ -280,7 +280,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       wdScanWeekTime.FirstDayOfWeek = FirstDayOfWeek.Sunday;
       lScanTimeComputer.Text = _tools.GetString(Localization.ScheduledScanScreen.ScanComputer);
 
-      object[] radioButtonScan = new object[] { TimeSettings.TimeType.RepeatDaily, TimeSettings.TimeType.RunOnceDaily, TimeSettings.TimeType.RunAfterAction };
+      object[] radioButtonScan = new object[] { TimeSettings.TimeType.Every, TimeSettings.TimeType.OnceDay, TimeSettings.TimeType.After };
       string[] labels = new[] { _tools.GetString(Localization.ScheduledScanScreen.EveryScanTimeType), _tools.GetString(Localization.ScheduledScanScreen.OnceDayScanTimeType), _tools.GetString(Localization.ScheduledScanScreen.AfterScanTimeType) };
 
       rgSceduledScanTime.Properties.Items.Clear();
@@ -296,9 +296,9 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
       var comboBoxScanAfterEntries = new System.Collections.Generic.Dictionary<AfterActionType, string>
                                               {
-                                                 { AfterActionType.AfterStartup, _tools.GetString(Localization.ScheduledScanScreen.AfterComputerStartup) },
-                                                 { AfterActionType.AfterSuccessUpdate, _tools.GetString(Localization.ScheduledScanScreen.AfterComputerUpdate) },
-                                                 { AfterActionType.AfterUsbInsertion, _tools.GetString(Localization.ScheduledScanScreen.AfterUsbInsertion) },
+                                                 { AfterActionType.ComputerStartup, _tools.GetString(Localization.ScheduledScanScreen.AfterComputerStartup) },
+                                                 { AfterActionType.OnlineUpdate, _tools.GetString(Localization.ScheduledScanScreen.AfterComputerUpdate) },
+                                                 { AfterActionType.UsbInserted, _tools.GetString(Localization.ScheduledScanScreen.AfterUsbInsertion) },
                                               };
       icbScanAfterAction.SetUpDataSourceAndDropDownRows(comboBoxScanAfterEntries);
 
@@ -363,9 +363,9 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       {
         cheUpdateBeforeScan.Enabled = true;
         cheRunMissedScan.Enabled = true;
-        comboBoxScanTypeEntries.Add(ScanType.QuickScan, _tools.GetString(Localization.ScheduledScanScreen.QuickScanType));
-        comboBoxScanTypeEntries.Add(ScanType.MalwareScan, _tools.GetString(Localization.ScheduledScanScreen.MalwareScanType));
-        comboBoxScanTypeEntries.Add(ScanType.CustomScan, _tools.GetString(Localization.ScheduledScanScreen.CustomScanType));
+        comboBoxScanTypeEntries.Add(ScanType.Quick, _tools.GetString(Localization.ScheduledScanScreen.QuickScanType));
+        comboBoxScanTypeEntries.Add(ScanType.Malware, _tools.GetString(Localization.ScheduledScanScreen.MalwareScanType));
+        comboBoxScanTypeEntries.Add(ScanType.Custom, _tools.GetString(Localization.ScheduledScanScreen.CustomScanType));
       }
 
       icbeScanType.SetUpDataSourceAndDropDownRows(comboBoxScanTypeEntries);
@@ -408,7 +408,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
       switch ((TimeSettings.TimeType)rgSceduledScanTime.EditValue)
       {
-        case TimeSettings.TimeType.RepeatDaily:
+        case TimeSettings.TimeType.Every:
           timeSettings = new EveryTimeSettings
                            {
                              IntervalHour = (int)seEveryHour.Value,
@@ -418,7 +418,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
                            };
           break;
 
-        case TimeSettings.TimeType.RunOnceDaily:
+        case TimeSettings.TimeType.OnceDay:
           BaseRecurSettings recurSettings;
           switch ((TimeSettings.RecurTimeType)rgScanRecurType.EditValue)
           {
@@ -481,7 +481,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
                                };
           break;
 
-        case TimeSettings.TimeType.RunAfterAction:
+        case TimeSettings.TimeType.After:
           timeSettings = new AfterActionTimeSettings { ActionType = (int)icbScanAfterAction.EditValue };
           break;
 
@@ -495,13 +495,13 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       ScanParameters scanParameter;
       switch ((ScanType)icbeScanType.EditValue)
       {
-        case ScanType.QuickScan:
+        case ScanType.Quick:
           scanParameter = new QuickScanParameters();
           break;
-        case ScanType.MalwareScan:
+        case ScanType.Malware:
           scanParameter = new MalwareScanParameters();
           break;
-        case ScanType.CustomScan:
+        case ScanType.Custom:
           if (_currentScan.ScanParameters is CustomScanParameters)
           {
             scanParameter = _currentScan.ScanParameters;
@@ -510,7 +510,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
           {
             var parameters = ApplicationScanSettings.GetCustomScanParameters(_context);
             var filter = ApplicationScanSettings.GetScanFileExtensionFilter(_context);
-            parameters.UseIncludedExtensions = filter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.ApplyExtensionFilter;
+            parameters.UseIncludedExtensions = filter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified;
             parameters.IncludedExtensions = filter.SpecifiedExtensions;
             parameters.ExcludedExtensions = filter.ExceptExtensions;
             scanParameter = parameters;
@@ -537,15 +537,15 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       int entryKey = _scheduledScans.IndexOf(this._originalScan);
 
       if ((ScanType)icbeScanType.EditValue == ScanType.UsbScan &&
-        (TimeSettings.TimeType)rgSceduledScanTime.EditValue == TimeSettings.TimeType.RunAfterAction &&
-        (AfterActionType)icbScanAfterAction.EditValue == AfterActionType.AfterUsbInsertion)
+        (TimeSettings.TimeType)rgSceduledScanTime.EditValue == TimeSettings.TimeType.After &&
+        (AfterActionType)icbScanAfterAction.EditValue == AfterActionType.UsbInserted)
       {
         ScheduledScanSettings lastEntry = _scheduledScans.FirstOrDefault(
           entry =>
           entry.ScanType == (int)ScanType.UsbScan && 
-          entry.TimeSettingsType == (int)TimeSettings.TimeType.RunAfterAction &&
+          entry.TimeSettingsType == (int)TimeSettings.TimeType.After &&
           entry.TimeSettings is AfterActionTimeSettings &&
-          ((AfterActionTimeSettings)entry.TimeSettings).ActionType == (int)AfterActionType.AfterUsbInsertion);
+          ((AfterActionTimeSettings)entry.TimeSettings).ActionType == (int)AfterActionType.UsbInserted);
 
         if (lastEntry != null && _scheduledScans.IndexOf(lastEntry) != entryKey)
         {
@@ -572,13 +572,13 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
     private void rgSceduledScanTime_EditValueChanged(object sender, EventArgs e)
     {
       TimeSettings.TimeType wSchedule = (TimeSettings.TimeType)this.rgSceduledScanTime.EditValue;
-      this.pcEverySettings.Enabled = wSchedule == TimeSettings.TimeType.RepeatDaily;
-      this.teOnceTime.Enabled = wSchedule == TimeSettings.TimeType.RunOnceDaily;
-      this.icbScanAfterAction.Enabled = wSchedule == TimeSettings.TimeType.RunAfterAction;
-      this.pcRecurSettings.Visible = wSchedule == TimeSettings.TimeType.RunOnceDaily;
+      this.pcEverySettings.Enabled = wSchedule == TimeSettings.TimeType.Every;
+      this.teOnceTime.Enabled = wSchedule == TimeSettings.TimeType.OnceDay;
+      this.icbScanAfterAction.Enabled = wSchedule == TimeSettings.TimeType.After;
+      this.pcRecurSettings.Visible = wSchedule == TimeSettings.TimeType.OnceDay;
       switch (wSchedule)
       {
-        case TimeSettings.TimeType.RunOnceDaily:
+        case TimeSettings.TimeType.OnceDay:
           LoadScanTypeContent(false);
           plMonthlyUpdate.Visible = true;
 
@@ -591,8 +591,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
             rgScanRecurType_EditValueChanged(null, null);
           }
           break;
-        case TimeSettings.TimeType.RunAfterAction:
-            if ((AfterActionType)icbScanAfterAction.EditValue == AfterActionType.AfterUsbInsertion)
+        case TimeSettings.TimeType.After:
+            if ((AfterActionType)icbScanAfterAction.EditValue == AfterActionType.UsbInserted)
             {
                 LoadScanTypeContent(true);
             }
@@ -626,8 +626,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       if (type == ScanType.UsbScan)
       {
         if (rgSceduledScanTime.EditValue != null &&
-          (TimeSettings.TimeType)rgSceduledScanTime.EditValue == TimeSettings.TimeType.RunAfterAction &&
-          (AfterActionType)icbScanAfterAction.EditValue == AfterActionType.AfterUsbInsertion)
+          (TimeSettings.TimeType)rgSceduledScanTime.EditValue == TimeSettings.TimeType.After &&
+          (AfterActionType)icbScanAfterAction.EditValue == AfterActionType.UsbInserted)
         {
           lciConfigure.ContentVisible = false;
         }
@@ -654,7 +654,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
         current = ApplicationScanSettings.GetCustomScanParameters(_context);
 
         var filter = ApplicationScanSettings.GetScanFileExtensionFilter(_context);
-        current.UseIncludedExtensions = filter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.ApplyExtensionFilter;
+        current.UseIncludedExtensions = filter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified;
         current.IncludedExtensions = filter.SpecifiedExtensions;
         current.ExcludedExtensions = filter.ExceptExtensions;
       }
@@ -678,8 +678,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
           new BranoMex.Interop.Scan.ScanFileExtensionFilter
             {
               ActiveFilter = parameters.UseIncludedExtensions
-              ? BranoMex.Interop.Scan.ScanFileExtenstionFilterType.ApplyExtensionFilter
-              : BranoMex.Interop.Scan.ScanFileExtenstionFilterType.SkipExtensionFilter,
+              ? BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified
+              : BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Except,
               SpecifiedExtensions = parameters.IncludedExtensions,
               ExceptExtensions = parameters.ExcludedExtensions,
             });
@@ -732,13 +732,13 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
       switch ((AfterActionType)icbScanAfterAction.EditValue)
       {
-        case AfterActionType.AfterSuccessUpdate:
+        case AfterActionType.OnlineUpdate:
           LoadScanTypeContent(false);
           cheUpdateBeforeScan.CheckState = CheckState.Unchecked;
           cheUpdateBeforeScan.Enabled = false;
           break;
 
-        case AfterActionType.AfterUsbInsertion:
+        case AfterActionType.UsbInserted:
           LoadScanTypeContent(true);
           break;
 
