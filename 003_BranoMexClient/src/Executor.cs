@@ -17,10 +17,21 @@ namespace BranoMex.Client
             _onTimeoutException = onTimeoutException;
         }
 
+        /// <summary>
+        /// The client's own channel, closed after each call; null while it was never opened (before
+        /// Connect), because Mono aborts the channel factory all channels share when a channel that
+        /// was never opened is closed.
+        /// </summary>
+        private IClientChannel InnerChannelToClose()
+        {
+            var innerChannel = _enterpriseServiceClient.InnerChannel;
+            return innerChannel.State == CommunicationState.Created ? null : innerChannel;
+        }
+
         private TResult Execute<TResult>(Func<IEnterpriseService, TResult> func, IEnterpriseService service)
         {
             TResult result;
-            var innerChannel = _enterpriseServiceClient.InnerChannel;
+            var innerChannel = InnerChannelToClose();
 
             try
             {
@@ -28,43 +39,43 @@ namespace BranoMex.Client
             }
             catch (EndpointNotFoundException exception)
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
             catch (TimeoutException exception)
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
             catch
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 throw;
             }
 
-            innerChannel.Close();
-            innerChannel.Dispose();
+            innerChannel?.Close();
+            innerChannel?.Dispose();
 
             return result;
         }
 
         private void Execute(Action<IEnterpriseService> action, IEnterpriseService service)
         {
-            var innerChannel = _enterpriseServiceClient.InnerChannel;
+            var innerChannel = InnerChannelToClose();
 
             try
             {
@@ -72,41 +83,41 @@ namespace BranoMex.Client
             }
             catch (EndpointNotFoundException exception)
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
             catch (TimeoutException exception)
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
             catch
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 throw;
             }
 
-            innerChannel.Close();
-            innerChannel.Dispose();
+            innerChannel?.Close();
+            innerChannel?.Dispose();
         }
 
         private void Execute(Action<IEnterpriseService, object> action, IEnterpriseService service, object argument)
         {
-            var innerChannel = _enterpriseServiceClient.InnerChannel;
+            var innerChannel = InnerChannelToClose();
 
             try
             {
@@ -114,47 +125,47 @@ namespace BranoMex.Client
             }
             catch (EndpointNotFoundException exception)
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
             catch (TimeoutException exception)
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
             catch
             {
-                innerChannel.Abort();
-                innerChannel.Close();
+                innerChannel?.Abort();
+                innerChannel?.Close();
 
-                innerChannel.Dispose();
+                innerChannel?.Dispose();
 
                 throw;
             }
 
-            innerChannel.Close();
-            innerChannel.Dispose();
+            innerChannel?.Close();
+            innerChannel?.Dispose();
         }
 
         public TResult Execute<TResult>(Func<IEnterpriseService, TResult> func)
         {
             var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
-            var innerChannel = _enterpriseServiceClient.InnerChannel;
+            var innerChannel = InnerChannelToClose();
 
             var result = Execute(func, service);
 
-            innerChannel.Close();
-            innerChannel.Dispose();
+            innerChannel?.Close();
+            innerChannel?.Dispose();
 
             ((IClientChannel)service).Close();
             ((IDisposable)service).Dispose();
@@ -165,12 +176,12 @@ namespace BranoMex.Client
         public void Execute(Action<IEnterpriseService> action)
         {
             var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
-            var innerChannel = _enterpriseServiceClient.InnerChannel;
+            var innerChannel = InnerChannelToClose();
 
             Execute(action, service);
 
-            innerChannel.Close();
-            innerChannel.Dispose();
+            innerChannel?.Close();
+            innerChannel?.Dispose();
 
             ((IClientChannel)service).Close();
             ((IDisposable)service).Dispose();

@@ -33,8 +33,11 @@ namespace BranoMex.Client
         /// </summary>
         public bool Connect(IdentificationInfo identificationInfo, CultureInfo culture)
         {
-            var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
-            var channel = (IClientChannel)service;
+            // The login goes over the client's own channel, which the Executor closes after every
+            // call: Mono aborts the channel factory all channels share when a channel that was never
+            // opened is closed.
+            var channel = _enterpriseServiceClient.InnerChannel;
+            var service = (IEnterpriseService)channel;
             try
             {
                 _clientId = service.Connect(identificationInfo, culture.Name);

@@ -181,7 +181,7 @@ namespace ManagedClient
             }
             catch (Exception e)
             {
-                _log($"failed to answer {message.MessageType} {message.DataType}: {e}");
+                _log($"failed to answer {message.MessageType} {message.DataType}: " + (_options.Verbose ? e.ToString() : e.GetBaseException().Message));
             }
             Received?.Invoke(message);
         }

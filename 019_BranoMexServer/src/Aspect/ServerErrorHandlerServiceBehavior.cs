@@ -6,6 +6,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
+using BranoMex.Common;
 using BranoMex.Contracts;
 using BranoMex.Entities.Errors;
 using DevExpress.Mvvm;
@@ -61,7 +62,7 @@ namespace BranoMex.Server.Aspect
 
             var faultException = DeclaresServerError()
                 ? Extensions.BuildFaultException(new ServerError(error.Message))
-                : new FaultException(new FaultReason(error.Message));
+                : new FaultException(new FaultReason(error.Message), FaultCode.CreateSenderFaultCode(nameof(ServerError), ApplicationInfo.ServerErrorNamespace));
             fault = Message.CreateMessage(version, faultException.CreateMessageFault(), faultException.Action);
         }
 

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
-using System.ServiceModel;
-using System.ServiceModel.Web;
+using System.Net;
 using BranoMex.Contracts;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
@@ -150,18 +149,18 @@ namespace GarnoTro.Commands
             return computer;
         }
 
+        /// <summary>
+        /// IEnterpriseStreamService.GetPackage as its WebGet puts it on the wire: GET
+        /// {streamAddress}/GetPackage?name=..., the body being the package (Mono's WCF web client
+        /// cannot hand back a Stream reply).
+        /// </summary>
         private static void Download(string packageName, string target)
         {
-            var binding = new WebHttpBinding { TransferMode = TransferMode.Streamed, MaxReceivedMessageSize = long.MaxValue };
-            using (var factory = new WebChannelFactory<IEnterpriseStreamService>(binding, new Uri(ConfigurationManager.AppSettings[StreamAddressKey])))
+            var address = ConfigurationManager.AppSettings[StreamAddressKey].TrimEnd('/') + "/" +
+                          nameof(IEnterpriseStreamService.GetPackage) + "?name=" + Uri.EscapeDataString(packageName);
+            using (var client = new WebClient())
             {
-                var service = factory.CreateChannel();
-                using (var package = service.GetPackage(packageName))
-                using (var file = File.Create(target))
-                {
-                    package.CopyTo(file);
-                }
-                ((IClientChannel)service).Close();
+                client.DownloadFile(address, target);
             }
         }
     }
