@@ -9,6 +9,7 @@ namespace BranoMex.Client
     {
         private readonly EnterpriseServiceClient _enterpriseServiceClient;
         private readonly Action _onTimeoutException;
+        private readonly object _openSyncRoot = new object();
 
         public Executor(EnterpriseServiceClient enterpriseServiceClient, Action onTimeoutException)
         {
@@ -26,6 +27,22 @@ namespace BranoMex.Client
         {
             var innerChannel = _enterpriseServiceClient.InnerChannel;
             return innerChannel.State == CommunicationState.Created ? null : innerChannel;
+        }
+
+        /// <summary>
+        /// Opens the client (its own channel and the channel factory) before the first channel is
+        /// made from its factory: under Mono, when the first session is a factory channel that
+        /// opened the factory by itself, the server stops answering once that channel is closed.
+        /// </summary>
+        internal void OpenClient()
+        {
+            lock (_openSyncRoot)
+            {
+                if (_enterpriseServiceClient.State == CommunicationState.Created)
+                {
+                    _enterpriseServiceClient.Open();
+                }
+            }
         }
 
         private TResult Execute<TResult>(Func<IEnterpriseService, TResult> func, IEnterpriseService service)
@@ -159,6 +176,7 @@ namespace BranoMex.Client
 
         public TResult Execute<TResult>(Func<IEnterpriseService, TResult> func)
         {
+            OpenClient();
             var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
             var innerChannel = InnerChannelToClose();
 
@@ -175,6 +193,7 @@ namespace BranoMex.Client
 
         public void Execute(Action<IEnterpriseService> action)
         {
+            OpenClient();
             var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
             var innerChannel = InnerChannelToClose();
 

@@ -33,11 +33,11 @@ namespace BranoMex.Client
         /// </summary>
         public bool Connect(IdentificationInfo identificationInfo, CultureInfo culture)
         {
-            // The login goes over the client's own channel, which the Executor closes after every
-            // call: Mono aborts the channel factory all channels share when a channel that was never
-            // opened is closed.
-            var channel = _enterpriseServiceClient.InnerChannel;
-            var service = (IEnterpriseService)channel;
+            // The client is opened first (see Executor.OpenClient); its own channel may already be
+            // closed by the Executor, so the login goes over a channel of its factory.
+            Executor.OpenClient();
+            var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
+            var channel = (IClientChannel)service;
             try
             {
                 _clientId = service.Connect(identificationInfo, culture.Name);

@@ -41,12 +41,12 @@ namespace BranoMex.Contracts.Server
             try
             {
                 var eamInfo = dbManager.FirstOrDefault<EAMInfo>(entry => entry.ComputerId == computer.ComputerId);
-                // A missing EAM record is allowed; the IP then stays null and may be filled on a
-                // later call.
+                // A missing EAM record (or one without an address) is allowed; the IP then stays
+                // empty (the column is NOT NULL) and may be filled on a later call.
                 reportComputer = dbManager.FirstOrDefault<ReportComputer>(entry => entry.HostName == computer.HostName && entry.Domain == computer.Domain);
                 if (reportComputer == null)
                 {
-                    var ip = eamInfo?.IP;
+                    var ip = eamInfo?.IP ?? string.Empty;
                     // The new row is read back by its identity so the caller gets the stored
                     // values, including any defaults the database applies.
                     var reportComputerId = dbManager.AddItemWithIdentity(() => new ReportComputer

@@ -63,17 +63,26 @@ namespace BranoMex.Server
 
         private static ServiceController GetService()
         {
-            return Extensions.GetService("LORDEMEXUpdateProxy");
+            try
+            {
+                return Extensions.GetService("LORDEMEXUpdateProxy");
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no Windows service manager (ServiceController.GetServices throws there), so
+                // no Windows service is installed.
+                return null;
+            }
         }
 
         public static bool IsServiceInstalled()
         {
-            return Extensions.IsServiceInstalled("LORDEMEXUpdateProxy");
+            return GetService() != null;
         }
 
         public static bool IsServiceRunning()
         {
-            return Extensions.IsServiceRunning("LORDEMEXUpdateProxy");
+            return IsServiceInstalled() && Extensions.IsServiceRunning("LORDEMEXUpdateProxy");
         }
 
         public static void Install()
@@ -171,7 +180,16 @@ namespace BranoMex.Server
 
         public ServiceStatus GetServiceStatus()
         {
-            var service = GetService();
+            ServiceController service;
+            try
+            {
+                service = GetService();
+            }
+            catch (NotImplementedException)
+            {
+                // No service manager to ask (Mono has none): no service is found.
+                service = null;
+            }
 
             if (service == null)
                 return ServiceStatus.InstallRequired;

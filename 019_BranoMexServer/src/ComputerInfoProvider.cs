@@ -179,10 +179,13 @@ namespace BranoMex.Server
                         ComputerGroupId = groupId
                     }));
 
+                    // The columns the table has NOT NULL get the entity's defaults.
                     SystemDbExecutor.Execute(c => c.AddItemWithIdentity(() => new EAMInfo
                     {
                         ComputerId = computerId,
-                        IP = computer.IP
+                        IP = computer.IP,
+                        EAMInstalled = false, FileGuard = false, BehaviorBlocker = false, SurfProtection = false, AutomaticUpdates = false,
+                        UpToDate = false, SettingsChanged = false, ScanRequired = false, LastMalwareDetection = DateTime.MinValue
                     }));
                 }
             });

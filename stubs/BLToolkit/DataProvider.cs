@@ -1,6 +1,9 @@
 // Stand-in for BLToolkit's data providers (BLToolkit is served by no registry): each names the
 // linq2db provider that does the work. SQLite goes through Microsoft.Data.Sqlite and
 // SQLitePCLRaw's bundle_sqlite3 (the system libsqlite3).
+using System;
+using System.Data.Common;
+using System.Linq.Expressions;
 using LinqToDB.DataProvider;
 using Microsoft.Data.Sqlite;
 using LinqToDB.DataProvider.SQLite;
@@ -36,6 +39,11 @@ namespace BLToolkit.Data.DataProvider
                 if (!_initialized)
                 {
                     SQLitePCL.Batteries_V2.Init();
+                    // Text in a column declared datetime (Notifications.SerializedNotification, as
+                    // migration 1.0.40.0 declares it) is read as text into a string member.
+                    ((LinqToDB.Internal.DataProvider.DataProviderBase)SQLiteTools.GetDataProvider(SQLiteProvider.Microsoft)).ReaderExpressions[
+                        new LinqToDB.Internal.DataProvider.ReaderInfo { ToType = typeof(string), FieldType = typeof(string), DataTypeName = "datetime" }] =
+                        (Expression<Func<DbDataReader, int, string>>)((r, i) => r.GetString(i));
                     _initialized = true;
                 }
             }

@@ -161,6 +161,10 @@ namespace DevExpress.XtraTreeList
 
         static object Identity(object record) => record is DataRowView view ? view.Row : record;
 
+        /// <summary>The key of a record, or null for the row of a DataTable that was just removed or deleted (its values can no longer be read).</summary>
+        static object LiveKey(PropertyDescriptor keyProperty, object record) =>
+            record is DataRowView view && (view.Row.RowState == DataRowState.Detached || view.Row.RowState == DataRowState.Deleted) ? null : keyProperty?.GetValue(record);
+
         object GetKey(TreeListNode node) => node.Record == null ? null : FindProperty(keyFieldName)?.GetValue(node.Record);
 
         void LoadData()
@@ -175,12 +179,12 @@ namespace DevExpress.XtraTreeList
             foreach (var node in allNodes.Where(n => n.Expanded))
             {
                 expanded.Add(Identity(node.Record));
-                var key = keyProperty?.GetValue(node.Record);
+                var key = LiveKey(keyProperty, node.Record);
                 if (key != null) expanded.Add(key);
             }
             var oldFocus = focusedNode;
             var oldFocusRecord = oldFocus == null ? null : Identity(oldFocus.Record);
-            var oldFocusKey = oldFocus == null ? null : keyProperty?.GetValue(oldFocus.Record);
+            var oldFocusKey = oldFocus == null ? null : LiveKey(keyProperty, oldFocus.Record);
             var oldFocusId = oldFocus?.Id ?? -1;
 
             if (bindingList != null) bindingList.ListChanged -= OnListChanged;

@@ -195,9 +195,10 @@ namespace ManagedClient
                     switch (message.DataType)
                     {
                         case ContentTypes.ClientInfo:
-                            // The server asks again after every settings push (ClientProvider.SendSettingsToClient),
-                            // and every Answer makes it push the settings again; so the first request of a
-                            // connection gets the Answer that connects the computer, later ones the None update.
+                            // The server asks again after a user's permissions or the licence change
+                            // (ClientProvider.SendUserPermissionsOnline, ChangeLicenseChannel), and every Answer makes
+                            // it push the settings again; so the first request of a connection gets the Answer that
+                            // connects the computer, later ones the None update.
                             var first = Interlocked.Increment(ref _clientInfoRequests) == 1;
                             Send(first ? MessageTypes.Answer : MessageTypes.None, ContentTypes.ClientInfo, GetClientInfo());
                             return;

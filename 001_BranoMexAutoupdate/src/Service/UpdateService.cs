@@ -94,7 +94,18 @@ namespace BranoMex.Autoupdate.Service
             _tools.LogDebug($"UpdateService[{_settings.ApplicationName}]->Registering UpdaterActionCallback ... ");
             _updateActionCallback = ExecuteUpdaterCallback;
 
-            if (!A2Update.SetUpdaterActionCallback(_updateActionCallback))
+            bool registered;
+            try
+            {
+                registered = A2Update.SetUpdaterActionCallback(_updateActionCallback);
+            }
+            catch (DllNotFoundException)
+            {
+                // a2update.dll exists on Windows only; where it is missing the callback cannot be registered.
+                registered = false;
+            }
+
+            if (!registered)
             {
                 _tools.LogDebug($"UpdateService[{_settings.ApplicationName}]: Registering UpdaterActionCallback was failed, checking for updates of LORDEMEX was stopped... ");
                 return;

@@ -111,6 +111,14 @@ namespace BranoMex.Dal.DbVersions.Config
                 Name = "Gui.RunStartUpGui",
                 EntryValue = true.ToString(CultureInfo.InvariantCulture)
             });
+            // The first-run flag starts in the user config; BetaLoginFirstRunNotification moves it
+            // to the application config.
+            AddDefaultConfig(dbManager, new EnterpriseUserConfigEntry
+            {
+                EntryTypeId = ApplicationConfigEntry.Application.FirstRun.EntryTypeId,
+                Name = ApplicationConfigEntry.Application.FirstRun.Name,
+                EntryValue = true.ToString(CultureInfo.InvariantCulture)
+            });
 
             AddDefaultConfig(dbManager, ApplicationConfigEntry.System.LogDbSize);
             AddDefaultConfig(dbManager, ApplicationConfigEntry.System.DbBackupInterval);

@@ -12,7 +12,7 @@ namespace BranoMex.Entities.Communication
     /// The wire names use the "C_" prefix given by each EnumMember Value, so renaming a member in
     /// code does not change the serialized text.
     /// </summary>
-    [DataContract(Name = "TServerStateErrorCode", IsReference = true)]
+    [DataContract(Name = "TServerStateErrorCode")]
     public enum ServerStateErrorCode
     {
         [EnumMember(Value = "C_NoError")]
@@ -46,7 +46,7 @@ namespace BranoMex.Entities.Communication
     /// <summary>
     /// Flags values combine, so a state can carry Error and FirstRun together as 17.
     /// </summary>
-    [DataContract(Name = "TServerStateFlag", IsReference = true), Flags]
+    [DataContract(Name = "TServerStateFlag"), Flags]
     public enum ServerStateFlag
     {
         [EnumMember(Value = "F_NoFlag")]

@@ -67,6 +67,8 @@ namespace BranoMex.Server.NotificationManagement
             {
                 NotificationType = notification.NotificationType,
                 SerializedNotification = notification.SerializedNotification,
+                LastSendTime = notification.LastSendTime,
+                LastSendSuccessTime = notification.LastSendSuccessTime,
                 AddedTime = addedTime
             }));
         }

@@ -6,19 +6,29 @@ using System.ServiceModel;
 using BranoMex.Contracts;
 using BranoMex.Entities;
 using BranoMex.Entities.Db;
+using BranoMex.Localization;
+using BranoMex.Log;
 
 namespace BranoMex.Impersonation
 {
     /// <summary>
     /// Runs an action under the given Windows accounts: the server identification as the local
     /// logon, the network identification as the credentials for remote connections. An absent or
-    /// empty identification leaves the current account in place. Windows only (advapi32 LogonUser);
-    /// elsewhere the logon fails and the caller gets the fault.
+    /// empty identification leaves the current account in place. Windows logon (advapi32 LogonUser)
+    /// exists only on Windows; elsewhere (Mono) the action runs under the current account, and the
+    /// entity's log says so.
     /// </summary>
     public sealed class Impersonator
     {
         private const int LOGON32_PROVIDER_DEFAULT = 0;
         private const int LOGON32_PROVIDER_WINNT50 = 3;
+
+        private static readonly LocalString LogonNotAvailable = new LocalString
+        {
+            Key = "LogonNotAvailable",
+            DefaultValue = "Windows logon (advapi32.dll) is not available here: the work for {0} runs as the current account {1}",
+            Section = nameof(Impersonator)
+        };
 
         private readonly IApplicationTools _tools;
 
@@ -51,6 +61,11 @@ namespace BranoMex.Impersonation
 
                 using (var windowsIdentity = new WindowsIdentity(token))
                     return windowsIdentity.Impersonate();
+            }
+            catch (DllNotFoundException)
+            {
+                _tools.Log(entity, LogEntryType.Warn, LogonNotAvailable, identification, Environment.UserName);
+                return null;
             }
             catch (Exception ex) when (!(ex is FaultException))
             {

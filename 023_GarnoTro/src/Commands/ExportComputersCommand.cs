@@ -56,7 +56,7 @@ namespace GarnoTro.Commands
                     {
                         computer.ComputerId.ToString(),
                         computer.HostName,
-                        computer.IP,
+                        p?.IP ?? computer.IP,
                         computer.Domain,
                         computer.IsDomain.ToString(),
                         p?.OperationSystem,

@@ -125,7 +125,7 @@ namespace FenlaVio.Dialogs
             // does not re-centre.
             Owner = owner.FindForm();
             StartPosition = FormStartPosition.CenterParent;
-            return ShowDialog(owner.FindForm());
+            return base.ShowDialog(owner.FindForm());
         }
 
         protected override void Dispose(bool disposing)

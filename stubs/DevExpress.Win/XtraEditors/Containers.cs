@@ -169,7 +169,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SplitContainerControl : ContainerControl
+    public class SplitContainerControl : ContainerControl, ISupportInitialize
     {
         const int SplitterWidth = 6;
         int splitterPosition = 100;
@@ -238,5 +238,8 @@ namespace DevExpress.XtraEditors
             base.OnMouseUp(e);
             dragging = false;
         }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 }

@@ -259,8 +259,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ListBoxControl : BaseStyleControl
+    public class ListBoxControl : BaseStyleControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         readonly ListBox list = new ListBox { BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
         BorderStyles borderStyle;
 

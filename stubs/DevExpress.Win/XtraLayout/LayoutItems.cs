@@ -230,7 +230,8 @@ namespace DevExpress.XtraLayout
                 area = new Rectangle(x, area.Y + (area.Height - size.Height) / 2, size.Width, size.Height);
             }
             control.Bounds = new Rectangle(area.X, area.Y, Math.Max(0, area.Width), Math.Max(0, area.Height));
-            control.Enabled = enabled;
+            // A disabled item disables its control; an enabled one leaves the control's own Enabled alone.
+            if (!enabled) control.Enabled = false;
         }
 
         internal override void SetShown(bool shown)

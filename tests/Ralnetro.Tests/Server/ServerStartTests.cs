@@ -59,6 +59,12 @@ namespace Ralnetro.Tests.Server
             Server.Open();
         }
 
+        /// <summary>Runs a static method in the server's application domain (to reach its Context).</summary>
+        public void InServer(CrossAppDomainDelegate action)
+        {
+            _domain.DoCallBack(action);
+        }
+
         public Proxy CreateProxy()
         {
             return new Proxy(new TestTools(), new LoopbackParameters($"net.tcp://localhost:{TcpPort}/EnterpriseService"));
@@ -72,14 +78,8 @@ namespace Ralnetro.Tests.Server
             }
             finally
             {
-                try
-                {
-                    AppDomain.Unload(_domain);
-                }
-                catch (CannotUnloadAppDomainException)
-                {
-                }
-
+                // The domain is not unloaded: under Mono a stopped WCF listener thread left in it crashes
+                // the test host when the domain goes away.
                 File.Delete(_configFile);
             }
         }

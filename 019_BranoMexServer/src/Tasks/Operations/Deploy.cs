@@ -682,8 +682,9 @@ namespace BranoMex.Server.Tasks.Operations
                 {
                     return context.GetStepError(DeployTask.CreatePackageFailed, context.HostJob.HostJobId, context.Computer.HostName);
                 }
-                string destinationDirectory = Paths.Combine(@"\\" + context.Computer.HostName, GetSharedFolderName(context));
-                string targetPackagePath = Paths.Combine(destinationDirectory, Paths.GetFileName(packagePath));
+                // The UNC path is joined with backslashes, which Path.Combine does not use under Mono.
+                string destinationDirectory = @"\\" + context.Computer.HostName + @"\" + GetSharedFolderName(context);
+                string targetPackagePath = destinationDirectory + @"\" + Paths.GetFileName(packagePath);
                 bool copyingSuccess = false;
                 var syncTask = GetSyncTask(context);
                 // The copy runs inside the installer sync task's synchronized action, so it does
@@ -712,10 +713,11 @@ namespace BranoMex.Server.Tasks.Operations
 
         private static OperationStepResult CopyInstaller(HostJobExecutionContext context)
         {
-            string destinationDirectory = Paths.Combine(@"\\" + context.Computer.HostName, GetSharedFolderName(context));
+            // The UNC path is joined with backslashes, which Path.Combine does not use under Mono.
+            string destinationDirectory = @"\\" + context.Computer.HostName + @"\" + GetSharedFolderName(context);
             // The file name comes from the feed template with the bitness inserted, and must match
             // the name RunInstaller builds.
-            string target = Paths.Combine(destinationDirectory, GetFileName(context));
+            string target = destinationDirectory + @"\" + GetFileName(context);
             Action<Exception> logDetailError = exception =>
             context.Environment.Tools.LogException(context.HostJob, exception, DeployTask.FileCopyFailed, context.HostJob.HostJobId);
 
@@ -827,7 +829,7 @@ namespace BranoMex.Server.Tasks.Operations
             var share = GetProvider(context).Find<Win32Share>($"Name LIKE '{GetSharedFolderName(context)}'", () => new Win32Share(GetProvider(context))).FirstOrDefault();
 
             var result = GetProvider(context).InvokeInstanceMethod(() => Win32Share.Delete, new Win32Share.DeleteMethodParametersInitializer(GetProvider(context)), share);
-            string destinationDirectory = Paths.Combine(@"\\" + context.Computer.HostName, GetSharedFolderName(context));
+            string destinationDirectory = @"\\" + context.Computer.HostName + @"\" + GetSharedFolderName(context);
             context.Environment.Tools.Log(context.HostJob, LogEntryType.Debug, DeployTask.ShareDeleted, context.HostJob.HostJobId, destinationDirectory, result.ReturnValue == 0 ? "successfully" : "not");
 
             return OperationStepResult.Completed();

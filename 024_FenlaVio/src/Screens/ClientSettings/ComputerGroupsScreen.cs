@@ -103,12 +103,12 @@ namespace FenlaVio.Screens.ClientSettings
         #region Private methods
 
         /// <summary>
-        /// Needs _computersListScreen to exist. It is created only by CreateGroupComputersControl,
-        /// once a group has been selected.
+        /// _computersListScreen is created only by CreateGroupComputersControl, once a group has
+        /// been selected; on the first activation there is none yet.
         /// </summary>
         protected override void OnActivate()
         {
-            _computersListScreen.RefreshGrid();
+            _computersListScreen?.RefreshGrid();
             // The subscription is paired with the removal in OnDeactivate. Without that removal,
             // every reactivation would add another handler and send the settings once more.
             _loadingControl.Finished += SendImmediateSettings;

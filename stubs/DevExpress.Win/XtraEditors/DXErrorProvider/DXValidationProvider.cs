@@ -20,8 +20,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public virtual bool Validate(Control control, object value) => true;
     }
 
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         public DXErrorProvider() { }

@@ -151,8 +151,9 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
             _whiteGridEntries.Add(new Tuple<string, string>(@"%STARTUP%", Environment.GetFolderPath(Environment.SpecialFolder.Startup)));
             _whiteGridEntries.Add(new Tuple<string, string>(@"%SYSDIR%", Environment.GetFolderPath(Environment.SpecialFolder.System)));
             // This keeps only the root, including its trailing separator. For example,
-            // C:\Windows\system32 gives C:\.
-            _whiteGridEntries.Add(new Tuple<string, string>(@"%SYSTEMDRIVE%", System.IO.Path.GetPathRoot(Environment.SystemDirectory)));
+            // C:\Windows\system32 gives C:\. Mono off Windows has no system directory (""), which
+            // stays unresolved.
+            _whiteGridEntries.Add(new Tuple<string, string>(@"%SYSTEMDRIVE%", Environment.SystemDirectory == string.Empty ? null : System.IO.Path.GetPathRoot(Environment.SystemDirectory)));
             var tasks = Environment.GetEnvironmentVariable("LocalAppData");
             if (!string.IsNullOrEmpty(tasks))
             {
@@ -193,9 +194,15 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
         {
             // The buffer is sized to MAX_PATH (260), which SHGetFolderPath expects its output
             // buffer to hold. If the call writes nothing, the empty result becomes the unresolved
-            // text in LoadData.
+            // text in LoadData, as it does where shell32 is missing (not Windows).
             var sb = new StringBuilder(260);
-            SHGetFolderPath(IntPtr.Zero, (int)folder, IntPtr.Zero, 0, sb);
+            try
+            {
+                SHGetFolderPath(IntPtr.Zero, (int)folder, IntPtr.Zero, 0, sb);
+            }
+            catch (DllNotFoundException)
+            {
+            }
             return sb.ToString();
         }
 

@@ -21,7 +21,10 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableUpdateEdito
         public UpdateSettingsContainerControl(string frequency)
         {
             var context = DevExpress.Mvvm.ServiceContainer.Default.GetService<IGuiContext>();
-            _updateSettingsControl = new UpdateSettingsControl { Dock = DockStyle.Fill };
+            _updateSettingsControl = new UpdateSettingsControl();
+            // The designer size, taken before docking fits the control to this panel.
+            var contentSize = _updateSettingsControl.Size;
+            _updateSettingsControl.Dock = DockStyle.Fill;
             bSave = new CustomButton { CustomStyle = CustomStyle.Invert, Size = new Size(130, 34), Location = new Point(110, 6), Text = context.Tools.GetString(Localization.Common.Ok) };
             bCancel = new CustomButton { CustomStyle = CustomStyle.Invert, Size = new Size(130, 34), Location = new Point(256, 6), Text = context.Tools.GetString(Localization.Common.Cancel) };
             bSave.Click += bSave_Click;
@@ -32,7 +35,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableUpdateEdito
             Appearance.BackColor = Color.White;
             Controls.Add(_updateSettingsControl);
             Controls.Add(pButtons);
-            Size = new Size(_updateSettingsControl.Width, _updateSettingsControl.Height + pButtons.Height);
+            Size = new Size(contentSize.Width, contentSize.Height + pButtons.Height);
             if (frequency != null)
             {
                 SetUpdateSettings(frequency);
