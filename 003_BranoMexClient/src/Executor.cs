@@ -52,6 +52,10 @@ namespace BranoMex.Client
 
             try
             {
+                // Opened before the call: Mono's server reads a new connection's preamble before it
+                // accepts the next one, so a channel left unopened while the call makes another
+                // (a nested Execute) would block both.
+                ((IClientChannel)service).Open();
                 result = func(service);
             }
             catch (EndpointNotFoundException exception)
@@ -96,6 +100,10 @@ namespace BranoMex.Client
 
             try
             {
+                // Opened before the call: Mono's server reads a new connection's preamble before it
+                // accepts the next one, so a channel left unopened while the call makes another
+                // (a nested Execute) would block both.
+                ((IClientChannel)service).Open();
                 action(service);
             }
             catch (EndpointNotFoundException exception)
@@ -138,6 +146,10 @@ namespace BranoMex.Client
 
             try
             {
+                // Opened before the call: Mono's server reads a new connection's preamble before it
+                // accepts the next one, so a channel left unopened while the call makes another
+                // (a nested Execute) would block both.
+                ((IClientChannel)service).Open();
                 action(service, argument);
             }
             catch (EndpointNotFoundException exception)

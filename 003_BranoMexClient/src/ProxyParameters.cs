@@ -134,8 +134,20 @@ namespace BranoMex.Client
             }
         }
 
+        /// <summary>
+        /// The values set in this process. Mono neither writes nor reads the value element of a
+        /// user setting, so there these are the only values read back.
+        /// </summary>
+        private static readonly Dictionary<string, string> ValuesSet = new Dictionary<string, string>();
+
         private static string GetUserProperty(string propertyName)
         {
+            string valueSet;
+            lock (ValuesSet)
+            {
+                ValuesSet.TryGetValue(propertyName, out valueSet);
+            }
+
             Configuration config;
             try
             {
@@ -143,19 +155,24 @@ namespace BranoMex.Client
             }
             catch (ConfigurationErrorsException)
             {
-                // Mono writes a user.config it cannot read back: no value then.
-                return null;
+                // Mono writes a user.config it cannot read back.
+                return valueSet;
             }
 
             var settingsGroup = (UserSettingsGroup)config.SectionGroups[USER_SECTION_GROUP];
             var clientSection = (ClientSettingsSection)settingsGroup?.Sections[GUI_SETTINGS_GROUP];
             var setting = clientSection?.Settings.Get(propertyName);
-            // Mono does not read the value element of a setting (ValueXml stays null): no value then.
-            return setting?.Value.ValueXml?.InnerText;
+            // Under Mono ValueXml stays null.
+            return setting?.Value.ValueXml?.InnerText ?? valueSet;
         }
 
         private static void SetUserProperty(string propertyName, string value)
         {
+            lock (ValuesSet)
+            {
+                ValuesSet[propertyName] = value;
+            }
+
             Configuration config;
             try
             {
@@ -163,7 +180,7 @@ namespace BranoMex.Client
             }
             catch (ConfigurationErrorsException)
             {
-                // Mono writes a user.config it cannot read back: the value is not kept then.
+                // Mono writes a user.config it cannot read back: the value is kept in this process only.
                 return;
             }
 

@@ -60,6 +60,11 @@ namespace BranoMex.Client
 
         public void Dispose()
         {
+            // A client never opened has nothing to close; Mono would connect to the server first
+            // (and fail if it is down) just to close or abort it.
+            if (_enterpriseServiceClient.State == CommunicationState.Created)
+                return;
+
             try
             {
                 _enterpriseServiceClient.Close();

@@ -180,16 +180,7 @@ namespace BranoMex.Server
 
         public ServiceStatus GetServiceStatus()
         {
-            ServiceController service;
-            try
-            {
-                service = GetService();
-            }
-            catch (NotImplementedException)
-            {
-                // No service manager to ask (Mono has none): no service is found.
-                service = null;
-            }
+            var service = GetService();
 
             if (service == null)
                 return ServiceStatus.InstallRequired;

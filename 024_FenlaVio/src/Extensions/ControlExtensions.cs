@@ -58,14 +58,31 @@ namespace FenlaVio.Extensions
             // Clears every binding on the component, not just propertyName, so only the new
             // binding remains.
             bindable.DataBindings.Clear();
-            bindable.DataBindings.Add(propertyName, dataSource, dataMemeber, formattingEnabled, updateMode);
+            ReadOnNotify(bindable, bindable.DataBindings.Add(propertyName, dataSource, dataMemeber, formattingEnabled, updateMode), dataSource, dataMemeber);
         }
 
         public static void AddDataBindingsWithoutClear(this IBindableComponent bindable, string propertyName, object dataSource, string dataMemeber, bool formattingEnabled = true, DataSourceUpdateMode updateMode = DataSourceUpdateMode.OnPropertyChanged)
         {
             // Existing bindings are kept. A second binding to the same property makes WinForms
             // throw ArgumentException.
-            bindable.DataBindings.Add(propertyName, dataSource, dataMemeber, formattingEnabled, updateMode);
+            ReadOnNotify(bindable, bindable.DataBindings.Add(propertyName, dataSource, dataMemeber, formattingEnabled, updateMode), dataSource, dataMemeber);
+        }
+
+        /// <summary>
+        /// Mono's binding re-reads a plain object's property only on a "NameChanged" event, not on
+        /// INotifyPropertyChanged as .NET does; under Mono the binding is told of the view model's
+        /// change here, while it is still on the component.
+        /// </summary>
+        private static void ReadOnNotify(IBindableComponent bindable, Binding binding, object dataSource, string dataMember)
+        {
+            if (Type.GetType("Mono.Runtime") == null || !(dataSource is System.ComponentModel.INotifyPropertyChanged notify))
+                return;
+            var name = dataMember.Split('.')[0];
+            notify.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == name && bindable.DataBindings.Cast<Binding>().Contains(binding))
+                    binding.ReadValue();
+            };
         }
 
         public static void CustomDrawLayoutViewBackground(this LayoutViewCustomDrawCardBackgroundEventArgs e, Color color)

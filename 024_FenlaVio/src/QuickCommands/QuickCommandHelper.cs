@@ -76,7 +76,10 @@ namespace FenlaVio.QuickCommands {
             WaitDialog.Show(Common.PleaseWait, ev => {
                 List<KeyValuePair<Computer, long>> jobs = new List<KeyValuePair<Computer, long>>();
                 foreach (Computer computer in computers) {
-                    long jobId = Context.Proxy.Executor.Execute(service => quickCommand(computer));
+                    // The command makes its own server call: wrapped in another Execute, the outer
+                    // channel would sit idle while Mono's net.tcp server waits on it, and the inner
+                    // call would never be taken.
+                    long jobId = quickCommand(computer);
                     // -1 marks a command that could not be started, and an error message is
                     // recorded for that computer.
                     if (jobId == -1) {

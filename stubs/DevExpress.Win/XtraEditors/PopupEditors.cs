@@ -139,11 +139,11 @@ namespace DevExpress.XtraEditors
             var up = new Rectangle(r.X, r.Y, r.Width, r.Height / 2);
             var down = new Rectangle(r.X, up.Bottom, r.Width, r.Height - up.Height);
             var kind = button.Kind;
-            button.Kind = ButtonPredefines.SpinUp;
+            button.SetKindForDrawing(ButtonPredefines.SpinUp);
             base.DrawButton(g, button, up);
-            button.Kind = ButtonPredefines.SpinDown;
+            button.SetKindForDrawing(ButtonPredefines.SpinDown);
             base.DrawButton(g, button, down);
-            button.Kind = kind;
+            button.SetKindForDrawing(kind);
         }
 
         int spinDirection;

@@ -64,6 +64,9 @@ namespace DevExpress.XtraEditors.Controls
         internal void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
         public ButtonPredefines Kind { get => kind; set { kind = value; OnChanged(); } }
+
+        /// <summary>Sets the kind while a spin button's halves are drawn, without reporting a change (which would repaint again).</summary>
+        internal void SetKindForDrawing(ButtonPredefines value) => kind = value;
         public string Caption { get => caption; set { caption = value ?? string.Empty; OnChanged(); } }
         public Image Image { get => image; set { image = value; OnChanged(); } }
         public EditorButtonImageOptions ImageOptions { get; }

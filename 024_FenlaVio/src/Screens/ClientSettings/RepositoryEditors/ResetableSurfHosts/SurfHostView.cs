@@ -259,6 +259,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableSurfHosts
                 new LookUpColumnInfo("Key", "Key", 20, FormatType.None, "", false, HorzAlignment.Default),
                 new LookUpColumnInfo("Value", "Value")
             });
+            leActionType.Properties.DisplayMember = "Value";
+            leActionType.Properties.ValueMember = "Key";
             leActionType.Properties.NullText = "";
             leActionType.Properties.PopupSizeable = false;
             leActionType.Properties.ShowFooter = false;
