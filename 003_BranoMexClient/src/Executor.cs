@@ -78,9 +78,12 @@ namespace BranoMex.Client
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
-            catch
+            catch (Exception exception)
             {
-                innerChannel?.Abort();
+                // A fault is the server's answer and leaves the channel usable; under Mono,
+                // aborting a channel aborts the factory all channels share.
+                if (!(exception is FaultException))
+                    innerChannel?.Abort();
                 innerChannel?.Close();
 
                 innerChannel?.Dispose();
@@ -126,9 +129,12 @@ namespace BranoMex.Client
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
-            catch
+            catch (Exception exception)
             {
-                innerChannel?.Abort();
+                // A fault is the server's answer and leaves the channel usable; under Mono,
+                // aborting a channel aborts the factory all channels share.
+                if (!(exception is FaultException))
+                    innerChannel?.Abort();
                 innerChannel?.Close();
 
                 innerChannel?.Dispose();
@@ -172,9 +178,12 @@ namespace BranoMex.Client
                 _onTimeoutException();
                 throw new ConnectionException(exception);
             }
-            catch
+            catch (Exception exception)
             {
-                innerChannel?.Abort();
+                // A fault is the server's answer and leaves the channel usable; under Mono,
+                // aborting a channel aborts the factory all channels share.
+                if (!(exception is FaultException))
+                    innerChannel?.Abort();
                 innerChannel?.Close();
 
                 innerChannel?.Dispose();

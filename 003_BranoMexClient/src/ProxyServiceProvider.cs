@@ -43,9 +43,13 @@ namespace BranoMex.Client
                 _clientId = service.Connect(identificationInfo, culture.Name);
                 channel.Close();
             }
-            catch
+            catch (Exception exception)
             {
-                channel.Abort();
+                // A refused login (fault) leaves the channel usable: closed, not aborted (see Executor).
+                if (exception is FaultException)
+                    channel.Close();
+                else
+                    channel.Abort();
                 throw;
             }
 

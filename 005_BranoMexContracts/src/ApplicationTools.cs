@@ -187,7 +187,7 @@ namespace BranoMex.Contracts
 
 		/// <summary>
 		/// Exceptions are logged and swallowed, so the caller cannot tell whether the action
-		/// succeeded.
+		/// succeeded. After Dispose (a pool thread still running at exit) there is no logger left.
 		/// </summary>
 		public void SilentExecute(Action action)
 		{
@@ -197,7 +197,8 @@ namespace BranoMex.Contracts
 			}
 			catch (Exception ex)
 			{
-				LogException(ex);
+				if (!_disposed)
+					LogException(ex);
 			}
 		}
 
