@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
 using BranoMex.Common;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
@@ -42,6 +44,11 @@ namespace BranoMex.Server
             // it is, and only its state is logged.
             if (Host.State == CommunicationState.Created || Host.State == CommunicationState.Closed)
                 Host.Open();
+
+            // Mono opens the single InstanceContext on the first request without a lock, and of first requests arriving together the others fail or are never answered.
+            foreach (var dispatch in Host.ChannelDispatchers.OfType<ChannelDispatcher>().SelectMany(d => d.Endpoints).Select(e => e.DispatchRuntime))
+                if (dispatch.SingletonInstanceContext?.State == CommunicationState.Created)
+                    dispatch.SingletonInstanceContext.Open();
 
             Tools.LogInfo(Contracts.Server.Localization.Services.OpenedHostState, typeof(T), Host.State);
         }

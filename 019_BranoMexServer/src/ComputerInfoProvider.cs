@@ -888,7 +888,8 @@ namespace BranoMex.Server
                 IP = eamInfo?.IP ?? computer.IP,
                 License = eamInfo?.License ?? computer.License,
                 MemberOfGroup = group?.Name,
-                Connection = connection
+                Connection = connection,
+                IsActiveJob = GetActiveHostJobsByComputerId(computer.ComputerId).Any()
             };
 
             if (eamInfo != null)
