@@ -50,6 +50,7 @@ namespace BranoMex.Contracts
 
         [OperationContract]
         [FaultContract(typeof(ServerError))]
+        [FaultContract(typeof(Password.PasswordLengthError))]
         void SetNewPassword(Password newPassword);
 
         [OperationContract]

@@ -52,6 +52,11 @@ namespace BranoMex.Common.Utility
             {
                 assoc = string.Empty;
             }
+            catch (DllNotFoundException)
+            {
+                // No Shlwapi outside Windows: no association is known.
+                assoc = string.Empty;
+            }
             return assoc;
         }
     }

@@ -114,6 +114,7 @@ namespace BranoMex.Server.Communications
             
             computerInfo.ComputerName = clientInfo.ComputerName;
             computerInfo.DomainName = clientInfo.DomainName;
+            computerInfo.OperationSystem = clientInfo.OperationSystem;
 
             if (computer != null)
             {

@@ -400,10 +400,13 @@ namespace BranoMex.Server.Communications
             {
                 try
                 {
-                    _daemon.Send(computerInfo.ConnectionId, Encoding.UTF8.GetBytes(content));
-                    // Content and the end-of-message marker go out as two sends, so the agent sees
-                    // one framed message.
-                    _daemon.Send(computerInfo.ConnectionId, Encoding.UTF8.GetBytes(_daemon.DefaultEOL));
+                    // Content and the end-of-message marker go out as two sends, under one lock per
+                    // client so that messages sent at once from other tasks cannot interleave.
+                    lock (computerInfo)
+                    {
+                        _daemon.Send(computerInfo.ConnectionId, Encoding.UTF8.GetBytes(content));
+                        _daemon.Send(computerInfo.ConnectionId, Encoding.UTF8.GetBytes(_daemon.DefaultEOL));
+                    }
                 }
                 catch (IPWorksIpdaemonException ex) when (ex.Code == 135) //'Send' operation cannot be performed at this time because the component is not in 'Ready' state.
                 {

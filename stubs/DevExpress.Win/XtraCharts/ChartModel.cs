@@ -83,6 +83,11 @@ namespace DevExpress.XtraCharts
         internal List<Series> ActualSeries()
         {
             var result = new List<Series>();
+            // The series made from the template stand first in the Series collection, in drawing order,
+            // so that Series.IndexOf(e.Series) in a CustomDrawSeries handler gives the palette index.
+            for (int i = Series.Count - 1; i >= 0; i--)
+                if (Series[i].Generated) Series.RemoveAt(i);
+            var explicitSeries = Series.ToList();
             var rows = DataSource == null ? new List<object>() : DataSourceHelper.GetList(DataSource).Cast<object>().ToList();
             if (!string.IsNullOrEmpty(SeriesDataMember) && DataSource != null)
             {
@@ -100,6 +105,7 @@ namespace DevExpress.XtraCharts
                 {
                     var series = new Series
                     {
+                        Generated = true,
                         Name = group.Key,
                         View = SeriesTemplate.View,
                         ArgumentDataMember = SeriesTemplate.ArgumentDataMember,
@@ -110,10 +116,11 @@ namespace DevExpress.XtraCharts
                     };
                     series.ValueDataMembers.AddRange(SeriesTemplate.ValueDataMembers.ToArray());
                     Fill(series, group.Value);
+                    Series.Insert(result.Count, series);
                     result.Add(series);
                 }
             }
-            foreach (var series in Series)
+            foreach (var series in explicitSeries)
             {
                 if (DataSource != null && !string.IsNullOrEmpty(series.ArgumentDataMember)) Fill(series, rows);
                 result.Add(series);
@@ -603,7 +610,7 @@ namespace DevExpress.XtraCharts
                 new XAttribute("SeriesSorting", SeriesSorting),
                 new XAttribute("PaletteName", PaletteName ?? ""),
                 SeriesElement("Template", SeriesTemplate, null),
-                new XElement("Series", Series.Select(s => SeriesElement("Item", s, s.Name))),
+                new XElement("Series", Series.Where(s => !s.Generated).Select(s => SeriesElement("Item", s, s.Name))),
                 new XElement("Legend",
                     new XAttribute("Horizontal", Legend.AlignmentHorizontal),
                     new XAttribute("Vertical", Legend.AlignmentVertical),

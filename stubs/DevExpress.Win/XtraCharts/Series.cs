@@ -97,6 +97,9 @@ namespace DevExpress.XtraCharts
 
         public string Name { get; set; }
 
+        /// <summary>Made from the SeriesTemplate for one SeriesDataMember value; rebuilt at each drawing.</summary>
+        internal bool Generated { get; set; }
+
         /// <summary>The points built from the chart's data (argument, value).</summary>
         internal List<KeyValuePair<object, double>> Points { get; } = new List<KeyValuePair<object, double>>();
     }

@@ -49,7 +49,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraScrollableControl : ScrollableControl
+    public class XtraScrollableControl : ScrollableControl, ISupportInitialize
     {
         public XtraScrollableControl()
         {
@@ -72,6 +72,9 @@ namespace DevExpress.XtraEditors
             if (FireScrollEventOnMouseWheel && VerticalScroll.Value != before)
                 OnScroll(new ScrollEventArgs(e.Delta < 0 ? ScrollEventType.SmallIncrement : ScrollEventType.SmallDecrement, before, VerticalScroll.Value, ScrollOrientation.VerticalScroll));
         }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     public class PanelControl : Panel, ISupportInitialize

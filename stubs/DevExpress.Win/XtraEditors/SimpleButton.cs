@@ -130,6 +130,28 @@ namespace DevExpress.XtraEditors
 
         public BorderStyles ButtonStyle { get => buttonStyle; set { buttonStyle = value; Invalidate(); } }
 
+        // Mono binds a control's DataBindings only when BindingContextChanged reaches the control; a button
+        // bound before it had a parent (a filter tile's caption) stays unbound when it is added, so the
+        // change is raised once the button has a parent and with it a binding context.
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            BindPendingBindings();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BindPendingBindings();
+        }
+
+        void BindPendingBindings()
+        {
+            if (Parent == null || BindingContext == null) return;
+            foreach (Binding binding in DataBindings)
+                if (binding.BindingManagerBase == null) { OnBindingContextChanged(EventArgs.Empty); return; }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);

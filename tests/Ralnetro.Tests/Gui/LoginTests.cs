@@ -113,6 +113,9 @@ namespace Ralnetro.Tests.Gui
                 SetPassword(workflow, "admin");
                 Assert.Equal(WorkflowActivityValidationResult.Complete, LoginActivity(workflow).Initialize(manager));
                 Assert.True(context.Proxy.IsConnected);
+
+                // A too short new password comes back as the fault the screens name (SetNewPassword).
+                Assert.Throws<System.ServiceModel.FaultException<Password.PasswordLengthError>>(() => context.Proxy.Executor.Execute(s => s.SetNewPassword(new Password("admin"))));
             });
         }
 

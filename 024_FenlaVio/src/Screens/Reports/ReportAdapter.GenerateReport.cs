@@ -20,9 +20,15 @@ namespace FenlaVio.Screens.Reports
         {
             var reportType = filterReportManager.GetReportTypeValue();
             var groupBy = filterReportManager.GetActiveGroupByValue();
+            // The factory tiles carry no grouping (None), which no data set shapes a table for;
+            // they show the first grouping the options offer for every report type.
+            if (groupBy == ReportGroupBy.None)
+                groupBy = ReportGroupBy.ComputerName;
             var chartType = filterReportManager.GetReportChartTypeValue();
-            var startTime = filterReportManager.GetReportStartTime();
-            var endTime = filterReportManager.GetReportEndTime();
+            // The tile's period gives the times (as for the details screen); its own dates count
+            // for a custom range only.
+            ReportExtensions.SetStartEndDateTimes(filterReportManager.GetReportPeriodValue(),
+                filterReportManager.GetReportStartTime(), filterReportManager.GetReportEndTime(), out var startTime, out var endTime);
 
             CreateReportData(reportType, groupBy, startTime, endTime);
 

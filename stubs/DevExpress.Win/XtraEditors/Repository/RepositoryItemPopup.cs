@@ -136,7 +136,20 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
-        internal object ValueOf(object row) => DataSourceHelper.GetValue(row, ValueMember.Length > 0 ? ValueMember : KeyMember);
+        /// <summary>ValueMember, else KeyMember, else the field of the first (key) column of Columns; with none
+        /// of them the whole row is the value.</summary>
+        string EffectiveValueMember
+        {
+            get
+            {
+                if (ValueMember.Length > 0) return ValueMember;
+                if (KeyMember.Length > 0) return KeyMember;
+                foreach (var column in Columns) return column.FieldName ?? string.Empty;
+                return string.Empty;
+            }
+        }
+
+        internal object ValueOf(object row) => DataSourceHelper.GetValue(row, EffectiveValueMember);
         internal string DisplayTextOf(object row) => Convert.ToString(DataSourceHelper.GetValue(row, EffectiveDisplayMember), CultureInfo.CurrentCulture);
 
         internal int IndexOfValue(object value)

@@ -29,6 +29,7 @@ namespace DevExpress.XtraGrid.Views.Base
         IList list;
         PropertyDescriptorCollection itemProperties;
         IBindingList observedList;
+        System.Collections.Specialized.INotifyCollectionChanged observedCollection;
         readonly Dictionary<string, PropertyDescriptor> propertyCache = new Dictionary<string, PropertyDescriptor>();
         List<int> rows = new List<int>();
         List<GridColumn> visibleOrder = new List<GridColumn>();
@@ -79,7 +80,9 @@ namespace DevExpress.XtraGrid.Views.Base
         void Bind(object dataSource, string dataMember)
         {
             if (observedList != null) observedList.ListChanged -= OnListChanged;
+            if (observedCollection != null) observedCollection.CollectionChanged -= OnCollectionChanged;
             observedList = null;
+            observedCollection = null;
             propertyCache.Clear();
             list = null;
             itemProperties = null;
@@ -90,12 +93,22 @@ namespace DevExpress.XtraGrid.Views.Base
                 itemProperties = ItemProperties(list);
                 observedList = list as IBindingList;
                 if (observedList != null) observedList.ListChanged += OnListChanged;
+                // A collection that is no binding list (ObservableCollection) is followed through
+                // CollectionChanged.
+                observedCollection = observedList == null ? list as System.Collections.Specialized.INotifyCollectionChanged : null;
+                if (observedCollection != null) observedCollection.CollectionChanged += OnCollectionChanged;
             }
             if (Columns.Count == 0 && itemProperties != null && itemProperties.Count > 0) PopulateColumns();
+            var hadSelection = selectedKeys.Count > 0;
+            var previousFocus = focusedRowHandle;
             selectedKeys.Clear();
             focusedKey = null;
             focusedRowHandle = GridControl.InvalidRowHandle;
             RebuildRows();
+            // The rows of the old data leave with it: the focus and selection they had are reported gone.
+            if (previousFocus != GridControl.InvalidRowHandle && focusedRowHandle == GridControl.InvalidRowHandle)
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previousFocus, focusedRowHandle));
+            if (hadSelection && selectedKeys.Count == 0) OnSelectionChangedCore(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
             LayoutChanged();
         }
@@ -112,6 +125,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 OnRowsChanged(false);
                 return;
             }
+            RebuildRows();
+        }
+
+        void OnCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (itemProperties == null || itemProperties.Count == 0) itemProperties = ItemProperties(list);
             RebuildRows();
         }
 
@@ -356,14 +375,20 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             rows = result;
             var keysAlive = new HashSet<object>(rows.Select(i => RowKey(list[i])));
-            selectedKeys.RemoveWhere(k => !keysAlive.Contains(k));
+            var selectionLost = selectedKeys.RemoveWhere(k => !keysAlive.Contains(k)) > 0;
             OnRowsChanged(true);
             // The focus stays on its row where the row is still shown, else on the same handle.
             int newFocus = GridControl.InvalidRowHandle;
             if (focusedKey != null) newFocus = HandleOfKey(focusedKey);
+            bool focusKept = newFocus != GridControl.InvalidRowHandle;
             if (newFocus == GridControl.InvalidRowHandle && rows.Count > 0)
                 newFocus = oldFocusedHandle >= 0 ? Math.Min(oldFocusedHandle, rows.Count - 1) : 0;
+            // With multiple selection, a row that takes the focus with the data (the first row of new data)
+            // is selected too when no row is, as the focused row is shown selected; so before FocusedRowChanged.
+            var selectFocus = IsMultiSelect && !focusKept && selectedKeys.Count == 0 && IsDataRow(newFocus) && selectedKeys.Add(RowKey(GetRow(newFocus)));
             SetFocusedRowCore(newFocus, true);
+            if (selectFocus) OnSelectionChangedCore(CollectionChangeAction.Add, newFocus);
+            else if (selectionLost) OnSelectionChangedCore(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
             if (RowCount != oldCount) RaiseRowCountChanged();
         }
 
@@ -726,6 +751,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected override void Dispose(bool disposing)
         {
             if (disposing && observedList != null) observedList.ListChanged -= OnListChanged;
+            if (disposing && observedCollection != null) observedCollection.CollectionChanged -= OnCollectionChanged;
             base.Dispose(disposing);
         }
     }
