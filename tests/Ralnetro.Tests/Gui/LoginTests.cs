@@ -126,9 +126,9 @@ namespace Ralnetro.Tests.Gui
             var shutdown = new ManualResetEvent(false);
             var tools = new GuiTools(shutdown, ApplicationInfo.GuiApplicationName);
             var proxy = _server.CreateProxy();
-            // One first request alone: Mono's dispatcher opens the server's single InstanceContext on
-            // the first request without a lock, and of first requests arriving together (the login
-            // screen's state watcher and loader, the login) one is never answered.
+            // One first request alone: under Mono, of first requests reaching a fresh server together
+            // (the login screen's state watcher and loader, the login) one is now and then not answered
+            // for minutes.
             proxy.Executor.Execute(s => s.GetServerState());
             var form = new MainForm();
             form.Show();
