@@ -126,7 +126,8 @@ namespace FenlaVio.Screens.Settings
             // From here on the grid contents, the Delete button state and the e-mail checkbox
             // follow the view model.
             gcLicenses.AddDataBindings(nameof(gcLicenses.DataSource), _licenseViewModels, nameof(_licenseViewModels.Licenses));
-            bDeleteLicense.AddDataBindings(nameof(bDeleteLicense.Enabled), _licenseViewModels, nameof(_licenseViewModels.LicenseCanBeDeleted));
+            // One way: the button's Enabled, which also falls while a modal dialog disables the form, is not written back.
+            bDeleteLicense.AddDataBindings(nameof(bDeleteLicense.Enabled), _licenseViewModels, nameof(_licenseViewModels.LicenseCanBeDeleted), updateMode: DataSourceUpdateMode.Never);
             ceAutoEmailLicenseExpireSoon.AddDataBindings(nameof(ceAutoEmailLicenseExpireSoon.Checked), _licenseViewModels, nameof(_licenseViewModels.SendEmailsAboutExpiration));
         }
 

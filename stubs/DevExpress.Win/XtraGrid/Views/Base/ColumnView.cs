@@ -586,6 +586,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (selectedKeys.Add(RowKey(GetRow(rowHandle)))) OnSelectionChangedCore(CollectionChangeAction.Add, rowHandle);
         }
 
+        internal void SelectFocusedRowIfNone()
+        {
+            if (selectedKeys.Count == 0) SelectRow(focusedRowHandle);
+        }
+
         internal void UnselectRow(int rowHandle)
         {
             if (!IsMultiSelect || !IsDataRow(rowHandle)) return;

@@ -107,7 +107,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get => enableAppearanceFocusedCell; set => Set(ref enableAppearanceFocusedCell, value); }
         public bool EnableAppearanceFocusedRow { get => enableAppearanceFocusedRow; set => Set(ref enableAppearanceFocusedRow, value); }
         public bool EnableAppearanceHideSelection { get => enableAppearanceHideSelection; set => Set(ref enableAppearanceHideSelection, value); }
-        public bool MultiSelect { get => multiSelect; set => Set(ref multiSelect, value); }
+        // Turned on over data already shown, the focused row is selected, as when rows load in this mode.
+        public bool MultiSelect { get => multiSelect; set { Set(ref multiSelect, value); if (value) View?.SelectFocusedRowIfNone(); } }
         public GridMultiSelectMode MultiSelectMode { get => multiSelectMode; set => Set(ref multiSelectMode, value); }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get => showCheckBoxSelectorInColumnHeader; set => Set(ref showCheckBoxSelectorInColumnHeader, value); }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get => showCheckBoxSelectorInGroupRow; set => Set(ref showCheckBoxSelectorInGroupRow, value); }

@@ -42,6 +42,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal GridTable Table => table;
 
+        // The table takes the keys: focus given to this panel (GridControl.OnEnter, BaseView.Focus) goes on to it.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            table.Focus();
+        }
+
         public void UpdateFromView()
         {
             groupPanel.Visible = view.OptionsView.ShowGroupPanel;

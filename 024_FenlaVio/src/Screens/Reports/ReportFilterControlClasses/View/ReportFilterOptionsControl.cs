@@ -265,7 +265,10 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
         {
             // Every binding is cleared before rebinding. WinForms throws ArgumentException when a
             // second binding targets the same control property, and clearing also detaches the
-            // controls from the previous view model.
+            // controls from the previous view model. Mono's Clear leaves a removed binding hooked to
+            // its control and old view model, so the old bindings are first set to move no values.
+            foreach (Control control in new Control[] { tFilterName, bDeleteFilter, cheDefaultReport, lueGroupBy, lueReportType, lueReportPeriod, lueReportChartType, deDate1, deDate2 })
+                foreach (Binding binding in control.DataBindings) { binding.ControlUpdateMode = ControlUpdateMode.Never; binding.DataSourceUpdateMode = DataSourceUpdateMode.Never; }
             tFilterName.DataBindings.Clear();
             bDeleteFilter.DataBindings.Clear();
             cheDefaultReport.DataBindings.Clear();
