@@ -21,7 +21,7 @@ namespace Ralnetro.Tests.GuiClients
         {
             var viewModel = new ForensicsLogViewModel(_fixture.Context, (IForensicsLogService)_fixture.ServerProxy, _fixture.Computer);
 
-            Assert.True(GuiClientsFixture.WaitFor(() => viewModel.ForensicsLogItems.Any(i => i.Details == GuiClientsFixture.ForensicsMessage), 30));
+            Assert.True(Gui.GuiDriver.WaitFor(() => viewModel.ForensicsLogItems.Any(i => i.Details == GuiClientsFixture.ForensicsMessage), 30));
             Assert.False(viewModel.ComputerVisible);
         }
     }

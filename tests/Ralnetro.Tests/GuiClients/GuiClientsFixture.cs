@@ -27,6 +27,7 @@ using FenlaVio.Grid.FilterControlClasses.Service;
 using FenlaVio.Screens.Common;
 using ManagedClient;
 using Ralnetro.Tests.Server;
+using Ralnetro.Tests.Gui;
 using Xunit;
 
 namespace Ralnetro.Tests.GuiClients
@@ -64,14 +65,14 @@ namespace Ralnetro.Tests.GuiClients
             var end = DateTime.Now.AddMinutes(15);
             while (true)
             {
-                WaitFor(() => CommandPortIsFree(), 15 * 60);
+                GuiDriver.WaitFor(() => CommandPortIsFree(), 15 * 60);
                 Server = new ServerFixture();
-                if (WaitFor(CommandPortIsOurs, 10) || DateTime.Now > end) break;
+                if (GuiDriver.WaitFor(CommandPortIsOurs, 10) || DateTime.Now > end) break;
                 Server.Dispose();
             }
             ServiceContainer.Default.RegisterService(new LocalizationService());
             var tools = new GuiTools(new ManualResetEvent(false), ApplicationInfo.GuiApplicationName);
-            Proxy = new Proxy(tools, new Loopback($"net.tcp://localhost:{Server.TcpPort}/EnterpriseService"));
+            Proxy = Server.CreateProxy(tools);
             Proxy.Connect(new IdentificationInfo { Login = new Login("admin"), Password = new Password("admin") }, CultureInfo.GetCultureInfo("en-US"));
 
             Form = new Form();
@@ -150,8 +151,8 @@ namespace Ralnetro.Tests.GuiClients
             client.Start();
             Assert.True(client.Accepted.WaitOne(TimeSpan.FromSeconds(60)), "the server did not take the managed client in");
             // The server handles the client's answers and its log entry on threads of its own, after the client has sent them.
-            Assert.True(WaitFor(() => executor.Execute(s => s.GetAntimalwareProperties(Computer.ComputerId)).Connection == ConnectionStatus.Connected
-                && executor.Execute(s => s.GetForensicsLogs(new[] { Computer })).Any(l => l.Details == ForensicsMessage)),
+            Assert.True(GuiDriver.WaitFor(() => executor.Execute(s => s.GetAntimalwareProperties(Computer.ComputerId)).Connection == ConnectionStatus.Connected
+                && executor.Execute(s => s.GetForensicsLogs(new[] { Computer })).Any(l => l.Details == ForensicsMessage), 60),
                 "the server did not record the managed client's state and log entry");
             return client;
         }
@@ -164,31 +165,7 @@ namespace Ralnetro.Tests.GuiClients
             return new ScreenController(Context, panel);
         }
 
-        /// <summary>Waits for a condition, pumping the form's messages (timers, BeginInvoke).</summary>
-        public static bool WaitFor(Func<bool> condition, int seconds = 60)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return true;
-        }
 
-        public static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                    .Invoke(target, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
 
         public void Dispose()
         {
@@ -205,17 +182,6 @@ namespace Ralnetro.Tests.GuiClients
             }
         }
 
-        private sealed class Loopback : IProxyParametersProvider
-        {
-            public Loopback(string address)
-            {
-                Binding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max };
-                EndpointAddress = new EndpointAddress(address);
-            }
-
-            public System.ServiceModel.Channels.Binding Binding { get; }
-            public EndpointAddress EndpointAddress { get; }
-        }
     }
 
     /// <summary>Run alone, after the other collections: the server's SSL daemon has the one fixed port 8082.</summary>

@@ -27,13 +27,13 @@ namespace Ralnetro.Tests.GuiClients
             var dialogs = new AcceptingDialogs(new QuarantineDialogService(_fixture.Context));
             var viewModel = new QuarantineViewModel((FenlaVio.Context.IQuarantineService)_fixture.ServerProxy, dialogs, _fixture.Computer);
             Func<QuarantineItemViewModel> item = () => viewModel.QuarantineItems.FirstOrDefault(i => i.Model.Quarantine == "q-gui22-1");
-            Assert.True(GuiClientsFixture.WaitFor(() => item() != null && !viewModel.IsJobInProgress, 30), string.Join("; ", dialogs.Errors));
+            Assert.True(Gui.GuiDriver.WaitFor(() => item() != null && !viewModel.IsJobInProgress, 30), string.Join("; ", dialogs.Errors));
             Assert.Equal("C:\\one.exe", item().Source);
 
             viewModel.Select(new List<QuarantineItemViewModel> { item() });
             viewModel.RestoreItems();
 
-            Assert.True(GuiClientsFixture.WaitFor(() => item() == null && !viewModel.IsJobInProgress, 30), string.Join("; ", dialogs.Errors));
+            Assert.True(Gui.GuiDriver.WaitFor(() => item() == null && !viewModel.IsJobInProgress, 30), string.Join("; ", dialogs.Errors));
             Assert.DoesNotContain(_fixture.Client.Quarantine, q => q.QuarantineFile == "q-gui22-1");
             Assert.Contains(viewModel.QuarantineItems, i => i.Model.Quarantine == "q-gui22-2");
         }

@@ -32,17 +32,17 @@ namespace Ralnetro.Tests.GuiClients
             var gui = typeof(ScanBuilder).Assembly;
             using (var screen = (IDisposable)Activator.CreateInstance(gui.GetType("FenlaVio.Screens.Workflows.Scan.ScanScreen"), workflow, controller))
             {
-                GuiClientsFixture.Call(screen, "RunScan", ScanPreset.Quick);
+                Gui.GuiDriver.Call(screen, "RunScan", ScanPreset.Quick);
             }
 
             var jobView = controller.CurrentScreen;
             Assert.True(jobView != null, "no job view; the console's log ends: " + GuiLogTail());
             Assert.Equal("JobViewScreen", jobView.GetType().Name);
-            var hostJob = ((IEnumerable<object>)GuiClientsFixture.Call(jobView, "GetHostJobs", _fixture.Context))
+            var hostJob = ((IEnumerable<object>)Gui.GuiDriver.Call(jobView, "GetHostJobs", _fixture.Context))
                 .Select(i => (HostJob)i.GetType().GetProperty("Job").GetValue(i)).Single(j => j.ComputerId == _fixture.Computer.ComputerId);
             // As the job view's HostJobWatcher polls it (Extensions.GetProgress).
             Func<JobResult> result = () => _fixture.Proxy.Executor.Execute(s => ((BranoMex.Contracts.ITaskService)s).GetHostJobProgress(hostJob)).Result;
-            Assert.True(GuiClientsFixture.WaitFor(() => result() != JobResult.Unknown, 60));
+            Assert.True(Gui.GuiDriver.WaitFor(() => result() != JobResult.Unknown, 60));
             Assert.Equal(JobResult.Completed, result());
             ((IDisposable)jobView).Dispose();
         }

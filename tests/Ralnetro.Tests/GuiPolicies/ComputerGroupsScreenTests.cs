@@ -2,7 +2,7 @@ using System.Linq;
 using BranoMex.Entities.Db.System;
 using FenlaVio.Screens.ClientSettings;
 using Xunit;
-using static Ralnetro.Tests.GuiPolicies.GuiPoliciesFixture;
+using static Ralnetro.Tests.Gui.GuiDriver;
 
 namespace Ralnetro.Tests.GuiPolicies
 {
@@ -78,7 +78,7 @@ namespace Ralnetro.Tests.GuiPolicies
                 client = _fixture.LogOn(host, "gpsettings", child);
                 Call(screen, "SetNewSettings", Setting, true);
                 Call(screen, "SendImmediateSettings", null, System.EventArgs.Empty);
-                Assert.True(WaitFor(() => client.Settings?.FileGuard.FileGuardActive == true), "the connected client was not sent the group's new settings");
+                Assert.True(WaitFor(() => client.Settings?.FileGuard.FileGuardActive == true, 30), "the connected client was not sent the group's new settings");
             }
             finally
             {

@@ -40,7 +40,7 @@ namespace Ralnetro.Tests.GuiPolicies
             Server = new ServerFixture();
             ServiceContainer.Default.RegisterService(new LocalizationService());
             var tools = new GuiTools(new ManualResetEvent(false), ApplicationInfo.GuiApplicationName);
-            Proxy = new Proxy(tools, new Loopback($"net.tcp://localhost:{Server.TcpPort}/EnterpriseService"));
+            Proxy = Server.CreateProxy(tools);
             Proxy.Connect(new IdentificationInfo { Login = new Login("admin"), Password = new Password("admin") }, CultureInfo.GetCultureInfo("en-US"));
 
             Form = new Form();
@@ -79,35 +79,8 @@ namespace Ralnetro.Tests.GuiPolicies
             return client;
         }
 
-        /// <summary>Waits for a condition, pumping the form's messages.</summary>
-        public static bool WaitFor(Func<bool> condition, int seconds = 30)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return true;
-        }
 
-        /// <summary>Calls a screen's own handler (private methods the buttons, tree and grid call).</summary>
-        public static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                    .Invoke(target, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
 
-        public static T Field<T>(object target, string field) =>
-            (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 
         public void Dispose()
         {
@@ -122,16 +95,5 @@ namespace Ralnetro.Tests.GuiPolicies
             }
         }
 
-        private sealed class Loopback : IProxyParametersProvider
-        {
-            public Loopback(string address)
-            {
-                Binding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max };
-                EndpointAddress = new EndpointAddress(address);
-            }
-
-            public System.ServiceModel.Channels.Binding Binding { get; }
-            public EndpointAddress EndpointAddress { get; }
-        }
     }
 }

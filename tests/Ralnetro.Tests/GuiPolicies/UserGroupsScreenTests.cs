@@ -10,7 +10,7 @@ using FenlaVio.Dialogs;
 using FenlaVio.Screens.ClientSettings;
 using ManagedClient;
 using Xunit;
-using static Ralnetro.Tests.GuiPolicies.GuiPoliciesFixture;
+using static Ralnetro.Tests.Gui.GuiDriver;
 
 namespace Ralnetro.Tests.GuiPolicies
 {
@@ -81,7 +81,7 @@ namespace Ralnetro.Tests.GuiPolicies
 
                 // The user logs on at the managed computer HOST: its client asks for the user's permissions.
                 client = _fixture.LogOn(host, userName, null);
-                Assert.True(WaitFor(() => client.Permissions != null), "the client was given no permissions");
+                Assert.True(WaitFor(() => client.Permissions != null, 30), "the client was given no permissions");
                 Assert.Equal(UserGroupAccessLevelType.ReadOnly, client.Permissions.Level);
                 Assert.True(client.Permissions.Level < UserGroupAccessLevelType.Basic);
             }

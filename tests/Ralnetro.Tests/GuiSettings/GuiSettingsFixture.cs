@@ -50,7 +50,7 @@ namespace Ralnetro.Tests.GuiSettings
         /// <summary>A proxy to the test's server, logged in as admin with the password.</summary>
         public Proxy Connect(string password)
         {
-            var proxy = new Proxy(Tools, new Loopback($"net.tcp://localhost:{Server.TcpPort}/EnterpriseService"));
+            var proxy = Server.CreateProxy(Tools);
             proxy.Connect(new IdentificationInfo { Login = new Login(Admin), Password = new Password(password) }, CultureInfo.GetCultureInfo("en-US"));
             return proxy;
         }
@@ -60,26 +60,12 @@ namespace Ralnetro.Tests.GuiSettings
             (T)Activator.CreateInstance(typeof(IGuiContext).Assembly.GetType("FenlaVio.Context.ServerProxy"), Context);
 
         /// <summary>Runs a static method in the server's application domain.</summary>
-        public void InServer(CrossAppDomainDelegate action) =>
-            ((AppDomain)typeof(ServerFixture).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server)).DoCallBack(action);
+        public void InServer(CrossAppDomainDelegate action) => Server.InServer(action);
 
         public AppDomain ServerDomain =>
             (AppDomain)typeof(ServerFixture).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server);
 
-        public static object Call(object target, string method, params object[] args)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
 
-        public static T Field<T>(object target, string field) =>
-            (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 
         public void Dispose()
         {
@@ -93,17 +79,6 @@ namespace Ralnetro.Tests.GuiSettings
             }
         }
 
-        private sealed class Loopback : IProxyParametersProvider
-        {
-            public Loopback(string address)
-            {
-                Binding = new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max };
-                EndpointAddress = new EndpointAddress(address);
-            }
-
-            public System.ServiceModel.Channels.Binding Binding { get; }
-            public EndpointAddress EndpointAddress { get; }
-        }
     }
 
     /// <summary>

@@ -24,6 +24,7 @@ using FenlaVio.Screens.Settings;
 using FenlaVio.Screens.Settings.Interface;
 using FenlaVio.Screens.Settings.ViewModel;
 using Xunit;
+using static Ralnetro.Tests.Gui.GuiDriver;
 using static Ralnetro.Tests.GuiSettings.GuiSettingsFixture;
 
 namespace Ralnetro.Tests.GuiSettings

@@ -65,9 +65,9 @@ namespace Ralnetro.Tests.Server
             _domain.DoCallBack(action);
         }
 
-        public Proxy CreateProxy()
+        public Proxy CreateProxy(IApplicationTools tools = null)
         {
-            return new Proxy(new TestTools(), new LoopbackParameters($"net.tcp://localhost:{TcpPort}/EnterpriseService"));
+            return new Proxy(tools ?? new TestTools(), new LoopbackParameters($"net.tcp://localhost:{TcpPort}/EnterpriseService"));
         }
 
         public void Dispose()
