@@ -62,8 +62,7 @@ namespace Ralnetro.Tests.GuiSettings
         /// <summary>Runs a static method in the server's application domain.</summary>
         public void InServer(CrossAppDomainDelegate action) => Server.InServer(action);
 
-        public AppDomain ServerDomain =>
-            (AppDomain)typeof(ServerFixture).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Server);
+        public AppDomain ServerDomain => Server.Domain;
 
 
 

@@ -29,6 +29,7 @@ namespace Ralnetro.Tests.Server
         private readonly string _configFile;
 
         public BranoMex.Server.Server Server { get; }
+        public AppDomain Domain => _domain;
         public int TcpPort { get; }
         public int HttpPort { get; }
 
