@@ -69,7 +69,7 @@ namespace BranoMex.Contracts.Tasks
 
         private void MarshalReleaseComObject(object obj)
         {
-            if (obj != null)
+            if (obj != null && System.Runtime.InteropServices.Marshal.IsComObject(obj))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
             }
@@ -94,7 +94,7 @@ namespace BranoMex.Contracts.Tasks
 
             try
             {
-                installer = (WindowsInstaller.Installer)Activator.CreateInstance(Type.GetTypeFromProgID("WindowsInstaller.Installer"));
+                installer = new WindowsInstaller.Installer();
                 // Mode 0 opens the database read-only.
                 db = installer.OpenDatabase(DestinationFilePath, 0);
                 view = db.OpenView("SELECT * FROM Property WHERE Property = 'ProductVersion'");

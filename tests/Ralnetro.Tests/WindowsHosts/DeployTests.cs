@@ -24,11 +24,14 @@ namespace Ralnetro.Tests.WindowsHosts
 {
     /// <summary>
     /// The server (ServerFixture) and, in the share folder where the server's installer synchronization puts it,
-    /// a stand-in of the anti-malware installer: the real one comes from the vendor's feed, which is not reachable
-    /// here. Installers that were there before are left as they are.
+    /// a stand-in of the anti-malware installer: an MSI database (made with msitools' msibuild) holding only its
+    /// ProductVersion; the real one comes from the vendor's feed, which is not reachable here. Installers that were
+    /// there before are left as they are.
     /// </summary>
     public sealed class WindowsHostsFixture : IDisposable
     {
+        internal const string InstallerVersion = "4.0.1.35";
+
         private readonly List<string> _installers = new List<string>();
 
         public ServerFixture Server { get; } = new ServerFixture();
@@ -51,7 +54,10 @@ namespace Ralnetro.Tests.WindowsHosts
                     if (File.Exists(installer))
                         continue;
                     Directory.CreateDirectory(Path.GetDirectoryName(installer));
-                    File.WriteAllText(installer, "Stand-in of the anti-malware installer for the tests (stubs/WindowsComputer installs the managed client).");
+                    var table = Path.Combine(Path.GetTempPath(), "Property.idt");
+                    File.WriteAllText(table, "Property\tValue\ns72\tl0\nProperty\tProperty\nProductVersion\t" + InstallerVersion + "\n");
+                    using (var msibuild = Process.Start(new ProcessStartInfo("msibuild", $"\"{installer}\" -i \"{table}\"") { UseShellExecute = false }))
+                        msibuild.WaitForExit();
                     _installers.Add(installer);
                 }
             }
@@ -125,6 +131,18 @@ namespace Ralnetro.Tests.WindowsHosts
             }
 
             return proxy.Executor.Execute(s => s.GetHostJobs(job)).Single();
+        }
+
+        /// <summary>The version the console's Deploy and Add-computers wait for: "20" and the installer's ProductVersion,
+        /// read through Windows Installer (stubs/WindowsInstaller).</summary>
+        [Fact]
+        public void DeployInstallerVersionIsReadFromTheInstaller()
+        {
+            using (var proxy = _fixture.Server.CreateProxy())
+            {
+                Connect(proxy);
+                Assert.Equal("20" + WindowsHostsFixture.InstallerVersion, proxy.Executor.Execute(s => s.GetDeployInstallerVersion()));
+            }
         }
 
         [Fact]
