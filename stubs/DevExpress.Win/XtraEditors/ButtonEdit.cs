@@ -3,6 +3,7 @@
 // its shortcut is pressed. With TextEditStyle HideTextEditor the text box gives way to the display text.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -30,13 +31,14 @@ namespace DevExpress.XtraEditors
         {
             var result = new List<KeyValuePair<EditorButton, Rectangle>>();
             var content = ContentBounds;
-            int right = content.Right, left = content.Left;
+            // The right-hand buttons stand in their collection's order, the last one at the right edge.
+            int right = content.Right - Properties.Buttons.Where(b => b.Visible && !b.IsLeft).Sum(b => ButtonWidth(b, content.Height)), left = content.Left;
             foreach (var button in Properties.Buttons)
             {
                 if (!button.Visible) continue;
                 var width = ButtonWidth(button, content.Height);
                 if (button.IsLeft) { result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(left, content.Top, width, content.Height))); left += width; }
-                else { right -= width; result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(right, content.Top, width, content.Height))); }
+                else { result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(right, content.Top, width, content.Height))); right += width; }
             }
             return result;
         }

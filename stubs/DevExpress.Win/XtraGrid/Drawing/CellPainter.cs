@@ -3,6 +3,7 @@
 // or text) and the row indicator, for the grid and layout views.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using CheckBoxState = System.Windows.Forms.VisualStyles.CheckBoxState;
@@ -183,16 +184,19 @@ namespace DevExpress.XtraGrid.Drawing
         {
             var result = new List<KeyValuePair<EditorButton, Rectangle>>();
             var content = Rectangle.Inflate(bounds, -1, -1);
-            int right = content.Right, left = content.Left;
+            Func<EditorButton, int> widthOf = button =>
+                button.Width > 0 ? button.Width
+                : button.Kind == ButtonPredefines.Glyph
+                    ? (button.Image?.Width ?? 0) + (string.IsNullOrEmpty(button.Caption) ? 0 : TextRenderer.MeasureText(button.Caption, button.Appearance.GetFont(font)).Width + 4) + 6
+                    : Math.Min(18, Math.Max(content.Height, 12));
+            Func<EditorButton, bool> startsCell = button => item.TextEditStyle == TextEditStyles.HideTextEditor && button.Kind == ButtonPredefines.Glyph && !button.IsLeft;
+            // The right-hand buttons stand in their collection's order, the last one at the right edge.
+            int right = content.Right - item.Buttons.Where(b => b.Visible && !b.IsLeft && !startsCell(b)).Sum(widthOf), left = content.Left;
             foreach (var button in item.Buttons)
             {
                 if (!button.Visible) continue;
-                int width;
-                if (button.Width > 0) width = button.Width;
-                else if (button.Kind == ButtonPredefines.Glyph)
-                    width = (button.Image?.Width ?? 0) + (string.IsNullOrEmpty(button.Caption) ? 0 : TextRenderer.MeasureText(button.Caption, button.Appearance.GetFont(font)).Width + 4) + 6;
-                else width = Math.Min(18, Math.Max(content.Height, 12));
-                if (item.TextEditStyle == TextEditStyles.HideTextEditor && button.Kind == ButtonPredefines.Glyph && !button.IsLeft)
+                var width = widthOf(button);
+                if (startsCell(button))
                 {
                     // With the text hidden a caption button stands at the start of the cell.
                     result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(left, content.Top, Math.Min(width, content.Width), content.Height)));
@@ -200,7 +204,7 @@ namespace DevExpress.XtraGrid.Drawing
                     continue;
                 }
                 if (button.IsLeft) { result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(left, content.Top, width, content.Height))); left += width; }
-                else { right -= width; result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(right, content.Top, width, content.Height))); }
+                else { result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(right, content.Top, width, content.Height))); right += width; }
             }
             return result;
         }

@@ -1014,7 +1014,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                         if (!pair.Value.Contains(tablePoint) || !pair.Key.Enabled) continue;
                         var sender = (ButtonEdit)buttons.CreateEditor();
                         sender.EditValue = view.GetRowCellValue(handle, column);
-                        buttons.RaiseButtonClick(sender, new ButtonPressedEventArgs(pair.Key));
+                        // Raised once the click is over: DataGridView reads the clicked cell after OnCellMouseClick, and a handler may remove its row.
+                        BeginInvoke((Action)(() => buttons.RaiseButtonClick(sender, new ButtonPressedEventArgs(pair.Key))));
                         return;
                     }
                     return;
