@@ -172,6 +172,9 @@ namespace DevExpress.XtraEditors.Repository
             return index >= 0 ? DisplayTextOf(Rows[index]) : base.FormatValue(format, editValue);
         }
 
+        /// <summary>A focused lookup shows the row's display text too, not the raw value.</summary>
+        internal override string GetEditText(object editValue) => IsNullValue(editValue) ? string.Empty : FormatValue(EditFormat, editValue);
+
         protected internal override BaseEdit CreateEditorInstance() => new LookUpEdit();
     }
 
