@@ -1,13 +1,26 @@
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BranoMex.Client;
+using BranoMex.Common;
+using BranoMex.Contracts;
+using Ralnetro.Tests.Server;
 
 namespace Ralnetro.Tests.Gui
 {
     /// <summary>What the GUI tests do to the console's screens: wait while pumping messages, call and read their members.</summary>
     internal static class GuiDriver
     {
+        /// <summary>A proxy to the test's server with the console's tools, logged in as admin with the password.</summary>
+        public static Proxy ConnectAdmin(ServerFixture server, IApplicationTools tools, string password = "admin")
+        {
+            var proxy = server.CreateProxy(tools);
+            proxy.Connect(new IdentificationInfo { Login = new Login("admin"), Password = new Password(password) }, CultureInfo.GetCultureInfo("en-US"));
+            return proxy;
+        }
+
         /// <summary>Waits for a condition, pumping the form's messages (timers, BeginInvoke).</summary>
         public static bool WaitFor(Func<bool> condition, int seconds)
         {

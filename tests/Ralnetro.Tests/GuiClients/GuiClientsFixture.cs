@@ -72,8 +72,7 @@ namespace Ralnetro.Tests.GuiClients
             }
             ServiceContainer.Default.RegisterService(new LocalizationService());
             var tools = new GuiTools(new ManualResetEvent(false), ApplicationInfo.GuiApplicationName);
-            Proxy = Server.CreateProxy(tools);
-            Proxy.Connect(new IdentificationInfo { Login = new Login("admin"), Password = new Password("admin") }, CultureInfo.GetCultureInfo("en-US"));
+            Proxy = GuiDriver.ConnectAdmin(Server, tools);
 
             Form = new Form();
             Context = new GuiContext(Proxy, Form, new FormContext(new SynchronizationContext()), tools);

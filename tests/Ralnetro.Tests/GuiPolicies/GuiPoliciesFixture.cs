@@ -18,6 +18,7 @@ using FenlaVio.Screens.Common;
 using ManagedClient;
 using BranoMex.Entities.Db.System;
 using Xunit;
+using Ralnetro.Tests.Gui;
 using Ralnetro.Tests.Server;
 
 namespace Ralnetro.Tests.GuiPolicies
@@ -40,8 +41,7 @@ namespace Ralnetro.Tests.GuiPolicies
             Server = new ServerFixture();
             ServiceContainer.Default.RegisterService(new LocalizationService());
             var tools = new GuiTools(new ManualResetEvent(false), ApplicationInfo.GuiApplicationName);
-            Proxy = Server.CreateProxy(tools);
-            Proxy.Connect(new IdentificationInfo { Login = new Login("admin"), Password = new Password("admin") }, CultureInfo.GetCultureInfo("en-US"));
+            Proxy = GuiDriver.ConnectAdmin(Server, tools);
 
             Form = new Form();
             Context = new GuiContext(Proxy, Form, new FormContext(SynchronizationContext.Current ?? new SynchronizationContext()), tools);

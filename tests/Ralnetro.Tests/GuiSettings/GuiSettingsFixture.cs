@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
@@ -12,6 +11,7 @@ using BranoMex.Entities.Communication.ComputerSettings;
 using BranoMex.Localization;
 using DevExpress.Mvvm;
 using FenlaVio.Context;
+using Ralnetro.Tests.Gui;
 using Ralnetro.Tests.Server;
 using Xunit;
 
@@ -48,12 +48,7 @@ namespace Ralnetro.Tests.GuiSettings
         }
 
         /// <summary>A proxy to the test's server, logged in as admin with the password.</summary>
-        public Proxy Connect(string password)
-        {
-            var proxy = Server.CreateProxy(Tools);
-            proxy.Connect(new IdentificationInfo { Login = new Login(Admin), Password = new Password(password) }, CultureInfo.GetCultureInfo("en-US"));
-            return proxy;
-        }
+        public Proxy Connect(string password) => GuiDriver.ConnectAdmin(Server, Tools, password);
 
         /// <summary>The GUI's ServerProxy (internal) over the context.</summary>
         public T ServerProxy<T>() =>
