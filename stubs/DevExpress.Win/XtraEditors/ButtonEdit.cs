@@ -31,12 +31,11 @@ namespace DevExpress.XtraEditors
         {
             var result = new List<KeyValuePair<EditorButton, Rectangle>>();
             var content = ContentBounds;
+            var visible = Properties.Buttons.Where(b => b.Visible).Select(b => (button: b, width: ButtonWidth(b, content.Height))).ToList();
             // The right-hand buttons stand in their collection's order, the last one at the right edge.
-            int right = content.Right - Properties.Buttons.Where(b => b.Visible && !b.IsLeft).Sum(b => ButtonWidth(b, content.Height)), left = content.Left;
-            foreach (var button in Properties.Buttons)
+            int right = content.Right - visible.Where(v => !v.button.IsLeft).Sum(v => v.width), left = content.Left;
+            foreach (var (button, width) in visible)
             {
-                if (!button.Visible) continue;
-                var width = ButtonWidth(button, content.Height);
                 if (button.IsLeft) { result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(left, content.Top, width, content.Height))); left += width; }
                 else { result.Add(new KeyValuePair<EditorButton, Rectangle>(button, new Rectangle(right, content.Top, width, content.Height))); right += width; }
             }

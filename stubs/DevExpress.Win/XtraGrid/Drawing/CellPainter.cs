@@ -190,12 +190,11 @@ namespace DevExpress.XtraGrid.Drawing
                     ? (button.Image?.Width ?? 0) + (string.IsNullOrEmpty(button.Caption) ? 0 : TextRenderer.MeasureText(button.Caption, button.Appearance.GetFont(font)).Width + 4) + 6
                     : Math.Min(18, Math.Max(content.Height, 12));
             Func<EditorButton, bool> startsCell = button => item.TextEditStyle == TextEditStyles.HideTextEditor && button.Kind == ButtonPredefines.Glyph && !button.IsLeft;
+            var visible = item.Buttons.Where(b => b.Visible).Select(b => (button: b, width: widthOf(b))).ToList();
             // The right-hand buttons stand in their collection's order, the last one at the right edge.
-            int right = content.Right - item.Buttons.Where(b => b.Visible && !b.IsLeft && !startsCell(b)).Sum(widthOf), left = content.Left;
-            foreach (var button in item.Buttons)
+            int right = content.Right - visible.Where(v => !v.button.IsLeft && !startsCell(v.button)).Sum(v => v.width), left = content.Left;
+            foreach (var (button, width) in visible)
             {
-                if (!button.Visible) continue;
-                var width = widthOf(button);
                 if (startsCell(button))
                 {
                     // With the text hidden a caption button stands at the start of the cell.
