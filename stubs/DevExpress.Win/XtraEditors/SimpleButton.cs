@@ -105,6 +105,7 @@ namespace DevExpress.XtraEditors
     public class SimpleButton : BaseButton
     {
         BorderStyles buttonStyle;
+        bool autoWidth;
 
         public SimpleButton()
         {
@@ -125,8 +126,23 @@ namespace DevExpress.XtraEditors
             set { SetStyle(ControlStyles.Selectable, value); TabStop = value; }
         }
 
-        /// <summary>In a layout control, make the item as wide as the button wants to be.</summary>
-        public bool AutoWidthInLayoutControl { get; set; }
+        /// <summary>
+        /// The button is as wide as its caption wants: outside a layout control it widens itself when its caption
+        /// or font no longer fits (a caption sized for another font or language).
+        /// </summary>
+        public bool AutoWidthInLayoutControl { get => autoWidth; set { autoWidth = value; FitWidth(); } }
+
+        void FitWidth()
+        {
+            if (!autoWidth || Parent is XtraLayout.LayoutControl || string.IsNullOrEmpty(Text)) return;
+            Width = Math.Max(Width, TextRenderer.MeasureText(Text, Font).Width + 8);
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitWidth();
+        }
 
         public BorderStyles ButtonStyle { get => buttonStyle; set { buttonStyle = value; Invalidate(); } }
 
@@ -155,6 +171,7 @@ namespace DevExpress.XtraEditors
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
+            FitWidth();
             Invalidate();
         }
 

@@ -73,6 +73,7 @@ namespace DevExpress.XtraTab
         {
             base.OnTextChanged(e);
             if (Host != null) Host.Text = Text;
+            TabControl?.OnPageAppearanceChanged(this);
         }
     }
 
@@ -119,8 +120,8 @@ namespace DevExpress.XtraTab
         {
             TabPages = new XtraTabPageCollection(this);
             Appearance = new AppearanceObject();
-            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); tabs.Invalidate(); };
-            AppearancePage = new PageAppearance((s, e) => { foreach (var page in TabPages) page.ApplyClientAppearance(); tabs.Invalidate(); });
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); OnPageAppearanceChanged(null); };
+            AppearancePage = new PageAppearance((s, e) => { foreach (var page in TabPages) page.ApplyClientAppearance(); OnPageAppearanceChanged(null); });
             Controls.Add(tabs);
             tabs.Selecting += OnTabsSelecting;
             tabs.SelectedIndexChanged += OnTabsSelectedIndexChanged;
@@ -178,6 +179,7 @@ namespace DevExpress.XtraTab
             page.Host.Controls.Add(page);
             page.ApplyClientAppearance();
             tabs.TabPages.Add(page.Host);
+            FitHeaders();
             if (previousPage == null) previousPage = SelectedTabPage;
         }
 
@@ -190,7 +192,37 @@ namespace DevExpress.XtraTab
             page.TabControl = null;
         }
 
-        internal void OnPageAppearanceChanged(XtraTabPage page) => tabs.Invalidate();
+        internal void OnPageAppearanceChanged(XtraTabPage page)
+        {
+            FitHeaders();
+            tabs.Invalidate();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitHeaders();
+        }
+
+        /// <summary>
+        /// The TabControl sizes each header for its page's text in the page's font, but the headers are drawn in
+        /// their appearances' fonts: the headers' padding grows until each caption fits in the widest font it is
+        /// drawn in (normal, active or hot-tracked).
+        /// </summary>
+        void FitHeaders()
+        {
+            var extra = 0;
+            foreach (var page in TabPages)
+            {
+                var measured = TextRenderer.MeasureText(page.Text, page.Host.Font, Size.Empty, TextFormatFlags.NoPadding).Width;
+                foreach (var state in new Func<PageAppearance, AppearanceObject>[] { a => a.Header, a => a.HeaderActive, a => a.HeaderHotTracked })
+                    extra = Math.Max(extra, TextRenderer.MeasureText(page.Text, HeaderAppearance(page, state).GetFont(Font)).Width - measured);
+            }
+            tabs.Padding = new Point(Math.Max(6, (extra + 1) / 2), tabs.Padding.Y);
+        }
+
+        AppearanceObject HeaderAppearance(XtraTabPage page, Func<PageAppearance, AppearanceObject> state) =>
+            AppearanceObject.Combine(state(page.Appearance), state(AppearancePage), page.Appearance.Header, AppearancePage.Header, Appearance);
 
         void OnTabsSelecting(object sender, TabControlCancelEventArgs e)
         {
@@ -225,9 +257,7 @@ namespace DevExpress.XtraTab
         {
             if (e.Index < 0 || e.Index >= TabPages.Count) return;
             var page = TabPages[e.Index];
-            var state = !page.Enabled ? page.Appearance.HeaderDisabled : e.Index == tabs.SelectedIndex ? page.Appearance.HeaderActive : e.Index == hotIndex ? page.Appearance.HeaderHotTracked : null;
-            var controlState = !page.Enabled ? AppearancePage.HeaderDisabled : e.Index == tabs.SelectedIndex ? AppearancePage.HeaderActive : e.Index == hotIndex ? AppearancePage.HeaderHotTracked : null;
-            var appearance = AppearanceObject.Combine(state, controlState, page.Appearance.Header, AppearancePage.Header, Appearance);
+            var appearance = HeaderAppearance(page, a => !page.Enabled ? a.HeaderDisabled : e.Index == tabs.SelectedIndex ? a.HeaderActive : e.Index == hotIndex ? a.HeaderHotTracked : a.Header);
             using (var back = new SolidBrush(appearance.HasBackColor ? appearance.BackColor : e.Index == tabs.SelectedIndex ? SystemColors.Window : SystemColors.Control))
                 e.Graphics.FillRectangle(back, e.Bounds);
             var fore = appearance.HasForeColor ? appearance.ForeColor : page.Enabled ? SystemColors.ControlText : SystemColors.GrayText;
