@@ -1,18 +1,18 @@
 using System;
 using System.Collections.Generic;
+using NetFwTypeLib;
 
 namespace BranoMex.Firewall
 {
     /// <summary>
     /// Stands in for the missing BranoMex.Firewall library with the members the server calls: the
-    /// Windows Firewall through its COM policy object (HNetCfg.FwPolicy2). Where that object does
-    /// not exist (not Windows) every call throws, and the callers turn that into a fault.
+    /// Windows Firewall through its COM policy object NetFwPolicy2 (NetFwTypeLib; here the stand-in
+    /// stubs/WindowsFirewall). Where that object cannot be made every call throws, and the callers
+    /// turn that into a fault.
     /// </summary>
     public sealed class FirewallManager
     {
         private const int TcpProtocol = 6;
-        private const int DirectionIn = 1;
-        private const int ActionAllow = 1;
 
         private readonly object _syncRoot = new object();
         private readonly List<FirewallRuleGroup> _pendingRules = new List<FirewallRuleGroup>();
@@ -24,9 +24,9 @@ namespace BranoMex.Firewall
         public FirewallRuleGroup GetPredefinedRule(int ruleId)
         {
             var grouping = $"@FirewallAPI.dll,{ruleId}";
-            foreach (var rule in (System.Collections.IEnumerable)Invoke(GetPolicy(), "Rules"))
+            foreach (INetFwRule rule in GetPolicy().Rules)
             {
-                if (string.Equals((string)Invoke(rule, "Grouping"), grouping, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(rule.Grouping, grouping, StringComparison.OrdinalIgnoreCase))
                 {
                     return new FirewallRuleGroup(grouping);
                 }
@@ -54,10 +54,10 @@ namespace BranoMex.Firewall
             lock (_syncRoot)
             {
                 var policy = GetPolicy();
-                var profiles = Invoke(policy, "CurrentProfileTypes");
+                var profiles = policy.CurrentProfileTypes;
                 foreach (var rule in _pendingRules)
                 {
-                    Invoke(policy, "EnableRuleGroup", profiles, rule.Grouping, true);
+                    policy.EnableRuleGroup(profiles, rule.Grouping, true);
                 }
 
                 _pendingRules.Clear();
@@ -70,39 +70,23 @@ namespace BranoMex.Firewall
         /// </summary>
         public void AddPortException(FirewallPortExceptionEntry entry)
         {
-            var rule = Activator.CreateInstance(GetComType("HNetCfg.FWRule"));
-            Set(rule, "Name", entry.Name);
-            Set(rule, "Description", entry.Description);
-            Set(rule, "ApplicationName", entry.ApplicationPath);
-            Set(rule, "ServiceName", entry.ServiceName);
-            Set(rule, "Protocol", TcpProtocol);
-            Set(rule, "LocalPorts", entry.Port.ToString());
-            Set(rule, "Direction", DirectionIn);
-            Set(rule, "Action", ActionAllow);
-            Set(rule, "Enabled", true);
+            INetFwRule rule = new NetFwRule();
+            rule.Name = entry.Name;
+            rule.Description = entry.Description;
+            rule.ApplicationName = entry.ApplicationPath;
+            rule.serviceName = entry.ServiceName;
+            rule.Protocol = TcpProtocol;
+            rule.LocalPorts = entry.Port.ToString();
+            rule.Direction = NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
+            rule.Action = NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
+            rule.Enabled = true;
 
-            Invoke(Invoke(GetPolicy(), "Rules"), "Add", rule);
+            GetPolicy().Rules.Add(rule);
         }
 
-        private static object GetPolicy()
+        private static INetFwPolicy2 GetPolicy()
         {
-            return Activator.CreateInstance(GetComType("HNetCfg.FwPolicy2"));
-        }
-
-        private static Type GetComType(string progId)
-        {
-            return Type.GetTypeFromProgID(progId) ?? throw new PlatformNotSupportedException($"{progId} is not available: the Windows Firewall is missing.");
-        }
-
-        private static object Invoke(object target, string member, params object[] args)
-        {
-            var flags = args.Length == 0 ? System.Reflection.BindingFlags.GetProperty : System.Reflection.BindingFlags.InvokeMethod;
-            return target.GetType().InvokeMember(member, flags, null, target, args);
-        }
-
-        private static void Set(object target, string property, object value)
-        {
-            target.GetType().InvokeMember(property, System.Reflection.BindingFlags.SetProperty, null, target, new[] { value });
+            return new NetFwPolicy2();
         }
     }
 

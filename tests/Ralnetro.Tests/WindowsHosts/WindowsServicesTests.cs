@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using BranoMex.Entities.FriendlyProperties;
 using BranoMex.Entities.Errors;
 using BranoMex.Firewall;
+using NetFwTypeLib;
 using Xunit;
 
 namespace Ralnetro.Tests.WindowsHosts
@@ -44,18 +48,54 @@ namespace Ralnetro.Tests.WindowsHosts
             }
         }
 
+        /// <summary>The Windows Firewall runs on its stand-in (stubs/WindowsFirewall), whose rules the test reads.</summary>
         [Fact]
-        public void FirewallCallsFault()
+        public void FirewallCallsLeaveTheirRulesInTheFirewall()
         {
-            using (var proxy = _fixture.Server.CreateProxy())
+            // The server runs in this process, so it opens the stand-in's rules in this test's folder.
+            var folder = Path.Combine(Path.GetTempPath(), "WindowsFirewall-" + Guid.NewGuid().ToString("N"));
+            var previous = Environment.GetEnvironmentVariable("WINDOWS_FIREWALL");
+            Environment.SetEnvironmentVariable("WINDOWS_FIREWALL", folder);
+            try
             {
-                DeployTests.Connect(proxy);
-                Assert.ThrowsAny<FaultException>(() => proxy.Executor.Execute(s => s.EnablePredefinedRules(-28502)));
-                Assert.ThrowsAny<FaultException>(() => proxy.Executor.Execute(s => s.AddFirewallPortExceptions(new List<FirewallPortExceptionEntry>
+                const string fileAndPrinterSharing = "@FirewallAPI.dll,-28502";
+                Assert.All(Rules().Where(r => r.Grouping == fileAndPrinterSharing), r => Assert.False(r.Enabled));
+
+                using (var proxy = _fixture.Server.CreateProxy())
                 {
-                    new FirewallPortExceptionEntry("Ralnetro managed clients", "TLS from the managed clients", "LORDEMEXServer.exe", "LORDEMEXServer", 8082)
-                })));
+                    DeployTests.Connect(proxy);
+                    proxy.Executor.Execute(s => s.EnablePredefinedRules(-28502));
+                    proxy.Executor.Execute(s => s.AddFirewallPortExceptions(new List<FirewallPortExceptionEntry>
+                    {
+                        new FirewallPortExceptionEntry("Ralnetro managed clients", "TLS from the managed clients", "LORDEMEXServer.exe", "LORDEMEXServer", 8082)
+                    }));
+                }
+
+                var rules = Rules();
+                var group = rules.Where(r => r.Grouping == fileAndPrinterSharing).ToList();
+                Assert.NotEmpty(group);
+                Assert.All(group, r => Assert.True(r.Enabled));
+                var port = Assert.Single(rules, r => r.LocalPorts == "8082");
+                Assert.Equal("Ralnetro managed clients", port.Name);
+                Assert.Equal("LORDEMEXServer.exe", port.ApplicationName);
+                Assert.Equal("LORDEMEXServer", port.serviceName);
+                Assert.Equal(6, port.Protocol);
+                Assert.Equal(NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN, port.Direction);
+                Assert.Equal(NET_FW_ACTION_.NET_FW_ACTION_ALLOW, port.Action);
+                Assert.True(port.Enabled);
             }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WINDOWS_FIREWALL", previous);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+        }
+
+        private static List<INetFwRule> Rules()
+        {
+            INetFwPolicy2 policy = new NetFwPolicy2();
+            return policy.Rules.Cast<INetFwRule>().ToList();
         }
 
         [Fact]

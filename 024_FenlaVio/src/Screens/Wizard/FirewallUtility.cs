@@ -1,4 +1,5 @@
 using System;
+using NetFwTypeLib;
 
 namespace BranoMex.Firewall
 {
@@ -8,14 +9,15 @@ namespace BranoMex.Firewall
     public static class FirewallUtility
     {
         /// <summary>
-        /// True where Windows Firewall's COM policy object (HNetCfg.FwPolicy2) exists, so that
-        /// port exceptions and predefined rules can be added; false elsewhere (e.g. not Windows).
+        /// True where Windows Firewall's COM policy object (NetFwPolicy2) can be made, so that
+        /// port exceptions and predefined rules can be added; false elsewhere.
         /// </summary>
         public static bool IsFirewallExceptionAddable()
         {
             try
             {
-                return Type.GetTypeFromProgID("HNetCfg.FwPolicy2") != null;
+                INetFwPolicy2 policy = new NetFwPolicy2();
+                return policy != null;
             }
             catch (Exception)
             {
