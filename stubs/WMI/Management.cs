@@ -1,8 +1,9 @@
 // Stand-in for System.Management (WMI), which Mono does not implement: the scope, path, options, objects, classes,
-// searcher and exception that 029 (BranoMex.WMI) and the server's deploy and uninstall operations use. Each call goes
-// to the remote computer named by the scope's path (stubs/WindowsComputer), with the scope's credentials; errors come
-// back as on Windows: a refused logon as UnauthorizedAccessException (E_ACCESSDENIED), a computer that does not
-// answer as COMException 0x800706BA, WMI's own errors as ManagementException.
+// searcher and exception that 029 (BranoMex.WMI) and the server's deploy and uninstall operations use, and the
+// object by path and searcher by query that 004 and 005 use on this computer. Each call goes to the remote computer
+// named by the scope's path (stubs/WindowsComputer), with the scope's credentials, or, for no server or ".", to this
+// computer (Local.cs); errors come back as on Windows: a refused logon as UnauthorizedAccessException (E_ACCESSDENIED),
+// a computer that does not answer as COMException 0x800706BA, WMI's own errors as ManagementException.
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
@@ -45,7 +46,8 @@ namespace System.Management
         InvalidNamespace = HResult.InvalidNamespace,
         InvalidClass = HResult.InvalidClass,
         InvalidQuery = HResult.InvalidQuery,
-        InvalidMethod = HResult.InvalidMethod
+        InvalidMethod = HResult.InvalidMethod,
+        LocalCredentials = unchecked((int)0x80041064)
     }
 
     public class ManagementException : SystemException
@@ -205,7 +207,7 @@ namespace System.Management
         {
             try
             {
-                return Wire.Call(Path.Server, request);
+                return LocalComputer.IsLocal(Path.Server) ? LocalComputer.Call(request) : Wire.Call(Path.Server, request);
             }
             catch (RemoteError error)
             {
@@ -342,13 +344,48 @@ namespace System.Management
     /// <summary>An instance of a class on the remote computer, known by its key properties.</summary>
     public class ManagementObject : ManagementBaseObject
     {
+        /// <summary>The query for the object a path names, until the object is read.</summary>
+        private readonly string _bindQuery;
+        private IList<PropertySchema> _boundSchema;
+
         internal ManagementObject(ManagementScope scope, string className, IList<PropertySchema> schema)
             : base(className, schema)
         {
             Scope = scope;
         }
 
+        /// <summary>The object a path names (Class.Key='value',… or Class=@, on \\server\namespace: or on this
+        /// computer's root\cimv2); like System.Management's, it is read when a property is first used, and a path
+        /// that names no object is then "Not found".</summary>
+        public ManagementObject(string path)
+            : this(new ManagementPath(path))
+        {
+        }
+
+        private ManagementObject(ManagementPath path)
+            : base(path.ClassName, null)
+        {
+            Scope = new ManagementScope(@"\\" + (path.Server.Length == 0 ? "." : path.Server) + @"\" + (path.NamespacePath.Length == 0 ? @"root\cimv2" : path.NamespacePath));
+            var keys = path.RelativePath.Substring(path.ClassName.Length).TrimStart('.');
+            var conditions = Text.RegularExpressions.Regex.Matches(keys, @"(\w+)\s*=\s*('(\\.|[^'])*'|""(\\.|[^""])*""|[^,]+)")
+                .Cast<Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
+            _bindQuery = "select * from " + path.ClassName + (conditions.Count == 0 ? string.Empty : " where " + string.Join(" and ", conditions));
+        }
+
         public ManagementScope Scope { get; }
+
+        internal override IList<PropertySchema> Schema => _bindQuery == null ? base.Schema : (_boundSchema ?? Bind());
+
+        private IList<PropertySchema> Bind()
+        {
+            var request = Scope.NewRequest("Query");
+            request.Add(new XAttribute("query", _bindQuery));
+            var reply = Scope.Call(request);
+            var found = reply.Elements("Object").FirstOrDefault() ?? throw new ManagementException(ManagementStatus.NotFound, "Not found ");
+            _boundSchema = ClassSchema.FromXml(reply.Element("Class")).Properties;
+            Load(found.Elements("P"));
+            return _boundSchema;
+        }
 
         internal virtual ClassSchema ClassSchema => ClassCache.Get(Scope, ClassName);
 
@@ -483,6 +520,12 @@ namespace System.Management
         {
             Scope = scope;
             Query = query;
+        }
+
+        /// <summary>A query on this computer's root\cimv2.</summary>
+        public ManagementObjectSearcher(string queryString)
+            : this(new ManagementScope(@"\\.\root\cimv2"), new ObjectQuery(queryString))
+        {
         }
 
         public ManagementScope Scope { get; set; }

@@ -30,7 +30,8 @@ namespace WMI
 
     /// <summary>
     /// The names of the stand-in computers and where they answer: one file per computer, named after it, holding
-    /// "address:port". The folder is WMI_NETWORK, or WMI-network in the temporary folder.
+    /// "address:port" and, on a second line, the workgroup or domain it is in (what the Windows network's browse list
+    /// tells of it). The folder is WMI_NETWORK, or WMI-network in the temporary folder.
     /// </summary>
     public static class Network
     {
@@ -43,10 +44,34 @@ namespace WMI
             }
         }
 
-        public static void Register(string computerName, IPEndPoint endPoint)
+        public static void Register(string computerName, IPEndPoint endPoint, string domain = null)
         {
             Directory.CreateDirectory(Folder);
-            File.WriteAllText(FileOf(computerName), endPoint.Address + ":" + endPoint.Port);
+            File.WriteAllText(FileOf(computerName), endPoint.Address + ":" + endPoint.Port + (string.IsNullOrEmpty(domain) ? string.Empty : "\n" + domain));
+        }
+
+        /// <summary>The names of the computers registered in the workgroup or domain (any case), in name order.</summary>
+        public static IList<string> Computers(string domain)
+        {
+            if (!Directory.Exists(Folder))
+                return new string[0];
+            var names = new List<string>();
+            foreach (var file in Directory.GetFiles(Folder))
+            {
+                string[] lines;
+                try
+                {
+                    lines = File.ReadAllLines(file);
+                }
+                catch (IOException)
+                {
+                    continue;
+                }
+                if (lines.Length > 1 && lines[1].Trim().Equals(domain, StringComparison.OrdinalIgnoreCase))
+                    names.Add(Path.GetFileName(file));
+            }
+            names.Sort(StringComparer.OrdinalIgnoreCase);
+            return names;
         }
 
         public static void Unregister(string computerName)
@@ -65,7 +90,7 @@ namespace WMI
                 var file = FileOf(name);
                 if (!File.Exists(file))
                     continue;
-                var text = File.ReadAllText(file).Trim();
+                var text = File.ReadAllLines(file).FirstOrDefault()?.Trim() ?? string.Empty;
                 var colon = text.LastIndexOf(':');
                 return new IPEndPoint(IPAddress.Parse(text.Substring(0, colon)), int.Parse(text.Substring(colon + 1), CultureInfo.InvariantCulture));
             }

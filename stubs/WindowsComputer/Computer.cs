@@ -70,7 +70,7 @@ namespace WindowsComputer
             _listener = new TcpListener(IPAddress.Loopback, 0);
             _listener.Start();
             var endPoint = (IPEndPoint)_listener.LocalEndpoint;
-            Network.Register(Name, endPoint);
+            Network.Register(Name, endPoint, Domain);
             _acceptThread = new Thread(Accept) { IsBackground = true, Name = "WMI " + Name };
             _acceptThread.Start();
             return endPoint;

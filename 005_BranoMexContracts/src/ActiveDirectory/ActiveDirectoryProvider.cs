@@ -75,6 +75,8 @@ namespace BranoMex.Contracts.ActiveDirectory
             if (string.IsNullOrEmpty(result))
             {
                 result = IPGlobalProperties.GetIPGlobalProperties().DomainName;
+                // Mono on Linux gives the NIS domain name here, "(none)" when none is set: no DNS domain.
+                if (result == "(none)") result = string.Empty;
             }
 
             _tools.LogDebug($"ActiveDirectoryProvider->GetCurrentDomainName:domain = {result}");

@@ -58,14 +58,25 @@ namespace Ralnetro.Tests.WindowsHosts
             }
         }
 
+        /// <summary>The workgroup's computers come from the browse list of the stand-in network (stubs/DirectoryServices'
+        /// WinNT://WORKGROUP): a stand-in computer of WORKGROUP is listed, one of another workgroup is not, and the new
+        /// ones leave out a computer the database has. This computer is in no domain, so the domain-user search faults.</summary>
         [Fact]
-        public void NetworkDiscoveryFindsNoComputersAndTheDomainUserSearchFaults()
+        public void NetworkDiscoveryListsTheWorkgroupComputersAndTheDomainUserSearchFaults()
         {
+            var name = "PCN" + System.Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            using (new WindowsComputerProcess(name, "WORKGROUP", "admin:pw"))
+            using (new WindowsComputerProcess(name + "X", "OTHERGROUP", "admin:pw"))
             using (var proxy = _fixture.Server.CreateProxy())
             {
                 DeployTests.Connect(proxy);
-                Assert.Empty(proxy.Executor.Execute(s => s.GetNetworkComputers()));
-                Assert.Empty(proxy.Executor.Execute(s => s.GetNewNetworkComputers()));
+                var listed = Assert.Single(proxy.Executor.Execute(s => s.GetNetworkComputers()), c => c.HostName.StartsWith(name));
+                Assert.Equal(name, listed.HostName);
+                Assert.Equal("WORKGROUP", listed.Domain);
+                Assert.Contains(proxy.Executor.Execute(s => s.GetNewNetworkComputers()), c => c.HostName == name);
+
+                proxy.Executor.Execute(s => s.AddNewComputer(@"WORKGROUP\" + name, null, null));
+                Assert.DoesNotContain(proxy.Executor.Execute(s => s.GetNewNetworkComputers()), c => c.HostName == name);
                 Assert.Throws<FaultException<ServerError>>(() => proxy.Executor.Execute(s => s.GetDomainUsers()));
             }
         }
