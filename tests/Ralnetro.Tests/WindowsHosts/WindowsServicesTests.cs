@@ -12,10 +12,9 @@ using Xunit;
 namespace Ralnetro.Tests.WindowsHosts
 {
     /// <summary>
-    /// The server's calls into Windows that this machine does not have end in the code's own handled results: the
-    /// update-proxy Windows service (no Windows service manager here, so it is not installed), the Windows Firewall
-    /// (its COM objects cannot be made: the call faults) and the discovery of the network's computers and users
-    /// (NetServerEnum, WinNT:// and Domain are missing: no computers, and the user search faults).
+    /// The server's calls into Windows: the update-proxy Windows service (no Windows service manager here, so it is not
+    /// installed), the Windows Firewall (its stand-in) and the discovery of the network's computers and users (the
+    /// stand-in network's workgroup; no domain, so the user search faults).
     /// </summary>
     [Collection("WindowsHosts")]
     public class WindowsServicesTests
@@ -98,14 +97,25 @@ namespace Ralnetro.Tests.WindowsHosts
             return policy.Rules.Cast<INetFwRule>().ToList();
         }
 
+        /// <summary>The workgroup's computers come from the browse list of the stand-in network (stubs/DirectoryServices'
+        /// WinNT://WORKGROUP): a stand-in computer of WORKGROUP is listed, one of another workgroup is not, and the new
+        /// ones leave out a computer the database has. This computer is in no domain, so the domain-user search faults.</summary>
         [Fact]
-        public void NetworkDiscoveryFindsNoComputersAndTheDomainUserSearchFaults()
+        public void NetworkDiscoveryListsTheWorkgroupComputersAndTheDomainUserSearchFaults()
         {
+            var name = "PCN" + System.Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            using (new WindowsComputerProcess(name, "WORKGROUP", "admin:pw"))
+            using (new WindowsComputerProcess(name + "X", "OTHERGROUP", "admin:pw"))
             using (var proxy = _fixture.Server.CreateProxy())
             {
                 DeployTests.Connect(proxy);
-                Assert.Empty(proxy.Executor.Execute(s => s.GetNetworkComputers()));
-                Assert.Empty(proxy.Executor.Execute(s => s.GetNewNetworkComputers()));
+                var listed = Assert.Single(proxy.Executor.Execute(s => s.GetNetworkComputers()), c => c.HostName.StartsWith(name));
+                Assert.Equal(name, listed.HostName);
+                Assert.Equal("WORKGROUP", listed.Domain);
+                Assert.Contains(proxy.Executor.Execute(s => s.GetNewNetworkComputers()), c => c.HostName == name);
+
+                proxy.Executor.Execute(s => s.AddNewComputer(@"WORKGROUP\" + name, null, null));
+                Assert.DoesNotContain(proxy.Executor.Execute(s => s.GetNewNetworkComputers()), c => c.HostName == name);
                 Assert.Throws<FaultException<ServerError>>(() => proxy.Executor.Execute(s => s.GetDomainUsers()));
             }
         }
