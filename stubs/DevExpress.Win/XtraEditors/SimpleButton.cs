@@ -135,7 +135,16 @@ namespace DevExpress.XtraEditors
         void FitWidth()
         {
             if (!autoWidth || Parent is XtraLayout.LayoutControl || string.IsNullOrEmpty(Text)) return;
-            Width = Math.Max(Width, TextRenderer.MeasureText(Text, Font).Width + 8);
+            Width = Math.Max(Width, GetPreferredSize(Size.Empty).Width);
+        }
+
+        /// <summary>The size that shows the caption and image whole (what AutoSize gives the button).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var text = string.IsNullOrEmpty(Text) ? Size.Empty : TextRenderer.MeasureText(Text, Font);
+            var image = Image?.Size ?? Size.Empty;
+            return new Size(text.Width + image.Width + (image.Width > 0 && text.Width > 0 ? 4 : 0) + 8 + Padding.Horizontal,
+                Math.Max(text.Height, image.Height) + 4 + Padding.Vertical);
         }
 
         protected override void OnFontChanged(EventArgs e)

@@ -922,7 +922,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 view.FocusedRowHandle = hit.RowHandle;
             }
             if (e.Button == MouseButtons.Left && hit.InColumn && hit.Column != null) { headerDragStart = e.Location; headerDragColumn = hit.Column; }
-            if (e.Button == MouseButtons.Left && hit.InRowCell && UseSelector && Columns[HitTest(e.X, e.Y).ColumnIndex] == selectorColumn)
+            if (e.Button == MouseButtons.Left && hit.InRow && view.IsDataRow(hit.RowHandle) && UseSelector && Columns[HitTest(e.X, e.Y).ColumnIndex] == selectorColumn)
             {
                 if (view.IsRowSelected(hit.RowHandle)) view.UnselectRow(hit.RowHandle); else view.SelectRow(hit.RowHandle);
                 return;
