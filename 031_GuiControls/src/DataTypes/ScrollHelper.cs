@@ -53,8 +53,10 @@ namespace Gui.Controls.DataTypes
             // One wheel notch moves a fraction of a page: LargeChange 90 with divisor 3 moves 30.
             var delta = ScrollableControl.VerticalScroll.LargeChange / _divisor;
 
+            // Down stops where the last page shows, as dragging the scroll bar does.
             if (e.Delta < 0)
-                ScrollableControl.VerticalScroll.Value = ScrollableControl.VerticalScroll.Value + delta;
+                ScrollableControl.VerticalScroll.Value = System.Math.Max(currentValue, System.Math.Min(currentValue + delta,
+                    ScrollableControl.VerticalScroll.Maximum - ScrollableControl.VerticalScroll.LargeChange + 1));
             else
             {
                 // Clamps to zero instead of setting a negative value.
