@@ -34,7 +34,6 @@ namespace ManagedClient
         private readonly Action<string> _log;
         private readonly ClientConnection _connection = new ClientConnection();
         private readonly ManualResetEventSlim _accepted = new ManualResetEventSlim(false);
-        private readonly ManualResetEventSlim _ended = new ManualResetEventSlim(false);
         private readonly object _scanLock = new object();
         private CancellationTokenSource _scan;
         private long _scanJobId;
@@ -69,9 +68,6 @@ namespace ManagedClient
         /// <summary>Set once the server has taken the client in (asked for its EAM info or pushed settings).</summary>
         public WaitHandle Accepted => _accepted.WaitHandle;
 
-        /// <summary>Set when the connection has ended.</summary>
-        public WaitHandle Ended => _ended.WaitHandle;
-
         public string EndReason { get; private set; }
 
         /// <summary>Every message read from the server (the keep-alive ping as a null message).</summary>
@@ -99,7 +95,6 @@ namespace ManagedClient
             EndReason = _connection.Run();
             CancelScan(false);
             _log(EndReason);
-            _ended.Set();
         }
 
         /// <summary>Connects and runs on a thread of its own.</summary>
