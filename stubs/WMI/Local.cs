@@ -2,12 +2,11 @@
 // path or query that names no server (or "."): it answers in the process for this machine, a computer of a workgroup,
 // as Windows would: Win32_ComputerSystem (its name Environment.MachineName, the workgroup WORKGROUP or the name that
 // WMI_WORKGROUP sets, not part of a domain) and Win32_OperatingSystem (the version Environment.OSVersion gives). Queries
-// are "select * | names from Class [where Property = 'value']". Other classes, namespaces, queries and methods fail
+// are WQL (Wql.cs, as a remote computer takes them). Other classes, namespaces, queries and methods fail
 // with WMI's errors, and credentials with "User credentials cannot be used for local connections".
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace WMI
@@ -15,10 +14,6 @@ namespace WMI
     public static class LocalComputer
     {
         private const int LocalCredentials = unchecked((int)0x80041064);
-
-        private static readonly Regex Select = new Regex(
-            @"^\s*select\s+(?<names>\*|\w+(\s*,\s*\w+)*)\s+from\s+(?<class>\w+)(\s+where\s+(?<property>\w+)\s*=\s*(?<quote>['""])(?<value>(\\.|(?!\k<quote>).)*)\k<quote>)?\s*$",
-            RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         /// <summary>This computer's name.</summary>
         public static string Name => Environment.MachineName;
@@ -110,23 +105,15 @@ namespace WMI
 
         private static XElement Query(string text)
         {
-            var match = Select.Match(text ?? string.Empty);
-            if (!match.Success)
-                throw new RemoteError(HResult.InvalidQuery, "Invalid query ");
-            var localClass = ClassOf(match.Groups["class"].Value, HResult.InvalidClass);
+            var query = WqlQuery.Parse(text);
+            var localClass = ClassOf(query.ClassName, HResult.InvalidClass);
             var properties = localClass.Schema.Properties;
-            var names = match.Groups["names"].Value == "*" ? new string[0] : match.Groups["names"].Value.Split(',').Select(n => n.Trim()).ToArray();
-            if (match.Groups["property"].Success)
-                names = names.Concat(new[] { match.Groups["property"].Value }).ToArray();
-            if (names.Any(n => properties.All(p => !p.Name.Equals(n, StringComparison.OrdinalIgnoreCase))))
+            if (query.Names.Concat(query.Selected).Any(n => properties.All(p => !p.Name.Equals(n, StringComparison.OrdinalIgnoreCase))))
                 throw new RemoteError(HResult.InvalidQuery, "Invalid query ");
 
             var instance = localClass.Instance();
-            var found = !match.Groups["property"].Success
-                        || string.Equals(CimValue.ToText(instance[match.Groups["property"].Value]), Regex.Replace(match.Groups["value"].Value, @"\\(.)", "$1"),
-                                         StringComparison.OrdinalIgnoreCase);
             return new XElement("Reply", localClass.Schema.ToXml(),
-                found ? new XElement("Object", properties.Select(p => p.ToXml(instance[p.Name], true))) : null);
+                query.Where(instance) ? new XElement("Object", properties.Select(p => p.ToXml(instance[p.Name], true))) : null);
         }
     }
 }

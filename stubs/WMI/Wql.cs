@@ -1,22 +1,24 @@
-// Stand-in for the WQL query processor of a Windows computer's WMI service: "select * from Class [where condition]"
-// with =, <>, !=, <, >, <=, >=, LIKE (%, _, [...]), IS [NOT] NULL, AND, OR, NOT and parentheses. String literals take
-// '...' or "..." with backslash escapes (so 'C:\\Windows' means C:\Windows); comparisons of text ignore case.
+// Stand-in for the WQL query processor of a Windows computer's WMI service (a stand-in computer's, and this computer's
+// in Local.cs): "select * from Class [where condition]" with =, <>, !=, <, >, <=, >=, LIKE (%, _, [...]), IS [NOT] NULL,
+// AND, OR, NOT and parentheses. String literals take '...' or "..." with backslash escapes (so 'C:\\Windows' means
+// C:\Windows); comparisons of text ignore case.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using WMI;
-
-namespace WindowsComputer
+namespace WMI
 {
-    internal sealed class WqlQuery
+    public sealed class WqlQuery
     {
         public string ClassName { get; private set; }
 
         /// <summary>The property names the condition names (checked against the class).</summary>
         public HashSet<string> Names { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The property names the select list names (none for *).</summary>
+        public List<string> Selected { get; } = new List<string>();
 
         public Func<IDictionary<string, object>, bool> Where { get; private set; } = _ => true;
 
@@ -46,7 +48,7 @@ namespace WindowsComputer
                 _position++;
             else
             {
-                do ExpectIdentifier(); while (Accept(Kind.Comma));
+                do Selected.Add(ExpectIdentifier()); while (Accept(Kind.Comma));
             }
             ExpectWord("from");
             ClassName = ExpectIdentifier();
