@@ -75,6 +75,8 @@ namespace GarnoTro.Commands {
 					}
 				}
 
+				ValidateParameters(executor);
+
 				Task task = null;
 
 				// Only uniqueness and server faults are logged and swallowed here; other

@@ -184,6 +184,20 @@ namespace Ralnetro.Tests.WindowsHosts
             }
         }
 
+        /// <summary>Runs GarnoTro's DEPLOY of WORKGROUP\name with the remote user admin, the password and the further arguments,
+        /// and returns its output.</summary>
+        private string RunGarnoTroDeploy(string name, string password, params string[] arguments)
+        {
+            using (var runner = new GarnoTroRunner(_fixture.Server.TcpPort, _fixture.Server.HttpPort))
+            {
+                // Mono's Process.Start splits its argument string as a shell does: a backslash escapes the next
+                // character, so it is given twice there.
+                var backslash = Type.GetType("Mono.Runtime") != null ? @"\\" : @"\";
+                return runner.Run(new[] { "DEPLOY", "PASSWORD=admin", "COMPUTER=WORKGROUP" + backslash + name,
+                                          "REMOTEUSER=WORKGROUP" + backslash + "admin:" + password, "LOCALUSER=user:pw" }.Concat(arguments).ToArray());
+            }
+        }
+
         /// <summary>The console's DEPLOY with a wrong password of the remote user: the computer refuses the WMI logon
         /// and the host job fails with the deploy's "access denied" text.</summary>
         [Fact]
@@ -191,18 +205,32 @@ namespace Ralnetro.Tests.WindowsHosts
         {
             var name = NewComputerName();
             using (var computer = new WindowsComputerProcess(name, "WORKGROUP", "admin:pw"))
-            using (var runner = new GarnoTroRunner(_fixture.Server.TcpPort, _fixture.Server.HttpPort))
             {
-                // Mono's Process.Start splits its argument string as a shell does: a backslash escapes the next
-                // character, so it is given twice there.
-                var backslash = Type.GetType("Mono.Runtime") != null ? @"\\" : @"\";
-                var output = runner.Run("DEPLOY", "PASSWORD=admin", "COMPUTER=WORKGROUP" + backslash + name,
-                                        "REMOTEUSER=WORKGROUP" + backslash + "admin:not-the-password", "LOCALUSER=user:pw");
+                var output = RunGarnoTroDeploy(name, "not-the-password");
 
                 Assert.True(output.Contains("Connection failed. Access is denied."), output);
                 Assert.Contains($@"WORKGROUP\{name}: WMILogin", output);
                 Assert.Contains("Finished Failed", output);
                 Assert.Contains("refused", computer.Output);
+            }
+        }
+
+        /// <summary>The console's DEPLOY with KEY: the key is registered and stored as the enterprise key before the task
+        /// is created, so the deployed package carries it and the installed client reports it.</summary>
+        [Fact]
+        public void DeployKeyReachesTheDeployedClient()
+        {
+            var name = NewComputerName();
+            using (var computer = new WindowsComputerProcess(name, "WORKGROUP", "admin:pw"))
+            using (var proxy = _fixture.Server.CreateProxy())
+            {
+                var output = RunGarnoTroDeploy(name, "pw", "KEY=ABCDE-12345");
+                Assert.True(output.Contains("Finished Completed"), output + "\nThe computer said:\n" + computer.Output);
+
+                Connect(proxy);
+                var target = proxy.Executor.Execute(s => s.GetComputer("WORKGROUP", name));
+                var properties = proxy.Executor.Execute(s => s.GetAntimalwarePropertiesAllComputers()).Single(p => p.ComputerId == target.ComputerId);
+                Assert.Equal("ABCDE-12345", properties.License);
             }
         }
     }
