@@ -97,7 +97,10 @@ namespace BranoMex.Autoupdate.Manager
             int result;
             if (!int.TryParse(buildNumber, out result))
             {
-                return null;
+                return new UpdateProgressArgs(UpdateProgressTypeArgs.Finished,
+                                              e.UpdateSubType == UpdateProgressSubTypeArgs.NoUpdates
+                                                  ? UpdateProgressSubTypeArgs.NoUpdates
+                                                  : UpdateProgressSubTypeArgs.Error);
             }
 
             return currentVersion.MinorRevision == result
