@@ -137,7 +137,7 @@ namespace BranoMex.Autoupdate.Service
                 case UpdateProgressType.Onwork:
                     long.TryParse(args[0], out _bytesTransferred);
                     long.TryParse(args[2], out _bytesToTransfer);
-                    long bytesDownloaded = 100 * _bytesTransferred / _bytesToTransfer;
+                    long bytesDownloaded = _bytesToTransfer > 0 ? 100 * _bytesTransferred / _bytesToTransfer : 0;
 
                     _tools.LogDebug($"UpdateService[{_settings.ApplicationName}]: Progress: {bytesDownloaded}%");
                     OnProgressChanged(new UpdateProgressArgs(UpdateProgressTypeArgs.Progress, UpdateProgressSubTypeArgs.Unkown, bytesDownloaded));
