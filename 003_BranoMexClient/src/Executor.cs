@@ -201,7 +201,20 @@ namespace BranoMex.Client
             var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
             var innerChannel = InnerChannelToClose();
 
-            var result = Execute(func, service);
+            TResult result;
+            try
+            {
+                result = Execute(func, service);
+            }
+            catch (Exception exception)
+            {
+                // A fault leaves the channel usable: closed, not aborted (aborting aborts the shared factory).
+                if (exception is FaultException)
+                    ((IClientChannel)service).Close();
+                else
+                    ((IClientChannel)service).Abort();
+                throw;
+            }
 
             innerChannel?.Close();
             innerChannel?.Dispose();
@@ -218,7 +231,19 @@ namespace BranoMex.Client
             var service = _enterpriseServiceClient.ChannelFactory.CreateChannel();
             var innerChannel = InnerChannelToClose();
 
-            Execute(action, service);
+            try
+            {
+                Execute(action, service);
+            }
+            catch (Exception exception)
+            {
+                // A fault leaves the channel usable: closed, not aborted (aborting aborts the shared factory).
+                if (exception is FaultException)
+                    ((IClientChannel)service).Close();
+                else
+                    ((IClientChannel)service).Abort();
+                throw;
+            }
 
             innerChannel?.Close();
             innerChannel?.Dispose();
