@@ -49,7 +49,7 @@ namespace BranoMex.Common
 					var propertyGetter = Expression.Property(objParameter, property);
 
 					// Check(nameof(Value), p.Value)
-					Expression getCheckExpr = Expression.Call(null, checkMethod, Expression.Constant(property.Name), propertyGetter);
+					Expression getCheckExpr = Expression.Call(null, checkMethod, Expression.Constant(property.Name), Expression.Convert(propertyGetter, typeof(object)));
 
 					return getCheckExpr;
 				})
