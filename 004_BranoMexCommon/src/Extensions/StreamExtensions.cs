@@ -6,9 +6,9 @@ namespace BranoMex.Common.Extensions
 	{
 		public static void SaveToFile(this Stream stream, string filename)
 		{
-			// OpenWrite does not truncate, so bytes from a longer existing file stay past the
+			// FileMode.Create truncates an existing file, so no bytes from a longer file stay past the
 			// written data.
-			using (Stream destination = File.OpenWrite(filename))
+			using (Stream destination = new FileStream(filename, FileMode.Create, FileAccess.Write))
 			{
 				var buffer = new byte[65536];
 				int bytesRead;
