@@ -117,7 +117,16 @@ namespace BranoMex.Common
 
         public bool ContainsKey(string key)
         {
-            return _map.ContainsKey(key);
+            _locker.EnterReadLock();
+
+            try
+            {
+                return _map.ContainsKey(key);
+            }
+            finally
+            {
+                _locker.ExitReadLock();
+            }
         }
 
         #endregion
