@@ -70,7 +70,7 @@ namespace BranoMex.Common.Utility
             SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
 
             // add the access rule for new account
-            admin.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.FullControl, AccessControlType.Allow));
+            admin.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.Read | FileSystemRights.Synchronize, AccessControlType.Allow));
 
             // save everything
             File.SetAccessControl(fileName, admin);
