@@ -46,8 +46,8 @@ namespace BranoMex.Common.WinAPI
 
             // LParam holds screen coordinates, with x in the low 16 bits and y in the next 16.
             // They are mapped to client coordinates before testing.
-            var x = (int)(m.LParam.ToInt64() & 0xFFFF);
-            var y = (int)((m.LParam.ToInt64() & 0xFFFF0000) >> 16);
+            var x = (int)unchecked((short)(m.LParam.ToInt64() & 0xFFFF));
+            var y = (int)unchecked((short)((m.LParam.ToInt64() & 0xFFFF0000) >> 16));
             var pt = form.PointToClient(new Point(x, y));
             var clientSize = form.ClientSize;
 
