@@ -37,12 +37,12 @@ namespace BranoMex.Contracts
         [OperationContract]
         bool SendEnterpriseKeyInfo(Computer computer, long jobId, string enterpriseKey);
         /// <summary>
-        /// WCF does not allow overloaded operation names, so this overload and the next one need
-        /// distinct names before the contract can be hosted.
+        /// WCF does not allow overloaded operation names, so this overload and the next one are
+        /// exposed under distinct names.
         /// </summary>
         [OperationContract]
         bool IsComputerConnected(long computerId);
-        [OperationContract]
+        [OperationContract(Name = "IsComputerConnectedByName")]
         bool IsComputerConnected(string domainOrWorkgroup, string computerName);
         [OperationContract]
         void Disconnect(Computer computer);
