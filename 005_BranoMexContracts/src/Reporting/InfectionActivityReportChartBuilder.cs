@@ -110,7 +110,7 @@ namespace BranoMex.Contracts.Reporting
         {
             List<IGrouping<DateTime, Infection>> groupedInfections = GetGroupedList(report, options);
 
-            if (options.GroupByRisk == false)
+            if (options.GroupByRisk)
             {
                 return BuildRiskGroupedSeries(groupedInfections);
             }
