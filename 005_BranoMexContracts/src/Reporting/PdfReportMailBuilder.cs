@@ -65,10 +65,13 @@ namespace BranoMex.Contracts.Reporting
         private static Image BuildImage(System.Func<Chart> chartBuilder, XSize size)
         {
             Image image;
-            // The stream is disposed after the image is created from it.
+            // The stream is disposed after the image is copied from it.
             using (var stream = BuildImageStream(chartBuilder, size))
+            using (var source = Image.FromStream(stream))
             {
-                image = Image.FromStream(stream);
+                var copy = new Bitmap(source);
+                copy.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+                image = copy;
             }
             return image;
         }
