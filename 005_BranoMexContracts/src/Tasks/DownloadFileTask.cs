@@ -181,11 +181,13 @@ namespace BranoMex.Contracts.Tasks
 					Directory.CreateDirectory(_destinationFolder);
 				}
 
+				var creationTime = File.GetCreationTime(_source);
+				var lastWriteTime = File.GetLastWriteTime(_source);
 				File.Move(_source, _destination);
 				// The timestamps are copied so that the later size and write-time comparison
 				// matches the downloaded file.
-				File.SetCreationTime(_destination, File.GetCreationTime(_source));
-				File.SetLastWriteTime(_destination, File.GetLastWriteTime(_source));
+				File.SetCreationTime(_destination, creationTime);
+				File.SetLastWriteTime(_destination, lastWriteTime);
 			}
 		}
 	}
