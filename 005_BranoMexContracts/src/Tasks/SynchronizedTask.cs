@@ -36,15 +36,20 @@ namespace BranoMex.Contracts.Tasks
         /// <param name="writeLock">Flag that shows if operation mods as write.</param>
         public void TryExecuteSynchronizedAction(Action action, bool writeLock)
         {
-            // The return value of TryEnter is not checked before the action runs and Exit is
-            // called.
+            // The action runs and Exit is called only when TryEnter obtains the lock before the
+            // timeout.
+            bool entered;
             if (writeLock)
             {
-	            _lock.TryEnterWriteLock(lockTimeout);
+	            entered = _lock.TryEnterWriteLock(lockTimeout);
             }
             else
             {
-	            _lock.TryEnterReadLock(lockTimeout);
+	            entered = _lock.TryEnterReadLock(lockTimeout);
+            }
+            if (!entered)
+            {
+                return;
             }
             try
             {
