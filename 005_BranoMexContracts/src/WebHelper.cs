@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Security;
@@ -146,7 +147,7 @@ namespace BranoMex.Contracts
 						var headerKey = client.ResponseHeaders.GetKey(i);
 						if (headerKey != null && string.Compare(headerKey, "Last-Modified", StringComparison.InvariantCultureIgnoreCase) == 0)
 						{
-							var modifiedTime = DateTime.Parse(client.ResponseHeaders.Get(i));
+							var modifiedTime = DateTime.Parse(client.ResponseHeaders.Get(i), CultureInfo.InvariantCulture);
 
 							File.SetCreationTime(destination, modifiedTime);
 							File.SetLastWriteTime(destination, modifiedTime);
