@@ -104,9 +104,14 @@ namespace BranoMex.Contracts.Workgroup
                     using (DirectorySearcher searcher = new DirectorySearcher(directoryEntry))
                     {
                         searcher.Filter = ("(objectClass=computer)");
-                        foreach (SearchResult resultEl in searcher.FindAll())
+                        using (SearchResultCollection results = searcher.FindAll())
+                        foreach (SearchResult resultEl in results)
                         {
-                            String name = resultEl.GetDirectoryEntry().Name;
+                            String name;
+                            using (DirectoryEntry entry = resultEl.GetDirectoryEntry())
+                            {
+                                name = entry.Name;
+                            }
                             // Directory entry names come as "CN=host", so the prefix is stripped
                             // to leave the bare host name.
                             if (name.StartsWith("CN="))
