@@ -42,9 +42,9 @@ namespace BranoMex.Contracts.Server.Mails.Builders
                 Localizer.ImmediateInfectionEmailTitle,
                 _infectionEntityStreamWriter.ComputerName,
                 name);
-            // AppendFormat re-parses the finished subject, so a brace in a detection or computer
-            // name throws FormatException.
-            buffer.AppendFormat(template);
+            // The finished subject is appended as is, so a brace in a detection or computer
+            // name stays literal.
+            buffer.Append(template);
         }
     }
 }
