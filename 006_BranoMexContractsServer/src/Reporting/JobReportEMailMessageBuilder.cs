@@ -241,13 +241,20 @@ namespace BranoMex.Contracts.Server.Reporting
                 {
                     text = string.Format("{0}", logMessage.Details);
 
-                    // Each detail goes into its own indented paragraph, so later messages for this
-                    // host job carry on in that paragraph with the 6 point font, not the 8 point
-                    // italic one.
+                    // Each detail goes into its own indented paragraph, and later messages for this
+                    // host job continue in a new paragraph with the 8 point italic font.
                     paragraph = section.AddParagraph(text);
                     paragraph.Format.Alignment = ParagraphAlignment.Left;
                     paragraph.Format.Font = new Font("Verdana", 6) {Color = color.ToMigraDocColor()};
                     paragraph.Format.LeftIndent = new Unit(10, UnitType.Point);
+
+                    paragraph = section.AddParagraph();
+                    paragraph.Format.Alignment = ParagraphAlignment.Left;
+                    paragraph.Format.Font = new Font("Verdana", 8)
+                                                {
+                                                    Color = System.Drawing.Color.Black.ToMigraDocColor(),
+                                                    Italic = true
+                                                };
                 }
             }
         }
