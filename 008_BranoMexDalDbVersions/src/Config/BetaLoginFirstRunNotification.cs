@@ -77,7 +77,10 @@ namespace BranoMex.Dal.DbVersions.Config
 		{
 			var passwordEntry = dbManager.FirstOrDefault<EnterpriseUserConfigEntry>(entry => entry.EntryTypeId == EnterpriseUserConfigEntry.System.Password.EntryTypeId);
 
-			// If no password entry exists, passwordEntry is null and building this filter throws.
+			// Without a password entry there is nothing to reset.
+			if(passwordEntry == null)
+				return;
+
 			dbManager.UpdateItem((EnterpriseUserConfigEntry entry) => entry.EnterpriseUserConfigEntryId == passwordEntry.EnterpriseUserConfigEntryId,
 							  ((entry) => new EnterpriseUserConfigEntry() { Modified = DateTime.MinValue }));
 		}
