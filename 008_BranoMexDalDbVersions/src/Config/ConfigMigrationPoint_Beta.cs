@@ -31,7 +31,7 @@ namespace BranoMex.Dal.DbVersions.Config
                 var id = userId;
                 var userConfig = dbManager.GetItemList<EnterpriseUserConfigEntry>(u => u.EnterpriseUserId == id).ToList();
                 // In fact, we cannot decrypt user config because of different encryption keys
-                dbManager.SaveConfiguration<EnterpriseUserConfigEntry>(userConfig, config => c => config.EntryTypeId == c.EntryTypeId, config => c => new EnterpriseUserConfigEntry
+                dbManager.SaveConfiguration<EnterpriseUserConfigEntry>(userConfig, config => c => config.EntryTypeId == c.EntryTypeId && c.EnterpriseUserId == config.EnterpriseUserId, config => c => new EnterpriseUserConfigEntry
                 {
                     Modified = config.Modified,
                     EntryValue = config.EntryValue
