@@ -7,7 +7,7 @@ namespace BranoMex.Dal.DbVersions.Config
     internal sealed class Point_1_0_13_ScanEndConfig : ConfigMigrationPoint
     {
         public Point_1_0_13_ScanEndConfig()
-            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.12.0" }, "Add PerformanceSettings to LORDEMEX settings")) { }
+            : base(new MigrationPointVersion(DbName.Config, new[] { "1.0.13.0" }, "Add ScanEndSettings to LORDEMEX settings")) { }
 
         protected override void InitDefaults(IDbManager dbManager)
         {
