@@ -17,13 +17,12 @@ namespace BranoMex.Dal.DbVersions.Config
         private static void ChangeDefaultDbSizeConfig(IDbManager dbManager)
         {
             var logsDbConfig = ApplicationConfigEntry.System.LogDbSize;
-            // The stored row is never read here; the check compares the static default entry's
-            // value, so the update only runs when that default is still "10".
-            if (logsDbConfig.EntryValue == 10.ToString())
+            var oldValue = 10.ToString();
+            // The stored row decides; only a row that still holds "10" is raised.
             {
-                // Rows are matched by entry type, so every row of that type gets the value "100"
+                // Rows are matched by entry type and the old value, so only such rows get the value "100"
                 // and a fresh Modified time.
-                dbManager.UpdateItem<ApplicationConfigEntry>(i => i.EntryTypeId == logsDbConfig.EntryTypeId,
+                dbManager.UpdateItem<ApplicationConfigEntry>(i => i.EntryTypeId == logsDbConfig.EntryTypeId && i.EntryValue == oldValue,
                     i => new ApplicationConfigEntry
                     {
                         EntryValue = 100.ToString(),
