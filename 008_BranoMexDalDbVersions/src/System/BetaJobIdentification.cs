@@ -82,8 +82,8 @@ namespace BranoMex.Dal.DbVersions.System
             {
                 c.AddIdentityColumn("TaskId");
                 c.AddColumn("OperationId");
-                // This column is declared with a DateTime type even though it is named Name.
-                c.AddColumn("Name", r => r.Type = SqlQuery.Statements.ColumnType.DateTime);
+                // Name is text, as CreateTasksTable in Alpha declares it.
+                c.AddColumn("Name", r => r.Type = SqlQuery.Statements.ColumnType.String);
                 c.AddColumn("EnterpriseUserId", null, (-1).ToString());
 
                 c.AddForeignKey("Operations", fk =>
