@@ -78,7 +78,7 @@ namespace BranoMex.Dal.DbVersions.System
                     ix.AddColumn("HostName");
                     ix.AddColumn("Domain");
                 });
-                c.AddForeignKey("ComputerGroups", fk =>
+                c.AddForeignKey("UserGroups", fk =>
                 {
                     fk.AddColumn("ParentUserGroupId");
                     fk.AddForeignColumn("UserGroupId");
@@ -210,10 +210,10 @@ namespace BranoMex.Dal.DbVersions.System
                 {
                     var newDefaultUserGroupIndex = GetUserGroupAvailableIndex(dbManager);
                     // The group is moved to a free positive id and renamed, and its policies and
-                    // users follow it to that id. The renaming pass scans only rows with id 0, so
-                    // after the move it finds none and leaves the name as it is.
+                    // users follow it to that id. The renaming pass scans the row at the new id,
+                    // so the moved group gets a new name.
                     dbManager.UpdateItem<UserGroup>(_ => _.UserGroupId == 0, updatedItem => new UserGroup { UserGroupId = newDefaultUserGroupIndex, ParentGroupPosition = 0 });
-                    RenameUserGroup(dbManager, 0L);
+                    RenameUserGroup(dbManager, newDefaultUserGroupIndex);
                     dbManager.UpdateItem<UserGroupPolicy>(_ => _.UserGroupId == 0, updatedItem => new UserGroupPolicy { UserGroupId = newDefaultUserGroupIndex });
                     dbManager.UpdateItem<User>(_ => _.UserGroupId == 0, updatedItem => new User { UserGroupId = newDefaultUserGroupIndex });
                 }
