@@ -22,7 +22,7 @@ namespace BranoMex.Dal.DbVersions.System
                 {
                     c.AddIdentityColumn("NotificationId");
                     c.AddColumn("NotificationType", i => i.Type = ColumnType.String);
-                    c.AddColumn("SerializedNotification", r => r.Type = ColumnType.DateTime);
+                    c.AddColumn("SerializedNotification", r => r.Type = ColumnType.Text);
                     c.AddColumn("LastSendTime", t => t.Type = ColumnType.DateTime);
                     c.AddColumn("LastSendSuccessTime", x => x.Type = ColumnType.DateTime);
                     // No source column is given, so existing rows take the default, stored as text
