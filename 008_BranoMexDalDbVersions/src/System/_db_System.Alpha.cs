@@ -58,9 +58,8 @@ namespace BranoMex.Dal.DbVersions.System
             ApplyStatements.DropTable("UserGroups");
             ApplyStatements.DropTable("Users");
             
-            // OperationSteps and JobActivities are dropped ahead of HostJobActions, Jobs and
-            // Operations, which they or their dependants point at.
-            ApplyStatements.DropTable("OperationSteps");
+            // OperationSteps and JobActivities are dropped ahead of Jobs and Operations, which
+            // they point at.
             ApplyStatements.DropTable("JobActivities");
             
             // Outputs and results reference HostJobActions, which in turn references HostJobs and
@@ -69,6 +68,7 @@ namespace BranoMex.Dal.DbVersions.System
             ApplyStatements.DropTable("HostJobActionResults");
             
             ApplyStatements.DropTable("HostJobActions");
+            ApplyStatements.DropTable("OperationSteps");
             ApplyStatements.DropTable("HostJobs");
             // Operations is dropped only after everything pointing at it (Tasks,
             // OperationArguments, OperationSteps), and Tasks only after OperationArgumentValues,
@@ -76,10 +76,10 @@ namespace BranoMex.Dal.DbVersions.System
             ApplyStatements.DropTable("ClientTypes");
             ApplyStatements.DropTable("OperationArgumentValues");
             ApplyStatements.DropTable("OperationArguments");
-            ApplyStatements.DropTable("Operations");
-            ApplyStatements.DropTable("Tasks");
-            ApplyStatements.DropTable("Jobs");
             ApplyStatements.DropTable("JobSchedules");
+            ApplyStatements.DropTable("Tasks");
+            ApplyStatements.DropTable("Operations");
+            ApplyStatements.DropTable("Jobs");
             ApplyStatements.DropTable("EAMInfoTable");
 
             // These three tables are dropped here and not recreated by this step.
@@ -92,11 +92,10 @@ namespace BranoMex.Dal.DbVersions.System
             // required if the key is enforced at creation time.
             CreateDbEntitiesTable();
             CreateClientTypesTable();
-            // Tasks is created before Operations although Tasks declares a foreign key to
-            // Operations; moving CreateOperationsTable above this line keeps parents ahead of
-            // children.
-            CreateTasksTable();
+            // Operations is created before Tasks, which declares a foreign key to Operations,
+            // keeping parents ahead of children.
             CreateOperationsTable();
+            CreateTasksTable();
             CreateOperationArgumentsTable();
             CreateOperationArgumentValuesTable();
             CreateDbVersionTable();
@@ -421,7 +420,7 @@ namespace BranoMex.Dal.DbVersions.System
                     .AddColumn("HostName")
                     .AddColumn("Domain")
                 )
-                .AddForeignKey("ComputerGroups", fk => fk
+                .AddForeignKey("UserGroups", fk => fk
                     .AddColumn("ParentUserGroupId")
                     .AddForeignColumn("UserGroupId"));
         }
@@ -611,8 +610,8 @@ namespace BranoMex.Dal.DbVersions.System
 
         private void CreateTaskComputerGroupTable()
         {
-            // The foreign key names Computers while the column is ComputerGroupId, and the unique
-            // index pairs the identity column with TaskId, which makes every row distinct.
+            // The unique index pairs the identity column with TaskId, which makes every row
+            // distinct.
             ApplyStatements.CreateTable("TaskComputerGroups")
                 .AddIdentityColumn("TaskComputerGroupId")
                 .AddColumn("ComputerGroupId", ColumnType.Int64, false)
@@ -621,7 +620,7 @@ namespace BranoMex.Dal.DbVersions.System
                     .AddColumn("TaskId")
                     .AddForeignColumn("TaskId")
                 )
-                .AddForeignKey("Computers", fk => fk
+                .AddForeignKey("ComputerGroups", fk => fk
                     .AddColumn("ComputerGroupId")
                     .AddForeignColumn("ComputerGroupId")
                 )
