@@ -29,9 +29,27 @@ namespace BranoMex.Dal.Migration
 
         public string GetLatestNumber()
         {
-            // Numbers are compared as strings, so "10.0" sorts before "9.0"; throws when the array
+            // Numbers are compared part by part, numerically where possible; throws when the array
             // is empty.
-            return Numbers.OrderByDescending(j => j).First();
+            return Numbers.Aggregate((a, b) => CompareNumbers(a, b) >= 0 ? a : b);
+        }
+
+        private static int CompareNumbers(string x, string y)
+        {
+            var xs = x.Split('.');
+            var ys = y.Split('.');
+            for (var i = 0; i < xs.Length && i < ys.Length; i++)
+            {
+                long a, b;
+                var c = long.TryParse(xs[i], out a) && long.TryParse(ys[i], out b)
+                    ? a.CompareTo(b)
+                    : string.Compare(xs[i], ys[i]);
+                if (c != 0)
+                {
+                    return c;
+                }
+            }
+            return xs.Length.CompareTo(ys.Length);
         }
 
         public DbName DbName
