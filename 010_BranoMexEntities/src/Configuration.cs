@@ -150,9 +150,9 @@ namespace BranoMex.Entities
 						}
 						break;
 					case PasswordExpiredTimeoutType.Year:
-						// In the first eleven days of a month the limit is more than 14 days
-						// instead of 365; the check uses the day of the month, not of the year.
-						if (now.Day < 12)
+						// In the first eleven days of a year the limit is more than 14 days
+						// instead of 365.
+						if (now.DayOfYear < 12)
 						{
 							if ((now - _entity.Modified).TotalDays > 14)
 								isExpired = true;
