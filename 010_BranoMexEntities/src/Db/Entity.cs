@@ -40,7 +40,7 @@ namespace BranoMex.Entities.Db
         }
 
         /// <summary>
-        /// Equality is by id alone, so records of different types that share an id compare equal.
+        /// Equality is by runtime type and id, so records of different types that share an id differ.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -59,7 +59,7 @@ namespace BranoMex.Entities.Db
                 return true;
             }
 
-            return other.GetId() == GetId();
+            return other.GetType() == GetType() && other.GetId() == GetId();
         }
 
         /// <summary>
