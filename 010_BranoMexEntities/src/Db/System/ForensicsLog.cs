@@ -19,7 +19,7 @@ namespace BranoMex.Entities.Db.System
         public long ForensicsLogId { get; set; }
 
         [DataMember]
-        [Identity, Reference(typeof(ReportComputer))]
+        [Reference(typeof(ReportComputer))]
         public long ReportComputerId { get; set; }
 
         [DataMember]
