@@ -17,7 +17,8 @@ namespace BranoMex.Entities
 		/// </summary>
 		public static int Compare(PolicyEntry x, PolicyEntry y)
 		{
-			return x.SortKey.CompareTo(y.SortKey);
+			int result = x.RuleTypeId.CompareTo(y.RuleTypeId);
+			return result != 0 ? result : x.RuleId.CompareTo(y.RuleId);
 		}
 
 		private long SortKey
@@ -25,7 +26,7 @@ namespace BranoMex.Entities
 			get
 			{
 				// Type is shifted 8 bits, e.g. type 2, id 5 gives 517; ids of 256 or more overlap
-				// the type bits and can sort out of order.
+				// the type bits, so Compare orders on type and id directly.
 				return RuleTypeId << 8 | RuleId;
 			}
 		}
