@@ -216,7 +216,7 @@ namespace BranoMex.Entities
                 var parentPolicyEntry = parentPolicyEntries.FirstOrDefault(entry =>
                  entry.FullName.Equals(policyEntry.FullName));
 
-                policyEntry.Allowed = parentPolicyEntry.Allowed;
+                policyEntry.Allowed = parentPolicyEntry?.Allowed;
             }
         }
         #endregion
