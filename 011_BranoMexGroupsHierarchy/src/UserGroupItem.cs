@@ -37,9 +37,12 @@ namespace BranoMex.GroupsHierarchy
                 {
                     var item = parentPolicyEntries.FirstOrDefault(entry => entry.FullName.Equals(policyEntry.FullName));
 
-                    // If the parent has no entry with the same FullName, item is null and this
-                    // line throws.
-                    policyEntry.Allowed = item.Allowed;
+                    // If the parent has no entry with the same FullName, item is null and
+                    // Allowed stays null.
+                    if (item != null)
+                    {
+                        policyEntry.Allowed = item.Allowed;
+                    }
                 }
             }
         }
