@@ -444,8 +444,8 @@ namespace BranoMex.Interop.Localization
             SmFgDefault = new LocalString { Key = "SmFgDefault", DefaultValue = "Malware default action", Section = typeof(ForensicsAction).Name };
             SmFgDefaultPUP = new LocalString { Key = "SmFgDefaultPUP", DefaultValue = "PUP default action", Section = typeof(ForensicsAction).Name };
             SmFgScanLevel = new LocalString { Key = "SmFgScanLevel", DefaultValue = "File Guard scan level", Section = typeof(ForensicsAction).Name };
-            SmFgProtectPC = new LocalString { Key = "SmFgProtectPC", DefaultValue = "Only scan files with specific extensions", Section = typeof(ForensicsAction).Name};
-            SmFgScanExtension = new LocalString { Key = "SmFgScanExtension", DefaultValue = "Protect the computer even if no user is logged on", Section = typeof(ForensicsAction).Name };
+            SmFgProtectPC = new LocalString { Key = "SmFgProtectPC", DefaultValue = "Protect the computer even if no user is logged on", Section = typeof(ForensicsAction).Name};
+            SmFgScanExtension = new LocalString { Key = "SmFgScanExtension", DefaultValue = "Only scan files with specific extensions", Section = typeof(ForensicsAction).Name };
             SmOnAccesExtensions = new LocalString { Key = "SmOnAccesExtensions", DefaultValue = "On access extensions list", Section = typeof(ForensicsAction).Name };
 
             SupportRequestSent = new LocalString { Key = "SupportRequestSent", DefaultValue = "Support request", Section = typeof(ForensicsAction).Name};
