@@ -37,7 +37,7 @@ namespace BranoMex.Log.Outputs
 
         public void Write(LogEntry logEntry)
         {
-            _locker.EnterReadLock();
+            _locker.EnterWriteLock();
 
             try
             {
@@ -46,7 +46,7 @@ namespace BranoMex.Log.Outputs
             }
             finally
             {
-                _locker.ExitReadLock();
+                _locker.ExitWriteLock();
             }
         }
 
@@ -59,12 +59,17 @@ namespace BranoMex.Log.Outputs
 
             try
             {
-                _streamWriter.Close();
-                _fileStream.Close();
+                _streamWriter?.Close();
+                _fileStream?.Close();
 
                 Paths.BackupAndClearFileIgnoreExceptions(_fileName);
 
                 CreateStream();
+            }
+            catch (IOException)
+            {
+                // The closed writer stays, so later writes throw and the dispatcher falls back to
+                // its emergency log.
             }
             finally
             {
