@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BranoMex.Client.Localization;
 using BranoMex.Reporting.Common.Filter;
@@ -39,6 +40,9 @@ namespace BranoMex.Reporting.Print
         private static LabelControl _labelSubTitle;
 
         private static ChartControl cloneChart;
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         #endregion
 
@@ -215,7 +219,10 @@ namespace BranoMex.Reporting.Print
             Bitmap tempImage = new Bitmap(Properties.Resources.lordemex_Logo);
                         
             // The logo is copied through an HBITMAP before it is placed on the brick.
-            Image result = Image.FromHbitmap(tempImage.GetHbitmap());
+            IntPtr hBitmap = tempImage.GetHbitmap();
+            Image result = Image.FromHbitmap(hBitmap);
+            DeleteObject(hBitmap);
+            tempImage.Dispose();
 
             var brickLogo = new ImageBrick();
             brickLogo.Image = result;
