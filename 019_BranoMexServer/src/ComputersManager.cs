@@ -22,7 +22,7 @@ namespace BranoMex.Server
         /// </summary>
         public ComputerInfo[] Clients
         {
-            get { return _clients.ToArray(); }
+            get { lock (_clients) return _clients.ToArray(); }
         }
 
         public ComputersManager(ServerTools tools)
@@ -110,17 +110,17 @@ namespace BranoMex.Server
 
         public void Clear()
         {
-            _clients.Clear();
+            lock (_clients) _clients.Clear();
         }
 
         public void Remove(ComputerInfo computerInfo)
         {
-            _clients.Remove(computerInfo);
+            lock (_clients) _clients.Remove(computerInfo);
         }
 
         public void Add(ComputerInfo computerInfo)
         {
-            _clients.Add(computerInfo);
+            lock (_clients) _clients.Add(computerInfo);
         }
 
         public ComputerInfo GetComputerInfoByComputerId(long computerId)
