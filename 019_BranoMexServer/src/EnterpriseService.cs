@@ -200,7 +200,7 @@ namespace BranoMex.Server
                     {
                         return PublicService.Context.Tools.GetString(BranoMex.Server.Localization.Server.Update);
                     }
-                    if (task.OperationId == Operation.Update.OperationId)
+                    if (task.OperationId == Operation.Uninstall.OperationId)
                     {
                         return PublicService.Context.Tools.GetString(BranoMex.Server.Localization.Server.Uninstall);
                     }
