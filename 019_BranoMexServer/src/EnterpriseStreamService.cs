@@ -31,7 +31,7 @@ namespace BranoMex.Server
 
         public Stream GetPackage(string name)
         {
-            if (string.IsNullOrEmpty(name))
+            if (string.IsNullOrEmpty(name) || Path.GetFileName(name) != name || name == "..")
             {
                 return null;
             }
