@@ -403,7 +403,7 @@ namespace BranoMex.Server.Localization
 
 		public static readonly LocalString ServiceStatusShort = new LocalString
 		{
-			Key = "ServiceStatus",
+			Key = "ServiceStatusShort",
 			DefaultValue = "HostJob[{0}]: Installation of {1} to {2} failed.",
 			Section = nameof(DeployTask)
 		};
