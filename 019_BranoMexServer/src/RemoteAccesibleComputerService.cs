@@ -232,6 +232,13 @@ namespace BranoMex.Server
 
                 // Cleared so a service stopped earlier can be started again.
                 _stopServiceEvent.Reset();
+                _stopServiceChildsEvent.Reset();
+                _checkingTasks.Clear();
+                _previousNumberOfComputers = 0;
+                Computer queuedComputer;
+                while (_availableForCheckingComputers.TryDequeue(out queuedComputer))
+                {
+                }
 
                 _processingTask = new Task(ProcessStatuses, TaskCreationOptions.LongRunning);
                 _processingTask.Start();
