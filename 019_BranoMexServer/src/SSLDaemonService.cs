@@ -783,7 +783,7 @@ namespace BranoMex.Server
                             }
                             else
                             {
-                                foreach (var c in _clientsCollection)
+                                foreach (var c in _clientsCollection.ToArray())
                                 {
                                     SendComputerGroupOrDefaultSettingsToClient(c);
                                 }
@@ -825,7 +825,7 @@ namespace BranoMex.Server
             }
             else
             {
-                foreach (var c in _clientsCollection)
+                foreach (var c in _clientsCollection.ToArray())
                 {
                     SendPermissionsToClient(c);
                 }
