@@ -98,6 +98,8 @@ namespace BranoMex.Server.Sessions
       // GetCurrentClientSession do not take it.
       lock ( _clientSessionsSyncRoot )
       {
+        var sesLifeTime = ConfigurationProvider.GetApplicationConfiguration () [ApplicationConfigEntry.System.SessionLifeTime] ;
+        _clientSessionContainer.SessionLifeTime = TimeSpan.FromMinutes ( int.Parse ( sesLifeTime.Value ) ) ;
         _clientSessionContainer.AddSession ( session ) ;
       }
 
