@@ -150,10 +150,15 @@ namespace BranoMex.Server.Tasks
         public void AbortJobs()
         {
             // ToList takes a snapshot first, because AbortJob changes the IsActive state that the
-            // query filters on. Any job that is not Executing makes AbortJob throw and stops the
-            // loop.
+            // query filters on. Jobs that are not Running are skipped, because AbortJob would
+            // throw for them.
             foreach (var job in GetActiveJobs().ToList())
             {
+                if (job.State != JobState.Running)
+                {
+                    continue;
+                }
+
                 AbortJob(job.JobId);
             }
         }
