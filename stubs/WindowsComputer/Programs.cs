@@ -186,7 +186,8 @@ namespace WindowsComputer
             return result;
         }
 
-        /// <summary>cmd [/e:on ...] /c|/k md|mkdir "folder": other commands are not recognized (exit code 1).</summary>
+        /// <summary>cmd [/e:on ...] /c|/k md|mkdir "folder" or rd|rmdir [/s] [/q] "folder": other commands are not
+        /// recognized (exit code 1).</summary>
         private int RunCmd(List<string> arguments, string folder)
         {
             var command = arguments.SkipWhile(a => !a.Equals("/c", StringComparison.OrdinalIgnoreCase) && !a.Equals("/k", StringComparison.OrdinalIgnoreCase)).Skip(1).ToList();
@@ -202,6 +203,14 @@ namespace WindowsComputer
                     if (local == null || Directory.Exists(local) || File.Exists(local))
                         return 1;
                     Directory.CreateDirectory(local);
+                    return 0;
+                case "rd":
+                case "rmdir":
+                    var path = command.Skip(1).LastOrDefault(a => !a.StartsWith("/", StringComparison.Ordinal));
+                    var target = path == null ? null : Disk.ToLocal(Disk.Combine(folder, path));
+                    if (target == null || !Directory.Exists(target))
+                        return 1;
+                    Directory.Delete(target, command.Any(a => a.Equals("/s", StringComparison.OrdinalIgnoreCase)));
                     return 0;
                 default:
                     Log($"'{command[0]}' is not recognized as an internal or external command");

@@ -851,7 +851,11 @@ namespace BranoMex.Server.Tasks.Operations
             string folderPath = GetSharedFolderPath(context);
             if (provider.Find<Win32Directory>($"Name ='{WqlHelper.GetWqlQueryPath(folderPath)}'", () => new Win32Directory(provider)).FirstOrDefault() != null)
             {
-                deleted = true;
+                var system = context.Data.GetData<Win32OperatingSystem>(OS);
+                var commandResult = provider.InvokeClassMethod(() => Win32Process.Create, new Win32Process.CreateMethodParametersInitializer($@"cmd /e:on /c rd /s /q ""{folderPath}""", system.SystemDirectory.Value, provider));
+                int processId = int.Parse(commandResult["processId"].ToString());
+                WaitProcessFinished(context, processId, TimeSpan.FromMinutes(1));
+                deleted = provider.Find<Win32Directory>($"Name ='{WqlHelper.GetWqlQueryPath(folderPath)}'", () => new Win32Directory(provider)).FirstOrDefault() == null;
             }
 
             context.Environment.Tools.Log(context.HostJob, LogEntryType.Debug, DeployTask.TryingToDeleteFolder, context.HostJob.HostJobId, GetSharedFolderPath(context), deleted ? "successfully" : "not");
