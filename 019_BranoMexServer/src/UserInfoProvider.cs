@@ -586,10 +586,10 @@ namespace BranoMex.Server
                 foreach (User user in users)
                 {
                     // A user counts as existing when its id is not negative and some stored user
-                    // has the same UserGroupId as the user object. Matching users are moved with
+                    // has the same UserId as the user object. Matching users are moved with
                     // an update. All others are added as new rows in the target group through
                     // AddUsers.
-                    if (allUsers.FirstOrDefault(entry => entry.UserGroupId == user.UserGroupId) != null && user.UserId >= 0)
+                    if (allUsers.FirstOrDefault(entry => entry.UserId == user.UserId) != null && user.UserId >= 0)
                     {
                         usersToUpdate.Add(user);
                     }
@@ -658,8 +658,11 @@ namespace BranoMex.Server
                 if (item == null || groupItem == null)
                     throw ((BaseServerService)Context.DalManagerService).Tools.BuildServerError(Localization.UserInfoProvider.UserGroupNotFound);
 
-                // Only the parent changes, and ParentGroupPosition keeps its old value. Nothing
-                // here stops a group from being moved under itself or one of its children.
+                // Only the parent changes, and ParentGroupPosition keeps its old value. A group
+                // cannot be moved under itself or one of its children.
+                List<UserGroup> allGroups = db.GetItemList<UserGroup>();
+                if (GetUserGroupTree(item, allGroups).Any(entry => entry.UserGroupId == groupItem.UserGroupId))
+                    throw new InvalidOperationException();
                 db.UpdateItem<UserGroup>(item1 => item1.UserGroupId == userGroup.UserGroupId,
                     item1 => new UserGroup
                     {
