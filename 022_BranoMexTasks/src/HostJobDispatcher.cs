@@ -123,11 +123,8 @@ namespace BranoMex.Tasks
 
                 context.Environment.ApplicationTools.QueueThread(state =>
                                                                      {
-                                                                         WaitHandle.WaitAll(
-                                                                             new WaitHandle[]
-                                                                                 {
-                                                                                     (ManualResetEvent) state
-                                                                                 });
+                                                                         countDownEvent.Wait();
+                                                                         ((ManualResetEvent) state).Dispose();
                                                                          _locker.EnterWriteLock();
                                                                          try
                                                                          {
