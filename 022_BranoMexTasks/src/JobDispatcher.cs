@@ -153,11 +153,12 @@ namespace BranoMex.Tasks
         public void AbortJobs( )
         {
             // The list is copied first because AbortJob changes job state while the loop runs. An
-            // active job that is not Running makes AbortJob throw, which stops the loop and leaves
-            // the remaining jobs unaborted.
+            // active job that is not Running is skipped, since AbortJob would throw for it.
             var jobs = GetActiveJobs( ).ToList( );
             foreach( Job job in jobs )
             {
+                if( job.State != JobState.Running )
+                    continue;
                 AbortJob( job.JobId );
             }
         }
