@@ -46,7 +46,7 @@ namespace BranoMex.Server.Tasks.Operations
 				{OperationStep.Uninstall.WMILogin, new OperationStepDefinition(WMILogin)},
 				{OperationStep.Uninstall.CheckForInstalledService, new OperationStepDefinition(CheckServiceInstalled)},
 				{OperationStep.Uninstall.CallUninstall, new OperationStepDefinition(RunUninstaller)},
-				{OperationStep.Uninstall.WaitForServiceBeenUninstalled, new OperationStepDefinition(CheckServiceInstalled)},
+				{OperationStep.Uninstall.WaitForServiceBeenUninstalled, new OperationStepDefinition(CheckServiceBeenUninstalled)},
 			};
 
 			return stepDefinitions;
@@ -95,7 +95,7 @@ namespace BranoMex.Server.Tasks.Operations
 
 		/// <summary>
 		/// Polls once a second while the service is still present, for at most about 60 checks; it
-		/// completes either way.
+		/// reports an error if the service is still present.
 		/// </summary>
 		private static OperationStepResult CheckServiceBeenUninstalled(HostJobExecutionContext context)
 		{
@@ -106,6 +106,9 @@ namespace BranoMex.Server.Tasks.Operations
 				Thread.Sleep(new TimeSpan(0, 0, 0, 1));
 			}
 			
+			if (found) {
+				return Extensions.GetStepError(context, DeployTask.ServiceInstalled, context.HostJob.HostJobId, ServiceName, context.Environment.Tools.GetString(DeployTask.Already));
+			}
 			return OperationStepResult.Completed();
 		}
 
