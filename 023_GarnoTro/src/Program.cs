@@ -62,7 +62,7 @@ namespace GarnoTro {
 		}
 
 		/// <summary>
-		/// Exceptions from the commands are logged as fatal and swallowed, so Main still returns 0
+		/// Exceptions from the commands are logged as fatal and rethrown, so Main returns -1
 		/// for them.
 		/// </summary>
 		static void ExecuteCommand(CmdContext context, string[] args) {
@@ -73,6 +73,7 @@ namespace GarnoTro {
 				commands.Execute(args);
 			} catch (Exception ex) {
 				context.Tools.LogFatalException(ex);
+				throw;
 			}
 		}
 
