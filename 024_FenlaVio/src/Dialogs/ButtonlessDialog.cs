@@ -19,12 +19,13 @@ namespace FenlaVio.Dialogs
             SetTextTitle(context.Tools.GetString(title, args));
             // The screen gets its own context, whose form is this dialog and whose FormContext
             // captures the synchronization context of the thread running this constructor.
-            var guiContext = new GuiContext(context.Proxy, this, new FormContext(SynchronizationContext.Current), context.Tools);
+            var formContext = new FormContext(SynchronizationContext.Current);
+            var guiContext = new GuiContext(context.Proxy, this, formContext, context.Tools);
             Screen screen = activator(guiContext);
             SetDialogParameters(screen);
             // The factory returns the screen already built above, so the dispatcher gets that same
-            // instance, paired with the caller's FormContext.
-            ScreenDispatcher.GetInstance().SetScreen(panelControl2, () => screen, context.FormContext, true);
+            // instance, paired with this dialog's own FormContext.
+            ScreenDispatcher.GetInstance().SetScreen(panelControl2, () => screen, formContext, true);
         }
 
         protected override void OnLoad(EventArgs e)
