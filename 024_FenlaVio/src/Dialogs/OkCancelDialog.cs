@@ -76,6 +76,7 @@ namespace FenlaVio.Dialogs
     {
       _screen.Save();
       _screen.Close();
+      DialogResult = DialogResult.OK;
       Close();
     }
 
@@ -137,7 +138,7 @@ namespace FenlaVio.Dialogs
       bOk.AppearanceHovered.Options.UseForeColor = true;
       bOk.AppearancePressed.ForeColor = Color.White;
       bOk.AppearancePressed.Options.UseForeColor = true;
-      bOk.DialogResult = DialogResult.OK;
+      bOk.DialogResult = DialogResult.None;
       bOk.Location = new Point(196, 281);
       bOk.MaximumSize = new Size(130, 0);
       bOk.MinimumSize = new Size(130, 34);
