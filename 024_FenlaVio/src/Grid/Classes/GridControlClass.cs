@@ -271,9 +271,9 @@ namespace FenlaVio.Grid.Classes
             try
             {
                 bool needContinue = false;
-                // Data rows have handles 0 to RowCount - 1, so group rows are not visited.
+                // Data rows have handles 0 to DataRowCount - 1, so group rows are not visited.
                 // Invalidating an indicator repaints it, and that repaint advances the frame.
-                for (int i = 0; i < GridView.RowCount; i++)
+                for (int i = 0; i < GridView.DataRowCount; i++)
                 {
                     if (!GetGridComputerByRowHandle(i).IsActiveJob)
                     {
@@ -330,6 +330,7 @@ namespace FenlaVio.Grid.Classes
             // The frame is centred using the resource bitmap's size. For example, a 16-pixel image
             // in a 19-pixel-wide indicator starts (19 - 16) / 2 = 1 pixel in.
             e.Graphics.DrawImage(gifHelpers[rowHandle].GetNextFrame(), rectangle.X + (rectangle.Width - bitmap.Size.Width) / 2, rectangle.Y + (rectangle.Height - bitmap.Size.Height) / 2);
+            bitmap.Dispose();
             // Without Handled, the default painter would draw over the animation.
             e.Handled = true;
         }
