@@ -152,10 +152,9 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
         {
             var parameters = new List<string>();
             var now = DateTime.Now;
-            // This is the Monday on or before the date four days from now. From Thursday onward
-            // that is the next Monday. For example, on Thursday 2024-01-11 it gives Monday
-            // 2024-01-15.
-            var nextWeek = StartOfWeek(DateTime.Now.AddDays(4), DayOfWeek.Monday);
+            // This is the Monday on or before today, which starts the current week. For example,
+            // on Thursday 2024-01-11 it gives Monday 2024-01-08.
+            var nextWeek = StartOfWeek(now, DayOfWeek.Monday);
             switch (occuredType)
             {
                 case ConditionOccuredType.Today:
