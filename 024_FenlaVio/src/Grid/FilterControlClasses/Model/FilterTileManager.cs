@@ -17,6 +17,7 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
         private readonly Lazy<IConditionLanguageService> _languageService;
         private readonly IGuiContext _context;
         private readonly ITileStorage _tileStorage;
+        private bool _loadFailed;
 
         private UserTiles UserTiles => _tiles.Value;
 
@@ -44,6 +45,7 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
                 }
                 catch (Exception exception)
                 {
+                    _loadFailed = true;
                     _context.Tools.LogDebug(exception);
                 }
                 finally
@@ -74,7 +76,9 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
         {
             try
             {
-                _tileStorage.SaveTiles(UserTiles);
+                var tiles = UserTiles;
+                if (_loadFailed) return;
+                _tileStorage.SaveTiles(tiles);
             }
             catch (Exception exception)
             {
@@ -110,9 +114,9 @@ namespace FenlaVio.Grid.FilterControlClasses.Model
         public void RemoveTile(FilterTile deletableTile)
         {
             var deletableElementIndex = UserTiles.Tiles.IndexOf(deletableTile);
-            var selectedTileId = deletableElementIndex - 1;
+            var selectedTileId = Math.Max(deletableElementIndex - 1, 0);
             UserTiles.Tiles.Remove(deletableTile);
-            UserTiles.SelectedTileId = UserTiles.Tiles[selectedTileId].Id;
+            UserTiles.SelectedTileId = UserTiles.Tiles.Count > 0 ? UserTiles.Tiles[selectedTileId].Id : (int?)null;
             UserTiles.Tiles.Remove(deletableTile);
 
             SetActiveFilterChanged();
