@@ -70,6 +70,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
                 }
                     );
                 // The first factory tile becomes the default, and no selection is stored yet.
+                UserTiles = filterTileManager.GetTiles() ?? UserTiles;
                 UserTiles.DefaultTileId = UserTiles.Tiles.First().Id;
                 UserTiles.SelectedTileId = null;
             }
@@ -94,7 +95,7 @@ namespace FenlaVio.Grid.FilterControlClasses.ViewModel
         {
             // Each selection change is stored by id and flags the active filter, so the grid
             // refilters.
-            UserTiles.SelectedTileId = SelectedTile.FilterTile.Id;
+            UserTiles.SelectedTileId = SelectedTile?.FilterTile.Id;
             _filterTileManager.SetActiveFilterChanged();
         }
            
