@@ -54,6 +54,7 @@ namespace FenlaVio.Helpers
         {
             using (MessageDialog messageBox = GetCustomizedMessageBox(context, SystemIcons.Question, message, caption))
             {
+                messageBox.ButtonCancel.Visible = true;
                 messageBox.SetButtons(DialogResult.Retry, DialogResult.Cancel);
                 // Only Retry returns true. Cancel or closing the window returns false.
                 return DialogResult.Retry == messageBox.ShowDialog(owner);
