@@ -228,7 +228,7 @@ namespace FenlaVio.Localization
 
 	public static class ScanWorkflow
 	{
-		public static readonly LocalString Name = new LocalString { Key = "Name", DefaultValue = "RemoteCredentials", Section = typeof(ScanWorkflow).Name };
+		public static readonly LocalString Name = new LocalString { Key = "Name", DefaultValue = "Scan", Section = typeof(ScanWorkflow).Name };
 	}
 
 	/// <summary>
