@@ -37,7 +37,7 @@ namespace FenlaVio.Localization
 
         public static readonly LocalString ServerHelp = new LocalString
         {
-            Key = "Port",
+            Key = "ServerHelp",
             DefaultValue = "Name of the computer of IP address where Console is installed",
             Section = typeof(PackageScreen).Name
         };
