@@ -84,6 +84,7 @@ namespace FenlaVio.QuickCommands {
                     // recorded for that computer.
                     if (jobId == -1) {
                         quickCommandResultAdapter.AddComputerResult(computer.ComputerId, CreateTuple(QuickCommandService.QuickCommandError, Context.EAMName));
+                        continue;
                     }
                     jobs.Add(new KeyValuePair<Computer, long>(computer, jobId));
                 }
