@@ -255,7 +255,7 @@ namespace FenlaVio.Screens.ClientSettings
         }
 
         /// <summary>
-        /// Errors are only logged. After the move, the settings panel is loaded from the new parent
+        /// Errors are only logged. After the move, the settings panel is reloaded for the selected
         /// group.
         /// </summary>
         private void MoveGroup(long groupId, long newParentGroupId, long newParentGroupPosition)
@@ -266,9 +266,12 @@ namespace FenlaVio.Screens.ClientSettings
                 ComputerGroup movedComputerGroup = computerGroups.FirstOrDefault(entry => entry.ComputerGroupId == groupId);
                 ComputerGroup newParentComputerGroup = computerGroups.FirstOrDefault(entry => entry.ComputerGroupId == newParentGroupId);
                 GuiContext.Proxy.Executor.Execute(a => { a.MoveComputerGroup(movedComputerGroup, newParentComputerGroup); });
+                // The server builds the filled entry from the parent id it is sent.
+                if (_selectedComputerGroup?.ComputerGroupId == groupId)
+                    _selectedComputerGroup.ParentComputerGroupId = newParentGroupId;
 
-                _selectedComputerGroupSettings = GuiContext.Proxy.Executor.Execute(entry => entry.GetComputerGroupSettings(newParentComputerGroup));
-                string serializedFilledDataEntry = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroupFilledDataEntrySerialized(newParentComputerGroup));
+                _selectedComputerGroupSettings = GuiContext.Proxy.Executor.Execute(entry => entry.GetComputerGroupSettings(_selectedComputerGroup));
+                string serializedFilledDataEntry = GuiContext.Proxy.Executor.Execute(a => a.GetComputerGroupFilledDataEntrySerialized(_selectedComputerGroup));
 
                 _selectedComputerGroupItem = new SettingsDataEntryAdapter(_selectedComputerGroupSettings.Data, serializedFilledDataEntry);
                 _settingsControl.SetSource(_selectedComputerGroupItem.ParentDataEntryUI);
@@ -529,13 +532,14 @@ namespace FenlaVio.Screens.ClientSettings
         }
 
         /// <summary>
-        /// The parent row goes first, then each child found in the server list, recursively, so
-        /// every descendant must have a row.
+        /// The parent row goes first, then each child found in the server list, recursively. Groups
+        /// without a row are skipped, but their children are still visited.
         /// </summary>
         private void RemoveSubTree(ComputerGroup computerGroup, List<ComputerGroup> computerGroups)
         {
             DataRow rowComputerGroup = _dtComputerGroups.Rows.Find(computerGroup.ComputerGroupId);
-            _dtComputerGroups.Rows.Remove(rowComputerGroup);
+            if (rowComputerGroup != null)
+                _dtComputerGroups.Rows.Remove(rowComputerGroup);
 
             foreach (ComputerGroup childGroup in computerGroups.FindAll(entry => entry.ParentComputerGroupId == computerGroup.ComputerGroupId))
             {
