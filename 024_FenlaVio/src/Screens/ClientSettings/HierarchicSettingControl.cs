@@ -77,6 +77,7 @@ namespace FenlaVio.Screens.ClientSettings
 
         public void SetSource(object groups, Action<long> action)
         {
+            _changeSettings = action;
             tlGroups.DataSource = groups;
             // The ParentGroupPosition, Group and Members columns must exist in the source. Custom
             // sort mode routes Group ordering through CompareNodeValues.
@@ -174,7 +175,7 @@ namespace FenlaVio.Screens.ClientSettings
                         if ((long)dragged.Row[PARENT_ID_NAME] != (long)newParent.Row[GROUP_ID_NAME])
                         {
                             long draggedId = (long)dragged.Row[GROUP_ID_NAME];
-                            if (draggedId != 0L && draggedId != -9L)
+                            if (draggedId != 0L && draggedId != -9L && draggedId != -8L)
                             {
                                 if (!IsDirectChild(tlGroups.DataSource as DataTable, draggedId, (long)newParent.Row[GROUP_ID_NAME]))
                                 {
