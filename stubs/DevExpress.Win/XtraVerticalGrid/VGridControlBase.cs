@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraVerticalGrid.VGridControlBase (DevExpress is served by no registry), on
 // System.Windows.Forms: a control that shows rows one under another, each with a caption cell and a
 // value cell drawn with the row's repository item, row groups that open and close, a focused row, and
-// in-place editing of values (ShowingEditor, ShownEditor, CellValueChanging, ValidatingEditor,
+// in-place editing of values (ShowingEditor, ShownEditor, HiddenEditor, CellValueChanging, ValidatingEditor,
 // InvalidValueException, CellValueChanged) with the editors the repository items create. Where the
 // values come from is up to the derived grid (PropertyGridControl: the properties of an object).
 using System;
@@ -90,6 +90,7 @@ namespace DevExpress.XtraVerticalGrid
         public event CustomDrawRowValueCellEventHandler CustomDrawRowValueCell;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
 
@@ -500,6 +501,7 @@ namespace DevExpress.XtraVerticalGrid
             }
             finally { closingEditor = false; }
             Invalidate();
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
         bool CloseEditorCore()

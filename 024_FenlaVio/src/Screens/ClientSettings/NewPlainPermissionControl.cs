@@ -30,6 +30,9 @@ namespace FenlaVio.Screens.ClientSettings
         readonly System.Action<string> _resetValue;
         readonly RepositoryManager _repositoryManager;
         readonly SlavePropertyDictionary _slavePropertiesDictionary;
+        string _pendingFieldName;
+        object _pendingOriginalValue;
+        bool _pendingWasInherited;
 
         public NewPlainPermissionControl(ScreenController screenController, System.Action<string, object> setNewValue, System.Action<string> resetValue, System.Func<string, bool> isInheritedSettings)
             : base(screenController.GuiContext)
@@ -43,6 +46,7 @@ namespace FenlaVio.Screens.ClientSettings
 
             InitializeComponent();
             SetScrollHelper(new ScrollHelper(xtraScrollableControl, 5));
+            propertyGrid.HiddenEditor += propertyGrid_HiddenEditor;
         }
 
         public void SetSource(UserGroupSettings settingsDataEntry)
@@ -176,11 +180,31 @@ namespace FenlaVio.Screens.ClientSettings
 
             // This fires on every keystroke while an editor is open, so the callback sees
             // in-between values before CellValueChanged sends the final one.
+            if (_pendingFieldName == null)
+            {
+                _pendingFieldName = e.Row.Properties.FieldName;
+                _pendingOriginalValue = e.Row.Properties.Value;
+                _pendingWasInherited = _isInheritedSettings.Invoke(_pendingFieldName);
+            }
             _setNewValue.Invoke(e.Row.Properties.FieldName, e.Value);
+        }
+
+        void propertyGrid_HiddenEditor(object sender, System.EventArgs e)
+        {
+            // An edit closed without CellValueChanged puts back the value from before it.
+            if (_pendingFieldName == null) return;
+            var fieldName = _pendingFieldName;
+            _pendingFieldName = null;
+            if (_pendingWasInherited)
+                _resetValue.Invoke(fieldName);
+            else
+                _setNewValue.Invoke(fieldName, _pendingOriginalValue);
+            propertyGrid.InvalidateData();
         }
 
         void propertyGrid_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
+            _pendingFieldName = null;
             _setNewValue.Invoke(e.Row.Properties.FieldName, e.Value);
 
             if(_slavePropertiesDictionary.IsMaster(e.Row.Properties.FieldName))
