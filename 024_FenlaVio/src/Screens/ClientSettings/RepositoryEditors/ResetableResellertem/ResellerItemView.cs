@@ -44,6 +44,8 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableResellertem
             _viewModel = viewModel;
             InitializeComponent();
             _viewModel.PropertyChanged += ViewModel_PropertyChanged;
+            ViewModel_PropertyChanged(_viewModel,
+                new PropertyChangedEventArgs(nameof(ResellerItemViewModel.SelectedType)));
             teUrl.Validating += Url_Validating;
         }
         
