@@ -312,7 +312,11 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
                             // The cast yields null when the file holds a different ScanParameters
                             // type. The null then throws inside LoadCustomScanParameters, and the
                             // catch below logs it.
-                            LoadCustomScanParameters(scanSettings as CustomScanParameters);
+                            var loadedSettings = scanSettings as CustomScanParameters;
+                            LoadCustomScanParameters(loadedSettings);
+                            _customScanParameters.UseIncludedExtensions = loadedSettings.UseIncludedExtensions;
+                            _customScanParameters.IncludedExtensions = loadedSettings.IncludedExtensions;
+                            _customScanParameters.ExcludedExtensions = loadedSettings.ExcludedExtensions;
                         }
                         catch (Exception exception)
                         {
