@@ -380,7 +380,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
       }
       else if ((ScanType)icbeScanType.EditValue == ScanType.UsbScan)
       {
-        lciConfigure.ContentVisible = true;
+        icbeScanType.EditValue = ScanType.Quick;
       }
     }
 
@@ -633,12 +633,12 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
         }
         else
         {
-          lciConfigure.ContentVisible = true;
+          lciConfigure.ContentVisible = false;
         }
       }
       else
       {
-        lciConfigure.ContentVisible = false;
+        lciConfigure.ContentVisible = type == ScanType.Custom;
       }
     }
 
