@@ -71,7 +71,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableUpdateEdito
             // left over from another row.
             UpdateSettingsContainerControl updatePopup = PopupControl as UpdateSettingsContainerControl;
 
-            if (popupContainerEdit != null && updatePopup != null)
+            if (popupContainerEdit != null && updatePopup != null && popupContainerEdit.EditValue != null)
                 updatePopup.SetUpdateSettings(popupContainerEdit.EditValue.ToString());
         }
 
@@ -91,7 +91,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableUpdateEdito
             else
             {
                 var updateSettingsContainer = PopupControl as UpdateSettingsContainerControl;
-                if (updateSettingsContainer != null)
+                if (updateSettingsContainer != null && e.Value != null)
                     updateSettingsContainer.SetUpdateSettings(e.Value.ToString());
             }
         }
