@@ -121,11 +121,11 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableUpdateEdito
             {
                 string s_Interval = string.Empty;
 
-                if ((decimal)teRunAtInrevalHour.EditValue > 0)
+                if (Convert.ToDecimal(teRunAtInrevalHour.EditValue) > 0)
                 {
                     s_Interval += string.Format("{0}h", teRunAtInrevalHour.EditValue);
                 }
-                if ((decimal)teRunAtInrevalMinutes.EditValue > 0)
+                if (Convert.ToDecimal(teRunAtInrevalMinutes.EditValue) > 0)
                 {
                     s_Interval += string.Format("{0}m", teRunAtInrevalMinutes.EditValue);
                 }
