@@ -300,6 +300,14 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.RuleTemplatesListEdi
 
                 // Removes the focused row, which is the row whose remove button was pressed.
                 ruleEntryBindingSource.Remove(focusedRow);
+
+                // Renumbers the remaining rows in their current order so Index stays one-based and
+                // contiguous.
+                var nextIndex = 1;
+                foreach (var rule in ruleEntryBindingSource.List.Cast<RuleEntry>().OrderBy(r => r.Index).ToList())
+                {
+                    rule.Index = nextIndex++;
+                }
             }
             finally
             {
