@@ -241,8 +241,7 @@ namespace FenlaVio.Screens.ClientSettings
 
         /// <summary>
         /// If the new parent can't be found, the exception is logged and nothing is moved. After a
-        /// move, the settings panel shows the new parent's settings, while _selectedUserGroup is
-        /// left as it was.
+        /// move, the settings panel is reloaded for the selected group.
         /// </summary>
         private void MoveGroup(long groupId, long newParentGroupId, long newParentGroupPosition)
         {
@@ -257,8 +256,11 @@ namespace FenlaVio.Screens.ClientSettings
 
                 GuiContext.Proxy.Executor.Execute(a => a.MoveGroup(movedComputerGroup, newParentComputerGroup));
 
-                var userOriginalSettings = GuiContext.Proxy.Executor.Execute(entry => entry.GetUserGroupSettings(newParentComputerGroup));
-                var userEffectiveSettings = GuiContext.Proxy.Executor.Execute(entry => entry.GetUserGroupFilledSettings(newParentComputerGroup));
+                // The server builds the filled settings from the parent id it is sent.
+                if (_selectedUserGroup?.UserGroupId == groupId)
+                    _selectedUserGroup.ParentUserGroupId = newParentGroupId;
+                var userOriginalSettings = GuiContext.Proxy.Executor.Execute(entry => entry.GetUserGroupSettings(_selectedUserGroup));
+                var userEffectiveSettings = GuiContext.Proxy.Executor.Execute(entry => entry.GetUserGroupFilledSettings(_selectedUserGroup));
 
                 _selectedGroup = new UserGroupSettingsAdapter(userOriginalSettings);
                 _settingsControl.SetSource(userEffectiveSettings);
@@ -494,7 +496,8 @@ namespace FenlaVio.Screens.ClientSettings
         private void RemoveSubTree(UserGroup userGroup, List<UserGroup> userGroups)
         {
             var row = _dtUserGroups.Rows.Find(userGroup.UserGroupId);
-            _dtUserGroups.Rows.Remove(row);
+            if (row != null)
+                _dtUserGroups.Rows.Remove(row);
             var childComputerGroups = userGroups.FindAll(entry => entry.ParentUserGroupId == userGroup.UserGroupId);
             foreach (var childComputerGroup in childComputerGroups)
             {
