@@ -113,9 +113,9 @@ namespace FenlaVio.Screens.ClientSettings.ViewEditResetSettings
                     result = _viewModel.ResetAll();
                 }, GuiContext);
 
-                // Any result but -1, including no result at all, counts as success and lets the
-                // Abort result close the dialog.
-                if (result?.Result != -1)
+                // Any result but -1 counts as success and lets the Abort result close the dialog;
+                // a missing result keeps the dialog open.
+                if (result != null && result.Result != -1)
                 {
                     GuiContext.ShowInfo(FenlaVio.Localization.EditedSettingsScreen.ResetAllSettingsSuccessfully, this, GuiContext.EAMName);
                     return;
