@@ -35,7 +35,7 @@ namespace FenlaVio.Screens.Common
             // 
             // _lblTitle
             // 
-            _lblTitle.Appearance.Font = new System.Drawing.Font("Segoe UI", 22.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Inch);
+            _lblTitle.Appearance.Font = new System.Drawing.Font("Segoe UI", 22.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             _lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
             _lblTitle.Location = new System.Drawing.Point(5, 5);
             _lblTitle.Name = "_lblTitle";
