@@ -39,7 +39,7 @@ namespace FenlaVio.Screens.Common
 
             Container = container;
             // This is the screen already shown in the container, if there is one; Close returns to
-            // this same instance.
+            // it only while it is alive and not the one shown.
             _initialScreen = ScreenDispatcher.GetInstance().GetScreen(container);
             _currentScreen = _initialScreen;
             GuiContext = guiContext;
@@ -49,7 +49,7 @@ namespace FenlaVio.Screens.Common
         #region Screen navigation routines
 
         /// <summary>
-        /// Forward first pushes the activator of the shown screen so Back can rebuild it; Backward
+        /// Forward pushes the activator of the previously shown screen once the switch succeeds so Back can rebuild it; Backward
         /// skips the push so a popped entry is not put back.
         /// </summary>
         private void InnerSynchronizedSwitch(Func<Screen> getScreen, SwitchDirection direction) {
@@ -57,10 +57,13 @@ namespace FenlaVio.Screens.Common
 
             GuiContext.Try(
                () => {
-                   if (direction == SwitchDirection.Forward && CurrentScreen != null) {
-                       _history.Push(ScreenDispatcher.GetInstance().GetScreenActivator(Container));
+                   var pushPrevious = direction == SwitchDirection.Forward && CurrentScreen != null;
+                   var previousActivator = ScreenDispatcher.GetInstance().GetScreenActivator(Container);
+                   var newScreen = ScreenDispatcher.GetInstance().SetScreen(Container, getScreen, GuiContext.FormContext);
+                   if (pushPrevious) {
+                       _history.Push(previousActivator);
                    }
-                   _currentScreen = ScreenDispatcher.GetInstance().SetScreen(Container, getScreen, GuiContext.FormContext);
+                   _currentScreen = newScreen;
                    ScreenSwitched?.Invoke(this, new ScreenEventArgs(_currentScreen, getScreen));
                }
             );
@@ -138,7 +141,9 @@ namespace FenlaVio.Screens.Common
         }
 
         public void Close() {
-            Switch(() => _initialScreen);
+            // SetScreen disposes the screen it replaces, so a replaced (disposed) initial screen,
+            // or the one still shown, is not put back; the container is emptied instead.
+            Switch(() => _initialScreen != null && !_initialScreen.IsDisposed && _initialScreen != _currentScreen ? _initialScreen : null);
             OnClose?.Invoke();
         }
 
@@ -199,8 +204,10 @@ namespace FenlaVio.Screens.Common
                 }
             } catch (Exception exc) {
                 // Logging goes through the new screen only; when the activator failed, screen is
-                // null, nothing is logged and null is returned.
-                screen?.ScreenController.GuiContext.Tools.LogDebug(exc);
+                // null and the exception is passed on to the caller.
+                if (screen == null)
+                    throw;
+                screen.ScreenController.GuiContext.Tools.LogDebug(exc);
             } finally {
                 // Layout was suspended for the swap, and one explicit pass runs here.
                 owner.ResumeLayout(false);
