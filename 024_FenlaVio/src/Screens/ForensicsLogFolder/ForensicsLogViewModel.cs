@@ -66,11 +66,11 @@ namespace FenlaVio.Screens.ForensicsLogFolder
                 // Actions listed here are dropped only from grouped entries. Ungrouped entries
                 // with these actions are still shown.
                 var skippedActions = new[] {140};
-                _context.FormContext.Invoke(_ =>
+                try
                 {
-                    try
+                    var groupedLogs = _service.GetForensicsLogs(_computers);
+                    _context.FormContext.Invoke(_ =>
                     {
-                        var groupedLogs = _service.GetForensicsLogs(_computers);
                         // Ungrouped entries are added first. Then one item is added per group, in
                         // the order in which each group id first appears.
                         var logsWithoutGroup = groupedLogs.Where(fl => !fl.GroupId.HasValue);
@@ -86,14 +86,14 @@ namespace FenlaVio.Screens.ForensicsLogFolder
                         {
                             ForensicsLogItems.Add(new ForensicsLogItem(gridLocalizer, group));
                         }
-                    }
-                    finally
-                    {
-                        // This runs even if the service call throws, so the progress indicator
-                        // never stays on.
-                        SetJobInProgress(false);
-                    }
-                }, null);
+                    }, null);
+                }
+                finally
+                {
+                    // This runs even if the service call throws, so the progress indicator
+                    // never stays on.
+                    _context.FormContext.Invoke(_ => SetJobInProgress(false), null);
+                }
             });
         }
 
