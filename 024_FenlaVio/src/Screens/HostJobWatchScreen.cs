@@ -444,7 +444,6 @@ namespace FenlaVio.Screens
             bAbort.StyleController = lcState;
             bAbort.TabIndex = 0;
             bAbort.Text = "Abort";
-            bAbort.Click += Abort_Click;
             // 
             // bBack
             // 
