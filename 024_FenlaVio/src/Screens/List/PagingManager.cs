@@ -85,11 +85,12 @@ namespace FenlaVio.Screens.List
                     throw new ArgumentOutOfRangeException();
                 }
 
+                var oldPageSize = _pageSize;
                 _pageSize = value;
 
                 // adjust currentPage to new PageSize.
-                var lastItemIndex = PageSize * CurrentPage;
-                var pageIndex = lastItemIndex / PageSize + Math.Min(1, Math.Max(lastItemIndex, PageSize) % PageSize);
+                var lastItemIndex = oldPageSize * CurrentPage;
+                var pageIndex = lastItemIndex / PageSize;
 
                 if (pageIndex != CurrentPage)
                 {
@@ -155,6 +156,10 @@ namespace FenlaVio.Screens.List
         public void BuildCurrentPageList()
         {
             RefreshListItems();
+            if (CurrentPage > 0 && CurrentPage >= PageCount)
+            {
+                _currentPage = Math.Max(PageCount - 1, 0);
+            }
             var firstItemIndex = PageSize * CurrentPage;
             var lastPageLength = ListLength % PageSize;
             // Only the final page can be shorter: with 25 items, page 2 starts at 20 and takes 25
