@@ -111,7 +111,7 @@ namespace FenlaVio.Screens
             {
                 throw new HideException();
             }
-            if (e.Button == MouseButtons.Right && info.Node.Focused)
+            if (e.Button == MouseButtons.Right && info.Node?.Focused == true)
             {
                 int xx = Cursor.Position.X;
                 int yy = Cursor.Position.Y;
@@ -158,10 +158,10 @@ namespace FenlaVio.Screens
         {
             if (_timer == null)
             {
-                // This thread-pool timer fires at once and then every 1000 ms, fetching and
-                // appending to _messages off the UI thread. The grid itself is only redrawn by the
-                // Windows Forms timer below.
-                _timer = new System.Threading.Timer((state) => InsertLogMessages(_getLogMessages((IGuiContext)state, GetHighestLogId())), GuiContext, 0, 1000);
+                // This thread-pool timer fires at once and then every 1000 ms, fetching off the UI
+                // thread and appending to _messages on the UI thread. The grid itself is only
+                // redrawn by the Windows Forms timer below.
+                _timer = new System.Threading.Timer(FetchLogMessages, GuiContext, 0, 1000);
             }
 
             if (!timer.Enabled)
@@ -171,6 +171,19 @@ namespace FenlaVio.Screens
                     timer.Enabled = true;
                     SafeUpdateLogList();
                 });
+            }
+        }
+
+        private void FetchLogMessages(object state)
+        {
+            var messages = _getLogMessages((IGuiContext)state, GetHighestLogId())?.ToList();
+            try
+            {
+                if (IsHandleCreated)
+                    BeginInvoke(new Action(() => InsertLogMessages(messages)));
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 
