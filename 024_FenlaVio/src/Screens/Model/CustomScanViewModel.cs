@@ -121,10 +121,9 @@ namespace FenlaVio.Screens.Model
 			_validationProvider = validationProvider;
 			// Must exist before LoadCustomScanParameters, which calls Clear on it first.
 			ScanPaths = new ObservableCollection<string>();
-			LoadCustomScanParameters(customScanParameters);
-			// Attached after loading and only to the collection present now. A load that assigns a
-			// new ScanPaths relies on the setter callback, not on this handler.
+			// Attached before loading; loads fill this same collection, so the handler tracks them.
 			ScanPaths.CollectionChanged += (sender, e) => RemoveButtonEnabled = ScanPaths.Count != 0;
+			LoadCustomScanParameters(customScanParameters);
 		}
 
 		public void SetupScanFileFilter(BranoMex.Interop.Scan.ScanFileExtensionFilter scanFileFilter)
@@ -143,7 +142,8 @@ namespace FenlaVio.Screens.Model
 			ScanPaths.Clear();
 			if (customScanParameters.ScanPaths != null)
 			{
-				ScanPaths = new ObservableCollection<string>(customScanParameters.ScanPaths);
+				foreach (var scanPath in customScanParameters.ScanPaths)
+					ScanPaths.Add(scanPath);
 			}
 			ScanActiveRootkits = customScanParameters.ScanActiveRootkits;
 			ScanActiveMalware = customScanParameters.ScanActiveMalware;
