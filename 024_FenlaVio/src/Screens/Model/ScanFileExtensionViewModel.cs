@@ -46,9 +46,15 @@ namespace FenlaVio.Screens.Model
 			get { return GetProperty(() => ActiveFilter); }
 			set
 			{
-				// Runs on every assignment, even of the same value, and rebuilds Extensions from
-				// the stored list. Edits made in Extensions since the last
-				// GetScanFileExtensionFilter are dropped.
+				// Runs on every assignment, even of the same value. Extensions is first stored
+				// into the list of the filter being left, then rebuilt from the stored list.
+				if (Extensions != null)
+				{
+					if (ActiveFilter == ScanFileExtenstionFilterType.Specified)
+						SpecifiedExtensions = Extensions.ToList();
+					else
+						ExceptExtensions = Extensions.ToList();
+				}
 				SetProperty(() => ActiveFilter, value);
 				ActiveFilterChanged();
 			}
@@ -77,6 +83,7 @@ namespace FenlaVio.Screens.Model
 		{
 			// Both lists must be set before ActiveFilter, because setting ActiveFilter copies one
 			// of them into Extensions. A null list makes that copy throw.
+			Extensions = null;
 			SpecifiedExtensions = scanFileExtensionFilter.SpecifiedExtensions;
 			ExceptExtensions = scanFileExtensionFilter.ExceptExtensions;
 			ActiveFilter = scanFileExtensionFilter.ActiveFilter;
@@ -97,7 +104,7 @@ namespace FenlaVio.Screens.Model
 		public ScanFileExtensionFilter GetScanFileExtensionFilter()
 		{
 			// Only the active filter's list takes the edited entries; the other list goes back as
-			// it was loaded.
+			// it was last stored.
 			if (ActiveFilter == ScanFileExtenstionFilterType.Specified)
 			{
 				SpecifiedExtensions = Extensions.ToList();
