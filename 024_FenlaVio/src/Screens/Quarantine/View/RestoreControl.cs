@@ -73,7 +73,7 @@ namespace FenlaVio.Screens.Quarantine.View
 
             // OnPropertyChanged writes each change back to _fileName at once rather than waiting
             // for validation.
-            cheOverWrite.AddDataBindings("Enabled", _fileName, nameof(_fileName.IsOverwrite), true, DataSourceUpdateMode.OnPropertyChanged);
+            cheOverWrite.AddDataBindings("Checked", _fileName, nameof(_fileName.IsOverwrite), true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         protected override void Dispose(bool disposing)
