@@ -16,6 +16,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
         private readonly IGuiContext _context;
 
         private readonly IReportTileStorage _tileStorage;
+        private bool _loadFailed;
 
         private ReportUserTiles UserTiles => this._tiles.Value;
 
@@ -52,6 +53,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
                 }
                 catch (Exception ex)
                 {
+                    _loadFailed = true;
                     _context.Tools.LogDebug(ex);
                 }
                 finally
@@ -107,7 +109,9 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
 
             try
             {
-                this._tileStorage.SaveTiles(UserTiles);
+                var tiles = UserTiles;
+                if (_loadFailed) return;
+                this._tileStorage.SaveTiles(tiles);
             }
             catch (Exception ex)
             {
@@ -159,9 +163,11 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
         {
             try
             {
-                var idTile = this.UserTiles.Tiles.IndexOf(deletableTile) - 1;
+                var idTile = Math.Max(this.UserTiles.Tiles.IndexOf(deletableTile) - 1, 0);
                 UserTiles.Tiles.Remove(deletableTile);
-                this.UserTiles.SelectedTileId = this.UserTiles.Tiles[idTile].Id;
+                this.UserTiles.SelectedTileId = this.UserTiles.Tiles.Count > 0
+                                                    ? this.UserTiles.Tiles[idTile].Id
+                                                    : (int?)null;
                 UserTiles.Tiles.Remove(deletableTile);
                 RaiseFilterParameterChanged();
             }
