@@ -401,7 +401,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.View
                     // makes cboReportPeriod_EditValueChanged and FillAvailableChartTypeList return
                     // early, so the date row and chart list keep their previous state.
                     lueReportPeriod.EditValue = null;
-                    lueReportChartType.EditValue = tools.GetString(ReportFilterConditionControl.TableOnly);
+                    lueReportChartType.EditValue = ReportChartType.TableOnly;
                     break;
                 case ReportType.Issues:
                     lueGroupBy.SetUpDataSourceAndDropDownRows(_localizedIssuesDataSetDictionary);
