@@ -100,6 +100,7 @@ namespace FenlaVio.Screens.Settings
                 {
                     _context.ShowWarning(ChangePasswordControl.ActualPasswordEmpty);
                     ResetPasswordTextBoxes(2);
+                    return false;
                 }
 
                 // Validate password string equality
