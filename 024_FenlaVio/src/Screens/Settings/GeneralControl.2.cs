@@ -202,7 +202,7 @@ namespace FenlaVio.Screens.Settings {
             //Update Proxy
             this.cheUseProxy.Text = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateProxyUseProxy);
             this.lciProxyAddress.Text = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateProxyProxyAddress);
-            this.teProxyUserName.Text = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateProxyProxyUsername);
+            this.lciProxyUser.Text = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateProxyProxyUsername);
             this.lciProxyPassword.Text = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateProxyProxyPassword);
             this.peProxyAddressHelp.ToolTip = GuiContext.Tools.GetString(Localization.GeneralControl.UpdateProxyProxyAddressTooltip);
 
