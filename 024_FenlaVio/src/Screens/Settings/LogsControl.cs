@@ -147,6 +147,7 @@ namespace FenlaVio.Screens.Settings
             {
                 return "LORDEMEX Server";
             }
+            lock (_computers)
             {
                 var comp = _computers.FirstOrDefault(r => r.ComputerId == computerId);
                 return comp != null ? _computers.First(r => r.ComputerId == computerId).HostName : "LORDEMEX Server";
@@ -277,8 +278,12 @@ namespace FenlaVio.Screens.Settings
 
             try
             {
-                _computers.Clear();
-                _computers.AddRange( GuiContext.Proxy.Executor.Execute( s => s.GetComputers() ).ToList() );
+                var computers = GuiContext.Proxy.Executor.Execute( s => s.GetComputers() ).ToList();
+                lock( _computers )
+                {
+                    _computers.Clear();
+                    _computers.AddRange( computers );
+                }
 
                 messages = GuiContext.Proxy.Executor.Execute( s => s.GetLogMessages( GetHighestMessageLogId() ) ).ToList();
             }
