@@ -132,7 +132,8 @@ namespace FenlaVio.Screens.Workflows.AddComputer.View
             lciKey.Text = GuiContext.Tools.GetString(DeployScreen.Key);
 
             lciDeployVersion.Text = GuiContext.Tools.GetString(PackageScreen.PackageVersion);
-            lbInstallerData.Text = GuiContext.Tools.GetString(PackageScreen.DeployInstallerNotFound);
+            if (string.IsNullOrEmpty(_viewModel.AntiMalwareVersion))
+                lbInstallerData.Text = GuiContext.Tools.GetString(PackageScreen.DeployInstallerNotFound);
             lblScriptHint.Text = GuiContext.Tools.GetString(DeployScreen.ScriptHint);
 
             ttController.SetToolTip(pbHelpLocalAdmin, GuiContext.Tools.GetString(DeployScreen.LocalAdminHelpText));
