@@ -52,7 +52,7 @@ namespace FenlaVio.Screens.Workflows.AddComputer.View
             SetScrollHelper(new ScrollHelper(xtraScrollableControl, 3));
 
             // LoadData runs before LoadLanguage, so texts set there replace whatever the bindings
-            // first pushed into bound labels such as lbInstallerData.
+            // first pushed into bound labels; lbInstallerData keeps a known version.
             LoadData();
             LoadLanguage();
         }
@@ -152,7 +152,8 @@ namespace FenlaVio.Screens.Workflows.AddComputer.View
             lciKey.Text = GuiContext.Tools.GetString(PackageScreen.Key);
 
             lciPackageVersion.Text = GuiContext.Tools.GetString(PackageScreen.PackageVersion);
-            lbInstallerData.Text = GuiContext.Tools.GetString(PackageScreen.DeployInstallerNotFound);
+            if (string.IsNullOrEmpty(Convert.ToString(_viewModel.FullAntiMalwareVersion)))
+                lbInstallerData.Text = GuiContext.Tools.GetString(PackageScreen.DeployInstallerNotFound);
 
             bCreate.Text = GuiContext.Tools.GetString(PackageScreen.Create);
             bCancel.Text = GuiContext.Tools.GetString(FenlaVio.Localization.Common.Cancel);
