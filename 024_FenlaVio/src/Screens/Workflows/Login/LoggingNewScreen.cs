@@ -322,7 +322,7 @@ namespace FenlaVio.Screens.Workflows.Login
                 // watcher callbacks are ignored and the poll loop takes its update branch and
                 // exits.
                 _stopEvent.Set();
-                _watcher.Dispose();
+                _watcher?.Dispose();
                 _manager.Next();
             }); 
 
