@@ -44,10 +44,9 @@ namespace FenlaVio.Workflow
 				case WorkflowActivityValidationResult.Complete:
 					Complete();
 					break;
-				// StepNext is handled like Complete, so the whole workflow ends rather than moving
-				// to the next activity.
+				// StepNext moves to the next activity, or completes the workflow after the last.
 				case WorkflowActivityValidationResult.StepNext:
-					Complete();
+					Next();
 					break;
 				case WorkflowActivityValidationResult.ShowScreen:
 					var screenBuilder = activity.GetScreenBuilder(ScreenController, this);
