@@ -75,11 +75,12 @@ namespace DevExpress.XtraTreeList {
                 // out-of-range values are adjusted rather than rejected.
                 if(value < 5) value = 5;
                 if(value > 4000) value = 4000;
-                // The notification is raised before the field is written, so the getter still
-                // returns the old delay as the previous value. Unlike the other setters, there is
+                // The old delay is kept before the field is written and is passed as the previous
+                // value. Unlike the other setters, there is
                 // no equality check, so every assignment notifies.
-                OnChanged(new BaseOptionChangedEventArgs(DragNodesExpandDelayName, DragNodesExpandDelay, value));
-                dragNodesExpandDelayCore = value; 
+                int prev = DragNodesExpandDelay;
+                dragNodesExpandDelayCore = value;
+                OnChanged(new BaseOptionChangedEventArgs(DragNodesExpandDelayName, prev, value));
             }
         }
         [DefaultValue(true), XtraSerializableProperty, DevExpressXtraTreeListLocalizedDescription("TreeListOptionsDragAndDropExpandNodeOnDrag")]
