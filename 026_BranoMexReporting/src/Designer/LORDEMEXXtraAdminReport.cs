@@ -243,6 +243,9 @@ namespace BranoMex.Reporting.Designer
             {
                 formattingRule.DataSource = clientsData;
             }
+
+            // The ProtectionStatus field the rules test was bound to odsClients as well.
+            ProtectionStatus.DataSource = clientsData;
         }
 
         /// <summary>
