@@ -122,15 +122,15 @@ namespace BranoMex.Reporting.Factories
             }
             else if (typeof(TSource) == typeof(Infection))
             {
-                // Unlike the other branches, infection rows do not skip unknown computers: Find
-                // returns null and reading Name then throws, so every infection's computer must be
-                // in reportComputers.
+                // Like the other branches, infection rows whose computer is not in
+                // reportComputers are skipped.
                 var infections = items.Cast<Infection>();
                 
                 if (typeof(TDestination) == typeof(MalwareBasicEntity))
                 {
                     foreach (Infection inf in infections)
                     {
+                        if (reportComputers.Find(x => inf.ComputerId == x.ID) == null) continue;
                         result.Add(new MalwareBasicEntity
                         {
                             Id = inf.InfectionId,
@@ -156,6 +156,7 @@ namespace BranoMex.Reporting.Factories
                     // quarantined; all others are left out.
                     foreach (Infection inf in infections)
                     {
+                        if (reportComputers.Find(x => inf.ComputerId == x.ID) == null) continue;
                         if (inf.IsDeleted || inf.IsQuarantined)
                         {
                             result.Add(new QuarantineBasicEntity
@@ -181,6 +182,7 @@ namespace BranoMex.Reporting.Factories
                 {
                     foreach (Infection inf in infections)
                     {
+                        if (reportComputers.Find(x => inf.ComputerId == x.ID) == null) continue;
                         result.Add(new InfectionsBasicEntity
                         {
                             Id = inf.InfectionId,
