@@ -8,9 +8,9 @@ namespace BranoMex.WMI.Win32Classes
     public class StdRegProv : WMIWin32Class
     {
         /// <summary>
-        /// Only the first member is pinned; the rest count up by one, so HKEY_LOCAL_MACHINE is
-        /// 0x80000002 and HKEY_CURRENT_CONFIG is 0x80000004. Inserting or reordering members shifts
-        /// every later value.
+        /// The first and last members are pinned; the others count up by one, so HKEY_LOCAL_MACHINE is
+        /// 0x80000002 and HKEY_CURRENT_CONFIG is 0x80000005. Inserting or reordering members shifts
+        /// every later unpinned value.
         /// </summary>
         public enum RegistryHive : uint
         {
@@ -18,7 +18,7 @@ namespace BranoMex.WMI.Win32Classes
             HKEY_CURRENT_USER,
             HKEY_LOCAL_MACHINE,
             HKEY_USERS,
-            HKEY_CURRENT_CONFIG
+            HKEY_CURRENT_CONFIG = 0x80000005
         }
 
         /// <summary>
