@@ -101,7 +101,14 @@ namespace BranoMex.WinEventLog
 
             // The second argument serves as both log name and source name, so "/create X"
             // registers source X in log X.
-            WriteWindowsEventLog(args[1].Trim(), args[1].Trim(), "This entry is written for test purpose by "  + Application.ProductName + " application");
+            try
+            {
+                WriteWindowsEventLog(args[1].Trim(), args[1].Trim(), "This entry is written for test purpose by "  + Application.ProductName + " application");
+            }
+            catch(Exception ex)
+            {
+                LogException(ex);
+            }
 
             return;
         }
