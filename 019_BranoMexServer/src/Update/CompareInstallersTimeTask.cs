@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using BranoMex.Contracts.Tasks;
@@ -37,9 +38,9 @@ namespace BranoMex.Server.Update
                         if (!string.IsNullOrEmpty(headerName) &&
                             string.Compare(headerName, "Last-Modified", StringComparison.InvariantCultureIgnoreCase) == 0)
                         {
-                            // Parsed in the current culture and converted to local time, to match
+                            // Parsed in the invariant culture and converted to local time, to match
                             // File.GetLastWriteTime, which is also local.
-                            var dateOnServer = DateTime.Parse(webClient.ResponseHeaders.Get(i));
+                            var dateOnServer = DateTime.Parse(webClient.ResponseHeaders.Get(i), CultureInfo.InvariantCulture);
                             // A missing local file gives the 1601 placeholder time, so it counts
                             // as outdated.
                             _outdated = File.GetLastWriteTime(_path) != dateOnServer;

@@ -57,7 +57,7 @@ namespace BranoMex.Server.Update
                         {
                             // DateTime.Parse changes the GMT header value to local time, so it can
                             // be compared with the local file time.
-                            DateTime webFileLastUpdateTime = DateTime.Parse(webClient.ResponseHeaders.Get(i));
+                            DateTime webFileLastUpdateTime = DateTime.Parse(webClient.ResponseHeaders.Get(i), System.Globalization.CultureInfo.InvariantCulture);
                             isFileOutdated = (Paths.GetLastWriteTime(_task.FileFullPath) != webFileLastUpdateTime);
                             break;
                         }
