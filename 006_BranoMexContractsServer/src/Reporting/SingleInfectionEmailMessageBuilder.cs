@@ -68,9 +68,9 @@ namespace BranoMex.Contracts.Server.Reporting
 			{
 				arg = (_infection as BehaviorBlocker).Type.ToString();
 			}
-			// The localized text is used as the format string. Any literal { or } in the computer
-			// or threat name would make AppendFormat throw.
-			buffer.AppendFormat(Tools.GetString(Localization.Reporting.ImmediateInfectionEmailTitle, _computer.ToString(), arg), new object[0]);
+			// The finished subject is appended as is, so a brace in the computer or threat name
+			// stays literal.
+			buffer.Append(Tools.GetString(Localization.Reporting.ImmediateInfectionEmailTitle, _computer.ToString(), arg));
 		}
 	}
 }
