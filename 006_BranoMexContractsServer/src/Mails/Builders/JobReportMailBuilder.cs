@@ -190,8 +190,8 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 
 				if (!string.IsNullOrEmpty(logMessage.Details))
 				{
-					// Once a details paragraph is added, any later messages go into that paragraph
-					// and take its 6-point font.
+					// Each detail goes into its own indented paragraph, and later messages continue
+					// in a new paragraph with the 8-point italic font.
 					paragraph = section.AddParagraph(string.Format("{0}", logMessage.Details));
 					paragraph.Format.Alignment = ParagraphAlignment.Left;
 					paragraph.Format.Font = new DocFont("Verdana", 6)
@@ -199,6 +199,14 @@ namespace BranoMex.Contracts.Server.Mails.Builders
 					                        		Color = color.ToMigraDocColor(),
 					                        	};
 					paragraph.Format.LeftIndent = new Unit(10, UnitType.Point);
+
+					paragraph = section.AddParagraph();
+					paragraph.Format.Alignment = ParagraphAlignment.Left;
+					paragraph.Format.Font = new DocFont("Verdana", 8)
+					                        	{
+					                        		Color = Color.Black.ToMigraDocColor(),
+					                        		Italic = true,
+					                        	};
 				}			
 			}
 		}
