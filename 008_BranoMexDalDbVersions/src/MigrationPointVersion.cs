@@ -41,13 +41,13 @@ namespace BranoMex.Dal.DbVersions
         }
 
         /// <summary>
-        /// Picks the highest number by plain string ordering, not by numeric parts. With "1.0.9"
-        /// and "1.0.10" this returns "1.0.9".
+        /// Picks the highest number by numeric parts, as CheckDbVersion compares them. With "1.0.9"
+        /// and "1.0.10" this returns "1.0.10".
         /// </summary>
         public string GetLatestNumber()
         {
             // First throws if the step was given no numbers.
-            return Numbers.OrderByDescending( c => c ).First();
+            return Numbers.OrderByDescending( c => new global::System.Version( c ) ).First();
         }
 
     }
