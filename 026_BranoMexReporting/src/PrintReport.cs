@@ -11,6 +11,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BranoMex.Reporting.Properties;
 using BranoMex.Common.Utility;
@@ -43,6 +44,9 @@ namespace BranoMex.Reporting
         private static LabelControl _labelSubTitle;
 
         private static ChartControl cloneChart;
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// Uses the last saved directory, or Personal\&lt;product&gt;\Reports when none is stored,
@@ -188,8 +192,16 @@ namespace BranoMex.Reporting
             int top = 0;
 
             // The logo goes through a GDI HBITMAP copy before it is placed in the brick.
-            var image = new Bitmap(Resources.lordemex_logo_report);
-            Bitmap watermarkImage = Image.FromHbitmap(image.GetHbitmap());
+            // The handle and the temporary bitmap are freed after the copy; Mono's gdi32 stand-in
+            // (libgdiplus) has no DeleteObject.
+            Bitmap watermarkImage;
+            using (var image = new Bitmap(Resources.lordemex_logo_report))
+            {
+                IntPtr hBitmap = image.GetHbitmap();
+                watermarkImage = Image.FromHbitmap(hBitmap);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    DeleteObject(hBitmap);
+            }
 
             ImageBrick imageBrick = new ImageBrick()
             {
