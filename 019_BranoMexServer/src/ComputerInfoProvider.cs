@@ -380,6 +380,12 @@ namespace BranoMex.Server
                     throw Tools.BuildServerError(Localization.ComputerSupportService.ComputerGroupNotFuond);
                 }
 
+                // A group cannot be moved under itself or one of its children.
+                if (GetComputerGroupTree(computerGroup, c.GetItemList<ComputerGroup>()).Any(entry => entry.ComputerGroupId == newParent.ComputerGroupId))
+                {
+                    throw new InvalidOperationException();
+                }
+
                 c.UpdateItem<ComputerGroup>(entry => entry.ComputerGroupId == computerGroup.ComputerGroupId, entry => new ComputerGroup
                 {
                     ParentComputerGroupId = newParent.ComputerGroupId
