@@ -447,10 +447,6 @@ namespace BranoMex.Tasks.Localization
             Section = typeof(DeployTask).Name  
         };
         
-        /// <summary>
-        /// Both this text and ServiceStatusShort use the key "ServiceStatus" in the same section,
-        /// so a translation table can hold only one wording for the two of them.
-        /// </summary>
         public static readonly LocalString ServiceStatus = new LocalString
         {
             Key = "ServiceStatus",
@@ -458,13 +454,9 @@ namespace BranoMex.Tasks.Localization
             Section = typeof (DeployTask).Name
         };
 
-        /// <summary>
-        /// The key is deliberately the same as ServiceStatus above. Any translation entered for
-        /// that key replaces this default as well.
-        /// </summary>
         public static readonly LocalString ServiceStatusShort = new LocalString
         {
-            Key = "ServiceStatus",
+            Key = "ServiceStatusShort",
             DefaultValue = "HostJob[{0}]: Installation of Ralnetro Anti-Malware to {1} failed.",
             Section = typeof(DeployTask).Name
         };
