@@ -50,6 +50,7 @@ namespace FenlaVio.Dialogs.Classes
         {
             using (var mb = GetCustomizedMessageBox(context, SystemIcons.Question, message, caption))
             {
+                mb.ButtonCancel.Visible = true;
                 mb.SetButtons(DialogResult.Retry, DialogResult.Cancel);
                 // Closing the dialog any way other than Retry counts as declining.
                 return DialogResult.Retry == mb.ShowDialog(owner);
