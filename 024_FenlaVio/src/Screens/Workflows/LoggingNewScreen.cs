@@ -349,7 +349,7 @@ namespace FenlaVio.Screens.Workflows
                 // are ignored and the worker loop applies the settings and exits.
                 _stopEvent.Set();
 
-                _watcher.Dispose();
+                _watcher?.Dispose();
 
                 _manager.Next();
             }, null, null, null, false);
