@@ -161,6 +161,8 @@ namespace Ralnetro.Tests.WindowsHosts
                 Assert.Equal(ConnectionStatus.Connected, properties.Connection);
                 Assert.Contains("Installation completed successfully", computer.Output);
                 Assert.Contains("connected to", computer.Output);
+                // The folder the installer and package were copied to is deleted again.
+                Assert.Empty(Directory.GetDirectories(Path.Combine(computer.Root, "C", "Windows", "TEMP")));
             }
         }
 
