@@ -62,5 +62,20 @@ namespace Ralnetro.Tests.GarnoTro
                 Assert.False(File.Exists(Path.Combine(runner.Folder, "c.csv")));
             }
         }
+
+        /// <summary>
+        /// A command that fails with an error of its own (here the target folder is missing) ends the tool with -1.
+        /// </summary>
+        [Fact]
+        public void FailedExportEndsWithAnErrorExitCode()
+        {
+            using (var runner = new GarnoTroRunner(_fixture.TcpPort, _fixture.HttpPort))
+            {
+                var output = runner.Run("EXPORT", "PASSWORD=admin", "TARGETFILE=" + Path.Combine(runner.Folder, "missing", "c.csv"));
+
+                Assert.Contains("DirectoryNotFoundException", output);
+                Assert.Equal(255, runner.ExitCode & 0xFF);
+            }
+        }
     }
 }

@@ -54,6 +54,9 @@ namespace Ralnetro.Tests.GarnoTro
         /// </summary>
         public static GarnoTroRunner WithoutServer() => new GarnoTroRunner(FreePort(), FreePort());
 
+        /// <summary>The exit code of the last run.</summary>
+        public int ExitCode { get; private set; }
+
         /// <summary>
         /// Runs the tool with the given arguments and returns its standard output and error.
         /// </summary>
@@ -86,6 +89,7 @@ namespace Ralnetro.Tests.GarnoTro
                     process.Kill();
                     throw new TimeoutException("GarnoTro " + arguments + " did not end");
                 }
+                ExitCode = process.ExitCode;
                 return output.Result + error.Result;
             }
         }
