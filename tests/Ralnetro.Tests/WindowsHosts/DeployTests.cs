@@ -180,6 +180,9 @@ namespace Ralnetro.Tests.WindowsHosts
                 var hostJob = RunTask(proxy, Operation.Uninstall, name, "pw", out target);
                 Assert.True(hostJob.Result == JobResult.Completed, $"host job {hostJob.State} {hostJob.Result}; the computer said:\n{computer.Output}");
                 Assert.Contains("admin connected to", computer.Output);
+                // The console's job list names the job after its operation.
+                var job = proxy.Executor.Execute(s => s.GetJob(hostJob.JobId));
+                Assert.Equal("Uninstall", proxy.Executor.Execute(s => s.GetJobName(job)));
 
                 var refused = RunTask(proxy, Operation.Uninstall, name, "not-the-password", out target);
                 Assert.Equal(JobResult.Failed, refused.Result);
