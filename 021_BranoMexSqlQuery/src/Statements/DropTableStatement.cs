@@ -5,6 +5,9 @@ namespace BranoMex.SqlQuery.Statements
 	/// </summary>
 	public abstract class DropTableStatement : TableStatement
 	{
+		/// <summary>
+		/// Every subclass is fixed to TableStatementType.Drop; callers only choose the table.
+		/// </summary>
 		protected DropTableStatement(TableName tableName)
 			: base(tableName, TableStatementType.Drop)
 		{
