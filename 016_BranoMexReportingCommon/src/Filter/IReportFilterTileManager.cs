@@ -68,12 +68,12 @@ namespace BranoMex.Reporting.Common.Filter
     /// <returns></returns>
     DateTime GetReportEndTime();
     /// <summary>
-    /// Determines whether [is period of time valid].
+    /// Determines whether the chart type's interval is longer than the selected period.
     /// </summary>
     /// <returns>
-    ///   <c>true</c> if [is period of time valid]; otherwise, <c>false</c>.
+    ///   <c>true</c> if the chart type does not fit the period; otherwise, <c>false</c>.
     /// </returns>
-    bool IsPeriodOfTimeValid();
+    bool IsChartTypeLongerThanPeriod();
 
     /// <summary>
     /// Occurs when filter parameter changed.

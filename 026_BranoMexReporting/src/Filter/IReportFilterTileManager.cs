@@ -22,7 +22,7 @@ namespace BranoMex.Reporting.Filter
         /// <summary>
         /// Check this before calling GetReportStartTime or GetReportEndTime.
         /// </summary>
-        bool IsPeriodOfTimeValid();
+        bool IsChartTypeLongerThanPeriod();
 
         /// <summary>
         /// The tools of the console the tiles belong to, for logging.

@@ -38,7 +38,7 @@ namespace FenlaVio.Screens.Reports
             generatingReport = true;
             try
             {
-                if (filterReportManager.IsPeriodOfTimeValid())
+                if (filterReportManager.IsChartTypeLongerThanPeriod())
                 {
                     _guiContext.ShowError("Chart type filter not in selected period.");
                     return;

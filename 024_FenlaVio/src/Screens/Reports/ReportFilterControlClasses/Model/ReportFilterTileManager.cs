@@ -420,7 +420,7 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.Model
             return endTime;
         }
 
-        public bool IsPeriodOfTimeValid()
+        public bool IsChartTypeLongerThanPeriod()
         {
             ReportExtensions.SetStartEndDateTimes(GetReportPeriodValue(),
                                                     GetReportStartTime(), 
