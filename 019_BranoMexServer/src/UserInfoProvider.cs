@@ -582,7 +582,7 @@ namespace BranoMex.Server
                     throw Tools.BuildServerError(Localization.UserInfoProvider.UserGroupNotFound);
                 }
                 List<User> allUsers = GetUsers(null);
-                List<User> existingUsers = new List<User>();
+                List<User> newUsers = new List<User>();
                 foreach (User user in users)
                 {
                     // A user counts as existing when its id is not negative and some stored user
@@ -597,13 +597,13 @@ namespace BranoMex.Server
                     {
                         // This changes the caller's User objects.
                         user.UserGroupId = userGroup.UserGroupId;
-                        existingUsers.Add(user);
+                        newUsers.Add(user);
                     }
                 }
 
-                if (existingUsers.Any())
+                if (newUsers.Any())
                 {
-                    AddUsers(existingUsers);
+                    AddUsers(newUsers);
                 }
 
                 // Moves are written after the inserts, in their own transaction. A failure in

@@ -247,14 +247,14 @@ namespace FenlaVio.Screens.ClientSettings
         {
             try
             {
-                var computerGroups = GuiContext.GetUserGroups();
+                var userGroups = GuiContext.GetUserGroups();
 
-                var movedComputerGroup = computerGroups.FirstOrDefault(entry => entry.UserGroupId == groupId);
-                var newParentComputerGroup = computerGroups.FirstOrDefault(entry => entry.UserGroupId == newParentGroupId);
-                if (newParentComputerGroup == null)
-                    throw new ArgumentNullException("newParentComputerGroup");
+                var movedUserGroup = userGroups.FirstOrDefault(entry => entry.UserGroupId == groupId);
+                var newParentUserGroup = userGroups.FirstOrDefault(entry => entry.UserGroupId == newParentGroupId);
+                if (newParentUserGroup == null)
+                    throw new ArgumentNullException("newParentUserGroup");
 
-                GuiContext.Proxy.Executor.Execute(a => a.MoveGroup(movedComputerGroup, newParentComputerGroup));
+                GuiContext.Proxy.Executor.Execute(a => a.MoveGroup(movedUserGroup, newParentUserGroup));
 
                 // The server builds the filled settings from the parent id it is sent.
                 if (_selectedUserGroup?.UserGroupId == groupId)
@@ -280,8 +280,8 @@ namespace FenlaVio.Screens.ClientSettings
             string message = null;
             var userGroups = GuiContext.GetUserGroups();
             userGroups.Remove(_selectedUserGroup); //get rid of current group which we rename
-            var findComputerGroup = userGroups.FirstOrDefault(r => r.Name == newName);
-            if (findComputerGroup != null)
+            var findUserGroup = userGroups.FirstOrDefault(r => r.Name == newName);
+            if (findUserGroup != null)
             {
                 message = GuiContext.Tools.GetString(ManageUsersScreen.GroupAlreadyExist);
             }
@@ -479,8 +479,8 @@ namespace FenlaVio.Screens.ClientSettings
                     if (GuiContext.AskUserAction(ManageUsersScreen.DeleteGroupQuestion, ManageUsersScreen.DeleteBoxTitle))
                     {
                         UserGroup rootGroupDeletable = _selectedUserGroup;
-                        var computerGroups = GuiContext.GetUserGroups();
-                        RemoveSubTree(rootGroupDeletable, computerGroups);
+                        var userGroups = GuiContext.GetUserGroups();
+                        RemoveSubTree(rootGroupDeletable, userGroups);
                         GuiContext.Proxy.Executor.Execute(a => a.DeleteGroupTree(rootGroupDeletable));
                         RefreshUsersCount(-9);
                         _usersListScreen.RefreshGrid();
@@ -498,10 +498,10 @@ namespace FenlaVio.Screens.ClientSettings
             var row = _dtUserGroups.Rows.Find(userGroup.UserGroupId);
             if (row != null)
                 _dtUserGroups.Rows.Remove(row);
-            var childComputerGroups = userGroups.FindAll(entry => entry.ParentUserGroupId == userGroup.UserGroupId);
-            foreach (var childComputerGroup in childComputerGroups)
+            var childUserGroups = userGroups.FindAll(entry => entry.ParentUserGroupId == userGroup.UserGroupId);
+            foreach (var childUserGroup in childUserGroups)
             {
-                RemoveSubTree(childComputerGroup, userGroups);
+                RemoveSubTree(childUserGroup, userGroups);
             }
         }
 
