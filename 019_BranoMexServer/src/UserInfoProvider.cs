@@ -55,7 +55,7 @@ namespace BranoMex.Server
                 user = GetUser(userName, domain, computerName);
                 // Admins get group -9 and everyone else gets -8. This only applies when a row is
                 // created here; existing users keep their group.
-                long groupId = isAdmin ? -9L : -8L;
+                long groupId = isAdmin ? UserGroup.NewAdminDefaultUsersGroupId : UserGroup.NewUserDefaultUsersGroupId;
 
                 // The stored user and the current login can each be local (HostName set) or domain
                 // (HostName blank). The four combinations are handled below.
@@ -733,10 +733,10 @@ namespace BranoMex.Server
                         c.Delete<UserGroup>(cg => userGroup.UserGroupId == cg.UserGroupId);
                         foreach (User currentUser in usersOfGroup)
                         {
-                            currentUser.UserGroupId = -9L;
+                            currentUser.UserGroupId = UserGroup.NewAdminDefaultUsersGroupId;
                             c.UpdateItem<User>(u => u.UserId == currentUser.UserId, u => new User
                             {
-                                UserGroupId = -9L
+                                UserGroupId = UserGroup.NewAdminDefaultUsersGroupId
                             });
                         }
                     }
@@ -746,7 +746,7 @@ namespace BranoMex.Server
                 // group -9, the group that received the users.
                 if (users.Any())
                 {
-                    UserGroup item = SystemDbExecutor.Execute(c => c.FirstOrDefault<UserGroup>(entry => entry.UserGroupId == -9L));
+                    UserGroup item = SystemDbExecutor.Execute(c => c.FirstOrDefault<UserGroup>(entry => entry.UserGroupId == UserGroup.NewAdminDefaultUsersGroupId));
                     Context.ClientProviderService.SendUserGroupPermissionsOnline(item);
                 }
 
