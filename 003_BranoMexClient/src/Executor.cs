@@ -195,6 +195,18 @@ namespace BranoMex.Client
             innerChannel?.Dispose();
         }
 
+        /// <summary>
+        /// A fault is the server's answer and leaves the channel usable, so it is closed; any other error aborts
+        /// it. Under Mono, aborting a channel aborts the factory all channels share.
+        /// </summary>
+        private static void ReleaseAfterError(IClientChannel channel, Exception exception)
+        {
+            if (exception is FaultException)
+                channel.Close();
+            else
+                channel.Abort();
+        }
+
         public TResult Execute<TResult>(Func<IEnterpriseService, TResult> func)
         {
             OpenClient();
@@ -208,11 +220,7 @@ namespace BranoMex.Client
             }
             catch (Exception exception)
             {
-                // A fault leaves the channel usable: closed, not aborted (aborting aborts the shared factory).
-                if (exception is FaultException)
-                    ((IClientChannel)service).Close();
-                else
-                    ((IClientChannel)service).Abort();
+                ReleaseAfterError((IClientChannel)service, exception);
                 throw;
             }
 
@@ -237,11 +245,7 @@ namespace BranoMex.Client
             }
             catch (Exception exception)
             {
-                // A fault leaves the channel usable: closed, not aborted (aborting aborts the shared factory).
-                if (exception is FaultException)
-                    ((IClientChannel)service).Close();
-                else
-                    ((IClientChannel)service).Abort();
+                ReleaseAfterError((IClientChannel)service, exception);
                 throw;
             }
 
