@@ -1,4 +1,8 @@
 using System.Linq;
+using BranoMex.Reporting.Filter;
+using FenlaVio.Screens.Reports.ReportFilterControlClasses.Model;
+using FenlaVio.Screens.Reports.ReportFilterControlClasses.Service;
+using FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel;
 using FenlaVio.Screens.Status;
 using Xunit;
 
@@ -34,6 +38,21 @@ namespace Ralnetro.Tests.GuiClients
             {
                 screen.Dispose();
             }
+        }
+
+        /// <summary>The report filter's first load with nothing stored seeds the factory tiles; each spans the last 30 days, start first.</summary>
+        [Fact]
+        public void FactoryReportTilesStartBeforeTheyEnd()
+        {
+            var tiles = new ReportTilesViewModel(new ReportFilterTileManager(_fixture.Context, new NoStoredReportTiles()));
+            Assert.NotEmpty(tiles.UserTiles.Tiles);
+            Assert.All(tiles.UserTiles.Tiles, tile => Assert.True(tile.Date1 < tile.Date2, tile.Name));
+        }
+
+        private sealed class NoStoredReportTiles : IReportTileStorage
+        {
+            public ReportUserTiles LoadTiles() => null;
+            public void SaveTiles(ReportUserTiles userTiles) { }
         }
     }
 }

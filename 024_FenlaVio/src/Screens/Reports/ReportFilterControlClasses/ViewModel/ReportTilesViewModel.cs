@@ -196,8 +196,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.Clients,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.Pie,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 
 				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.Issues))
@@ -209,8 +209,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.Issues,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.LineByDay,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.Quarantine))
 					_filterTileManager.AddNewTile(new ReportFilterTile
@@ -221,8 +221,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.Quarantine,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.LineByDay,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.BlockedHosts))
 					_filterTileManager.AddNewTile(new ReportFilterTile
@@ -233,8 +233,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.BlockedHosts,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.LineByDay,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.MalwareAlerts))
 					_filterTileManager.AddNewTile(new ReportFilterTile
@@ -245,8 +245,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.MalwareAlerts,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.LineByDay,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.BehaviorAlerts))
 					_filterTileManager.AddNewTile(new ReportFilterTile
@@ -257,8 +257,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.BehaviorAlerts,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.LineByDay,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 				if (!UserTiles.Tiles.Any(r => r.IsFactory && r.ReportTypeFilter == ReportType.Updates))
 					_filterTileManager.AddNewTile(new ReportFilterTile
@@ -269,8 +269,8 @@ namespace FenlaVio.Screens.Reports.ReportFilterControlClasses.ViewModel
 						ReportTypeFilter = ReportType.Updates,
 						ReportPeriodFilter = ReportPeriod.WithinLast30Days,
 						ReportChartTypeFilter = ReportChartType.LineByDay,
-						Date1 = DateTime.Now,
-						Date2 = DateTime.Now.AddDays(-29)
+						Date1 = DateTime.Now.AddDays(-29),
+						Date2 = DateTime.Now
 					});
 				// The first tile in the list becomes the default and no tile stays selected, so
 				// LoadTiles then selects the default.
