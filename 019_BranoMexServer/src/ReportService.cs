@@ -28,12 +28,13 @@ namespace BranoMex.Server
         }
 
         /// <summary>
-        /// Forces the ExcludeLogs and ExcludeQuarantined flags on top of the caller's options,
-        /// whatever the filter asked for. Both ends of the time range are inclusive.
+        /// Adds the ExcludeLogs and Quarantined flags to the caller's options, so a filter without
+        /// state options lists the quarantined infections only. Both ends of the time range are
+        /// inclusive.
         /// </summary>
         public static InfectionActivityReport GetQuarantineReport(InfectionReportFilter filter)
         {
-            InfectionListOptions infectionListOptions = filter.InfectionListOptions | InfectionListOptions.ExcludeLogs | InfectionListOptions.ExcludeQuarantined;
+            InfectionListOptions infectionListOptions = filter.InfectionListOptions | InfectionListOptions.ExcludeLogs | InfectionListOptions.Quarantined;
 
             // Tools.Execute wraps the database read together with the in-memory filtering.
             List<Infection> infections = Environment.Tools.Execute(() =>

@@ -12,6 +12,7 @@ using BranoMex.Entities;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.NotificationReportSettings;
+using BranoMex.Entities.Reports;
 using BranoMex.Log.Outputs;
 using BranoMex.Messages.Structures.AttachedInfo;
 using BranoMex.Server;
@@ -159,7 +160,7 @@ namespace Ralnetro.Tests.ServerJobs
         /// InfectionInfo through AddInfectionCommand), for a computer added as the console adds
         /// one.
         /// </summary>
-        public void ReportInfection(string domain, string hostName, string userName, string threat, string path)
+        public void ReportInfection(string domain, string hostName, string userName, string threat, string path, bool isQuarantined = true)
         {
             var computers = Context.ComputerInfoProviderService;
             if (computers.GetComputer(domain, hostName) == null)
@@ -182,10 +183,21 @@ namespace Ralnetro.Tests.ServerJobs
                 Name = threat,
                 ObjectName = path,
                 FoundTime = DateTime.Now,
-                IsQuarantined = true,
+                IsQuarantined = isQuarantined,
                 UID = Guid.NewGuid().ToString()
             };
             new AddInfectionCommand(Tools, ServiceContainer.Default.GetService<IReportLocalizer>(), infection, computer, userName).Execute();
+        }
+
+        /// <summary>
+        /// The names in the quarantine report (the console's and the scheduled report's filter: a
+        /// time range, no options).
+        /// </summary>
+        public string[] GetQuarantineReportNames(DateTime startTime, DateTime endTime)
+        {
+            var type = typeof(BranoMex.Server.Server).Assembly.GetType("BranoMex.Server.ReportService", true);
+            var report = (InfectionActivityReport)type.GetMethod("GetQuarantineReport").Invoke(null, new object[] { new InfectionReportFilter { StartTime = startTime, EndTime = endTime } });
+            return report.Infections.Select(i => i.Name).ToArray();
         }
 
         public void DeleteComputer(string domain, string hostName)

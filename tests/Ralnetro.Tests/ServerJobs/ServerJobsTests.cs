@@ -78,6 +78,28 @@ namespace Ralnetro.Tests.ServerJobs
             }
         }
 
+        [Fact]
+        public void QuarantineReportListsTheQuarantinedInfectionsOnly()
+        {
+            var host = "JOBS-" + Unique();
+            var quarantined = "Trojan.Quarantined." + Unique();
+            var found = "Trojan.Found." + Unique();
+            try
+            {
+                _probe.ReportInfection("WORKGROUP", host, "anna", quarantined, @"C:\Users\anna\q.exe");
+                _probe.ReportInfection("WORKGROUP", host, "anna", found, @"C:\Users\anna\f.exe", false);
+
+                var names = _probe.GetQuarantineReportNames(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1));
+
+                Assert.Contains(quarantined, names);
+                Assert.DoesNotContain(found, names);
+            }
+            finally
+            {
+                _probe.DeleteComputer("WORKGROUP", host);
+            }
+        }
+
         private static (DateTime Time, string File)[] Backups(ServerJobsProbe probe) => probe.GetBackups()
             .Select(b => b.Split('|'))
             .Select(b => (DateTime.Parse(b[0], CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind), b[1]))
@@ -119,7 +141,9 @@ namespace Ralnetro.Tests.ServerJobs
             try
             {
                 // A backup now, so the restarted schedule is not overdue and runs one interval
-                // after it.
+                // after it. Archives are named by the second: one second on, it is not the start-up
+                // backup's archive.
+                System.Threading.Thread.Sleep(1000);
                 _probe.BackupNow();
                 var requested = Backups(_probe).Where(b => !before.Contains(b.File)).OrderBy(b => b.Time).Last();
                 Assert.True(File.Exists(requested.File));
