@@ -67,6 +67,13 @@ namespace BranoMex.Server.EAMSettingsManagement
 			try
 			{
 				EAMSettingsInfoResult eamSettingsInfoResult = SendMessageAndGetResult<EAMSettingsInfoResult>(computerInfo, Localization.ClientProvider.SendingEAMSettingsInfoRequest, MessageTypes.Request, ContentTypes.EAMSettingsInfo, null, computerInfo);
+				// The wrapper is never null; a body that is not a settings object leaves the
+				// settings null, which is reported like ApplyClientSettings' null reply.
+				if (eamSettingsInfoResult.EAMSettingsInfo == null)
+				{
+					throw new InvalidOperationException(Tools.GetString(Localization.BaseManager.InvalidResponse, computerInfo));
+				}
+
 				// Must run before mapping, so lists that deserialized as null are rebuilt from the
 				// raw XML.
 				eamSettingsInfoResult.EAMSettingsInfo.FixNullListDeserializedIssue(eamSettingsInfoResult.MessageXml);
