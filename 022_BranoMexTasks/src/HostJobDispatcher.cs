@@ -181,7 +181,9 @@ namespace BranoMex.Tasks
             try
             {
                 _environment.Log(job, LogEntryType.Debug, JobManager.ClosingJob, job);
-                job.SetState(JobState.Closed, JobResult.Aborted, _environment);
+                // Closes with the result stored so far: Success from RunJob, or Aborted from AbortJob.
+                var result = _environment.DalService.SystemDbExecutor.Execute(e => e.GetItem<Job>(j => j.JobId == job.JobId)).Result;
+                job.SetState(JobState.Closed, result, _environment);
 
                 SendReport(command);
             }
