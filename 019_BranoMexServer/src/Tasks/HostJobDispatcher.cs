@@ -166,9 +166,10 @@ namespace BranoMex.Server.Tasks
             try
             {
                 _environment.Tools.Log(job, LogEntryType.Trace, JobManager.ClosingJob, job);
-                // The job is marked Complete with Success whatever the host job results were; a
-                // failure here is logged and the report is skipped.
-                job.SetState(JobState.Closed, JobResult.Completed, _environment);
+                // A job that AbortJob marked Aborted stays Aborted; any other is marked Completed
+                // whatever the host job results were. A failure here is logged and the report is skipped.
+                var stored = _environment.DalService.SystemDbExecutor.Execute(dm => dm.FirstOrDefault<Job>(item => item.JobId == job.JobId));
+                job.SetState(JobState.Closed, stored.Result == JobResult.Aborted ? JobResult.Aborted : JobResult.Completed, _environment);
                 SendReport(command);
             }
             catch (Exception e)

@@ -96,23 +96,45 @@ namespace Ralnetro.Tests.ManagedClient
             }
         }
 
+        private static ScanTaskArguments ScanArguments(Computer computer)
+        {
+            var arguments = new ScanTaskArguments(Operation.Scan, new List<OperationArgumentValue>
+            {
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.Alert.OperationArgumentId, Value = DetectionFilter.DETECT_ALL.ToString() },
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ScanPreset.OperationArgumentId, Value = ScanPreset.Smart.ToString() },
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ScanSettings.OperationArgumentId, Value = new MalwareScanParameters().Serialize() },
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ExcludeList.OperationArgumentId, Value = string.Empty },
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.IncludeList.OperationArgumentId, Value = string.Empty },
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.InfectScanAction.OperationArgumentId, Value = InfectScanAction.Quarantine.ToString() },
+                new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ShutdownComputer.OperationArgumentId, Value = false.ToString() }
+            });
+            arguments.Targets.Computers = new List<Computer> { computer };
+            arguments.Targets.ComputerGroups = new List<ComputerGroup>();
+            return arguments;
+        }
+
+        [Fact]
+        public void AbortedScanJobIsClosedAsAborted()
+        {
+            using (var session = _fixture.Connect(_name, null, "--scan-seconds", "60"))
+            {
+                var task = _fixture.Call(s => s.CreateScanTask(ScanArguments(session.Computer)));
+                var job = _fixture.Call(s => s.ExecuteScanTask(new RunScanTaskArguments(task)));
+                Assert.True(ManagedClientServerFixture.WaitFor(() => _fixture.Call(s => s.GetJob(job.JobId)).State == JobState.Running));
+
+                _fixture.Proxy.Executor.Execute(s => s.StopJob(job));
+
+                Assert.True(ManagedClientServerFixture.WaitFor(() => _fixture.Call(s => s.GetJob(job.JobId)).State == JobState.Closed, 90));
+                Assert.Equal(JobResult.Aborted, _fixture.Call(s => s.GetJob(job.JobId)).Result);
+            }
+        }
+
         [Fact]
         public void ScanJobEndsWithTheResultsTheClientSent()
         {
             using (var session = _fixture.Connect(_name, null, "--scan-infection", "Trojan.Scan" + _name + "|C:\\bad.exe", "--scan-seconds", "1"))
             {
-                var arguments = new ScanTaskArguments(Operation.Scan, new List<OperationArgumentValue>
-                {
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.Alert.OperationArgumentId, Value = DetectionFilter.DETECT_ALL.ToString() },
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ScanPreset.OperationArgumentId, Value = ScanPreset.Smart.ToString() },
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ScanSettings.OperationArgumentId, Value = new MalwareScanParameters().Serialize() },
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ExcludeList.OperationArgumentId, Value = string.Empty },
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.IncludeList.OperationArgumentId, Value = string.Empty },
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.InfectScanAction.OperationArgumentId, Value = InfectScanAction.Quarantine.ToString() },
-                    new OperationArgumentValue { OperationArgumentId = OperationArgument.Scan.ShutdownComputer.OperationArgumentId, Value = false.ToString() }
-                });
-                arguments.Targets.Computers = new List<Computer> { session.Computer };
-                arguments.Targets.ComputerGroups = new List<ComputerGroup>();
+                var arguments = ScanArguments(session.Computer);
                 var task = _fixture.Call(s => s.CreateScanTask(arguments));
                 var job = _fixture.Call(s => s.ExecuteScanTask(new RunScanTaskArguments(task)));
 
