@@ -15,8 +15,8 @@ namespace BranoMex.Dal.DbVersions.System
         /// </summary>
         protected override void DoActionBeforeMigration()
         {
-            AlterEamInfoTable();
             AlterComputersTable();
+            AlterEamInfoTable();
             AlterReportComputersTable();
             AlterInfectionTable();
             AlterIssuesTable();
