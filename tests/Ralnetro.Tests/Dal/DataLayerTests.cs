@@ -11,6 +11,7 @@ using BranoMex.Dal.Service;
 using BranoMex.Entities;
 using BranoMex.Entities.Db;
 using BranoMex.Entities.Db.Config;
+using BranoMex.Entities.Db.System;
 using BranoMex.Log;
 using BranoMex.Log.Outputs;
 using Xunit;
@@ -161,6 +162,26 @@ namespace Ralnetro.Tests.Dal
             SetConfigValue(Start(), ApplicationConfigEntry.System.LogDbSize, "250");
 
             Assert.Equal("250", GetConfigValue(Start(), ApplicationConfigEntry.System.LogDbSize));
+        }
+
+        [Fact]
+        public void AgentRecordCreatedThroughTheDalKeepsItsComputer()
+        {
+            var system = Start().SystemDbExecutor;
+
+            system.Execute(db => db.Create(new EAMInfo { ComputerId = 7 }));
+
+            Assert.NotNull(system.Execute(db => db.FirstOrDefault<EAMInfo>(e => e.ComputerId == 7)));
+        }
+
+        [Fact]
+        public void UpdateArgumentsAreStoredUnderTheirOwnNames()
+        {
+            var help = OperationArgument.Update.Help;
+
+            var stored = Start().SystemDbExecutor.Execute(db => db.FirstOrDefault<OperationArgument>(a => a.OperationId == help.OperationId && a.ArgumentName == OperationArgument.Update.Arguments.Help));
+
+            Assert.Equal(help.OperationArgumentId, stored.OperationArgumentId);
         }
 
         [Fact]

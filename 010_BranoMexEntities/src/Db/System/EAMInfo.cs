@@ -51,10 +51,9 @@ namespace BranoMex.Entities.Db.System
 		public long EAMInfoId { get; set; }
 
 		/// <summary>
-		/// Marked both Identity and Reference; the value is meant to point to Computer.ComputerId.
+		/// Points to Computer.ComputerId; set by the caller and written on insert.
 		/// </summary>
 		[DataMember]
-		[Identity]
 		[Reference(typeof(Computer))]
 		public long ComputerId { get; set; }
 

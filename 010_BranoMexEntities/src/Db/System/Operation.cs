@@ -257,19 +257,15 @@ namespace BranoMex.Entities.Db.System
                 ArgumentType = typeof (bool).FullName
             };
 
-            /// <summary>
-            /// ArgumentName here is Arguments.Languages, and Languages below uses Arguments.Help.
-            /// Any lookup by name must follow these assignments.
-            /// </summary>
             public static readonly OperationArgument Help = new OperationArgument(Operation.Update, 2)
             {
-                ArgumentName = Arguments.Languages,
+                ArgumentName = Arguments.Help,
                 ArgumentType = typeof (bool).FullName
             };
 
             public static readonly OperationArgument Languages = new OperationArgument(Operation.Update, 3)
             {
-                ArgumentName = Arguments.Help,
+                ArgumentName = Arguments.Languages,
                 ArgumentType = typeof (bool).FullName
             };
         }
