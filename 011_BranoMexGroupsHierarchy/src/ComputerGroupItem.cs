@@ -116,7 +116,7 @@ namespace BranoMex.GroupsHierarchy
             if (prop.PropertyType.IsGenericType && prop.PropertyType.GetGenericTypeDefinition() == typeof(Nullable<>))
             {
                 var finalType = Nullable.GetUnderlyingType(prop.PropertyType);
-                if (newValue.GetType() != finalType)
+                if (newValue != null && newValue.GetType() != finalType)
                 {
                     if (!(newValue is IConvertible))
                     {

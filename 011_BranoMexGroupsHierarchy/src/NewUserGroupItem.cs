@@ -92,9 +92,9 @@ namespace BranoMex.GroupsHierarchy
             if (prop.PropertyType.IsGenericType && prop.PropertyType.GetGenericTypeDefinition() == typeof(Nullable<>))
             {
                 var finalType = Nullable.GetUnderlyingType(prop.PropertyType);
-                // A value that already has the underlying type is stored unchanged; anything else
-                // goes through Convert.ChangeType.
-                if (newValue.GetType() != finalType)
+                // Null or a value that already has the underlying type is stored unchanged;
+                // anything else goes through Convert.ChangeType.
+                if (newValue != null && newValue.GetType() != finalType)
                 {
                     if (!(newValue is IConvertible))
                     {
