@@ -42,12 +42,12 @@ namespace BranoMex.Common.Extensions
 		}
 
 		/// <summary>
-		/// Can return a date after the input: with Monday as first day, a Sunday (0) gives 1 - 0 =
-		/// +1, the following Monday.
+		/// Never returns a date after the input: with Monday as first day, a Sunday (0) goes back
+		/// (0 - 1 + 7) % 7 = 6 days, to the Monday before.
 		/// </summary>
 		public static DateTime CurrentFirstWeekDate(this DateTime date)
 		{
-			return date.AddDays((int)System.Globalization.CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek - (int)date.DayOfWeek).Date;
+			return date.AddDays(-(((int)date.DayOfWeek - (int)System.Globalization.CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7)).Date;
 		}
 
 		public static DateTime CurrentFirstQuaterDate(this DateTime date)
@@ -92,8 +92,8 @@ namespace BranoMex.Common.Extensions
 		public static void GetPeriodOfTimePreviousWeek(this DateTime currentDate, out DateTime startDateTime, out DateTime endDateTime)
 		{
 			// Same week-start arithmetic as CurrentFirstWeekDate, so a Sunday with Monday as first
-			// day anchors one day ahead.
-			var currentDateTime = currentDate.Date.AddDays((int)CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek - (int)currentDate.DayOfWeek);
+			// day anchors on the Monday before.
+			var currentDateTime = currentDate.Date.AddDays(-(((int)currentDate.DayOfWeek - (int)CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
 
 			startDateTime = currentDateTime.AddDays(-7);
 			endDateTime = startDateTime.AddDays(7).AddTicks(-1);
@@ -128,7 +128,7 @@ namespace BranoMex.Common.Extensions
 
 		public static void GetPeriodOfTimeThisWeek(out DateTime startDateTime, out DateTime endDateTime)
 		{
-			startDateTime = DateTime.Today.AddDays((int)CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek - (int)DateTime.Today.DayOfWeek);
+			startDateTime = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek - (int)CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
 			endDateTime = startDateTime.AddDays(7).AddTicks(-1);
 		}
 
