@@ -104,13 +104,6 @@ namespace FenlaVio
     
         protected override void WndProc(ref Message m)
         {
-            // 0x0084 is WM_NCHITTEST. A result of 1 (HTCLIENT) is rewritten to 2 (HTCAPTION),
-            // which Windows treats as a title-bar hit.
-            if (m.Msg == 0x0084 && (int)m.Result == 1)
-            {
-                m.Result = (IntPtr)2;
-            }
-
             // Edge resizing is offered only while the window is not maximized. When the helper
             // reports the message as handled, the base procedure is skipped for it.
             if (WindowState != FormWindowState.Maximized
@@ -120,6 +113,13 @@ namespace FenlaVio
             }
             else
                 base.WndProc(ref m);
+
+            // 0x0084 is WM_NCHITTEST. A result of 1 (HTCLIENT), as set above, is rewritten to 2
+            // (HTCAPTION), which Windows treats as a title-bar hit.
+            if (m.Msg == 0x0084 && (int)m.Result == 1)
+            {
+                m.Result = (IntPtr)2;
+            }
         }
 
         private void LoadingCircle_MouseEnter(object sender, EventArgs e)
