@@ -9,15 +9,21 @@ using BranoMex.Common;
 using BranoMex.Contracts;
 using BranoMex.Contracts.Server;
 using BranoMex.Contracts.Server.Services;
+using BranoMex.Common.Collections;
 using Paths = BranoMex.Common.Paths;
+using BranoMex.Entities.Communication.ComputerSettings.ScanSettings;
+using BranoMex.Entities.Communication.ComputerSettings.TimeSettings;
 using BranoMex.Entities.Db.Config;
 using BranoMex.Entities.Db.System;
 using BranoMex.Entities.NotificationReportSettings;
 using BranoMex.Entities.NotificationReportSettings.NotificationBuilder;
 using BranoMex.Reporting.Filter;
+using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
 using FenlaVio;
 using FenlaVio.Context;
+using FenlaVio.Screens.ClientSettings.RepositoryEditors;
+using FenlaVio.Screens.Model;
 using FenlaVio.Screens.NotificationReports.ViewModel;
 using FenlaVio.Screens.Reports;
 using FenlaVio.Screens.Settings;
@@ -263,6 +269,63 @@ namespace Ralnetro.Tests.GuiSettings
             ServiceDispatcher.GetService<IServerEnvironment>().DalService.ConfigDbExecutor.Execute(db =>
                 db.UpdateItem((EnterpriseUserConfigEntry e) => e.EnterpriseUserId == user.EnterpriseUserId && e.EntryTypeId == EnterpriseUserConfigEntry.System.Password.EntryTypeId,
                               e => new EnterpriseUserConfigEntry { Modified = modified }));
+        }
+
+        /// <summary>
+        /// A settings combo box of one choice, its list opened and closed without a click, keeps
+        /// that choice.
+        /// </summary>
+        [Fact]
+        public void SingleChoiceComboKeepsItsValueWhenClosed()
+        {
+            ServiceContainer.Default.RegisterService(_fixture.Context);
+            var item = new RepositoryItemIntComboBox(new List<KeyValuePair<string, int>> { new KeyValuePair<string, int>("Only", 0) }, null);
+            using (var combo = (ComboBoxEdit)item.CreateEditor())
+            {
+                combo.EditValue = 0;
+                combo.ShowPopup();
+                Assert.True(combo.IsPopupOpen);
+                combo.ClosePopup();
+                Assert.Equal(0, combo.EditValue);
+            }
+        }
+
+        /// <summary>
+        /// A scheduled scan run after USB insertion (the USB scan type) is saved into the list.
+        /// </summary>
+        [Fact]
+        public void UsbInsertionScanIsSaved()
+        {
+            var scans = new SmartObservableCollection<ScheduledScanSettings>();
+            var scan = new ScheduledScanSettings
+            {
+                ScanType = (int)ScanType.UsbScan,
+                TimeSettingsType = (int)TimeType.After,
+                TimeSettings = new AfterActionTimeSettings { ActionType = (int)AfterActionType.UsbInserted }
+            };
+            var type = typeof(IGuiContext).Assembly.GetType("FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleScanEditor.ScanControls.ScheduledScanScreen");
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var screen = (System.Windows.Forms.Control)Activator.CreateInstance(type, _fixture.Context, scans, scan);
+                form.Controls.Add(screen);
+                form.Show();
+                Assert.True((bool)Call(screen, "Save"), string.Join(Environment.NewLine, _fixture.Context.Messages));
+            }
+            Assert.Equal((int)ScanType.UsbScan, Assert.Single(scans).ScanType);
+        }
+
+        /// <summary>
+        /// Choosing the except-extensions filter for a custom scan keeps the filter on and makes it
+        /// exclude the listed extensions.
+        /// </summary>
+        [Fact]
+        public void ExceptExtensionFilterKeepsFilteringOn()
+        {
+            var model = new CustomScanViewModel(_fixture.Context, new CustomScanParameters { UseFileExtensionFilter = true, UseIncludedExtensions = true }, null, null);
+            model.SetupScanFileFilter(new BranoMex.Interop.Scan.ScanFileExtensionFilter { ActiveFilter = BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Except });
+
+            Assert.True(model.UseFileExtensionFilter);
+            Assert.False(model.UseIncludedExtensions);
         }
     }
 }

@@ -130,9 +130,9 @@ namespace FenlaVio.Screens.Model
 		{
 			ExcludedExtensions = scanFileFilter.ExceptExtensions;
 			IncludedExtensions = scanFileFilter.SpecifiedExtensions;
-			// True only for the specified-extensions filter. UseIncludedExtensions is left
+			// True only for the specified-extensions filter. UseFileExtensionFilter is left
 			// unchanged.
-			UseFileExtensionFilter = scanFileFilter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified;
+			UseIncludedExtensions = scanFileFilter.ActiveFilter == BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified;
 		}
 
 		private void LoadCustomScanParameters(CustomScanParameters customScanParameters)

@@ -124,9 +124,9 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors
             int result = currentIndex;
             if (_items != null && _items.Count > 0)
             {
-                // With a non-empty list, index 0 becomes 1 and any other index becomes 0. A null
-                // or empty list returns the index unchanged.
-                result = result != 0 ? 0 : 1;
+                // With a non-empty list, index 0 becomes 1 (0 again when the list holds one item)
+                // and any other index becomes 0. A null or empty list returns the index unchanged.
+                result = result != 0 || _items.Count == 1 ? 0 : 1;
             }
 
             return result;

@@ -131,12 +131,12 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
 
         private void ConfigureExtFilter_HyperlinkClick(object sender, DevExpress.Utils.HyperlinkClickEventArgs e)
         {
-            // The checkbox picks the filter mode: checked means Include and unchecked means
+            // UseIncludedExtensions picks the filter mode: true means Include and false means
             // Exclude. Both extension lists are passed either way.
             var tempfilter = new BranoMex.Interop.Scan.ScanFileExtensionFilter
             {
                 ActiveFilter =
-                    customScanViewModel.UseFileExtensionFilter
+                    customScanViewModel.UseIncludedExtensions
                         ? BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Specified
                         : BranoMex.Interop.Scan.ScanFileExtenstionFilterType.Except,
                 SpecifiedExtensions = customScanViewModel.IncludedExtensions,

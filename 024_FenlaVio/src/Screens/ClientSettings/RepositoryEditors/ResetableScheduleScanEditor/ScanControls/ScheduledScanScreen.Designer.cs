@@ -499,6 +499,7 @@ namespace FenlaVio.Screens.ClientSettings.RepositoryEditors.ResetableScheduleSca
           scanParameter = new QuickScanParameters();
           break;
         case ScanType.Malware:
+        case ScanType.UsbScan:
           scanParameter = new MalwareScanParameters();
           break;
         case ScanType.Custom:
