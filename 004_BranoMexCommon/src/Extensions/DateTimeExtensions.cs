@@ -91,9 +91,9 @@ namespace BranoMex.Common.Extensions
 
 		public static void GetPeriodOfTimePreviousWeek(this DateTime currentDate, out DateTime startDateTime, out DateTime endDateTime)
 		{
-			// Same week-start arithmetic as CurrentFirstWeekDate, so a Sunday with Monday as first
-			// day anchors on the Monday before.
-			var currentDateTime = currentDate.Date.AddDays(-(((int)currentDate.DayOfWeek - (int)CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
+			// Anchors on the week's first day, so a Sunday with Monday as first day anchors on the
+			// Monday before.
+			var currentDateTime = currentDate.CurrentFirstWeekDate();
 
 			startDateTime = currentDateTime.AddDays(-7);
 			endDateTime = startDateTime.AddDays(7).AddTicks(-1);
@@ -128,7 +128,7 @@ namespace BranoMex.Common.Extensions
 
 		public static void GetPeriodOfTimeThisWeek(out DateTime startDateTime, out DateTime endDateTime)
 		{
-			startDateTime = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek - (int)CultureInfo.InstalledUICulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
+			startDateTime = DateTime.Today.CurrentFirstWeekDate();
 			endDateTime = startDateTime.AddDays(7).AddTicks(-1);
 		}
 
