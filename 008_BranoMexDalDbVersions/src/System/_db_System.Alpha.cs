@@ -708,10 +708,9 @@ namespace BranoMex.Dal.DbVersions.System
             InsertOperationArguments(operationArgumentTable, OperationArgument.Scan.ExcludeList);
             InsertOperationArguments(operationArgumentTable, OperationArgument.Scan.IncludeList);
             InsertOperationArguments(operationArgumentTable, OperationArgument.Scan.ScanSettings);
-            // This argument sets only name and type, so its OperationArgumentId and OperationId
-            // keep their default values; seeding it twice would clash on the primary key.
+            // This argument belongs to the scan operation but keeps the default OperationArgumentId.
             InsertOperationArguments(operationArgumentTable,
-                new OperationArgument { ArgumentName = "ScanType", ArgumentType = "ScanType" });
+                new OperationArgument { OperationId = Operation.Scan.OperationId, ArgumentName = "ScanType", ArgumentType = "ScanType" });
             InsertOperationArguments(operationArgumentTable, OperationArgument.Update.Help);
             InsertOperationArguments(operationArgumentTable, OperationArgument.Update.Languages);
             InsertOperationArguments(operationArgumentTable, OperationArgument.Update.Url);

@@ -151,6 +151,15 @@ namespace Ralnetro.Tests.Dal
                 Assert.False(executor.Execute(db => db.CheckDbOutdated()));
             }
 
+            // Every seeded operation argument belongs to a seeded operation.
+            Assert.False(dalService.SystemDbExecutor.Execute(db =>
+            {
+                var command = db.Connection.CreateCommand();
+                command.CommandText = "PRAGMA foreign_key_check(OperationArguments)";
+                using (var reader = command.ExecuteReader())
+                    return reader.Read();
+            }));
+
             var migrationsOfFirstStart = MigrationMessages();
             Start();
             Assert.Equal(migrationsOfFirstStart, MigrationMessages());
