@@ -200,6 +200,8 @@ namespace BranoMex.Server.Communications
             _readyToSend = true;
 
             var computer = GetComputerInfoByConnectionId(e.ConnectionId);
+            if (computer == null)
+                return;
             SendClientInfoRequest(computer);
             // A ComputerId above zero means the computer is already known, so its stored status
             // can be marked connected.
