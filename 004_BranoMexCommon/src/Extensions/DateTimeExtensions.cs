@@ -185,8 +185,8 @@ namespace BranoMex.Common.Extensions
 
 		/// <summary>
 		/// Chooses a label by span length, checked in order: up to 1 day gives a single date, up to
-		/// 7 a date range, up to 31 the month name and year, up to 93 a range, and 300 or more
-		/// "Annual(yyyy)".
+		/// 7 a date range, up to 31 within one month the month name and year, up to 93 a range, and
+		/// 300 or more "Annual(yyyy)".
 		/// </summary>
 		public static string GetPeriodOfTimeString(this DateTime startDateTime, DateTime endDateTime)
 		{
@@ -202,7 +202,7 @@ namespace BranoMex.Common.Extensions
 			{
 				dateText = startDateTime.Date.ToShortDateString() + " - " + endDateTime.Date.ToShortDateString();
 			}
-			else if ((endDateTime - startDateTime).Days <= 31)
+			else if ((endDateTime - startDateTime).Days <= 31 && startDateTime.Month == endDateTime.Month)
 			{
 				dateText = startDateTime.Date.ToString("MMMM yyyy");
 			}
@@ -318,9 +318,8 @@ namespace BranoMex.Common.Extensions
 
 		public static string ToISO8601String(this DateTime dateTime)
 		{
-			// Appends a literal Z without converting to UTC, so a local time is formatted as if it
-			// were UTC.
-			return dateTime.ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
+			// Converts to UTC before the Z is appended; a UTC time stays as it is.
+			return dateTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
 		}
 
 		public static TimeSpan DateTimeToDueTimeSpan(this DateTime dateTime)
